@@ -1,0 +1,3 @@
+namespace BillingSystem.Classes
+{
+}

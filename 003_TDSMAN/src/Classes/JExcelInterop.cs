@@ -1,0 +1,6 @@
+using Excel = Microsoft.Office.Interop.Excel;
+using System.Windows.Forms;
+
+namespace TDSMAN.Classes
+{
+}

@@ -1,0 +1,424 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Text;
+using System.Windows.Forms;
+using TDSMAN.Classes;
+using Excel= Microsoft.Office.Interop.Excel;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Diagnostics;
+using TDSMAN.HelpClasses;
+using TDSMAN.AccountingClasses;
+using TDSMAN.GrpControl;
+using TDSMAN.FormGen;
+using TDSMAN.FormRpt;
+using TDSMAN.AppData;
+using System.Data.SqlClient;
+using DGControl;
+using TDSMAN.Master;
+
+using System.Data.OleDb;
+
+
+namespace TDSMAN.FormTrn
+{
+    public partial class Trn3CDReport : GenForm
+    {
+        bool CREATE_EXCEL_FILE(string ExcelFilePath)
+        {
+            try
+            {
+                Excel.Application oExcel;
+                Excel.Workbook oBook;
+                object misValue = System.Reflection.Missing.Value;
+
+                // Excel Type 
+                oExcel = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+
+                oBook = oExcel.Workbooks.Add(misValue);
+
+                // Extension matching ignores case; for any extension other than .xls or .xlsx, no
+                // SaveAs runs before the workbook is closed.
+                if (Path.GetExtension(ExcelFilePath).ToUpper() == ".XLS")
+                    oBook.SaveAs(ExcelFilePath, Excel.XlFileFormat.xlWorkbookNormal, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+
+                else if (Path.GetExtension(ExcelFilePath).ToUpper() == ".XLSX")
+                    oBook.SaveAs(ExcelFilePath, Excel.XlFileFormat.xlOpenXMLWorkbook, misValue, misValue, misValue, misValue, Excel.XlSaveAsAccessMode.xlExclusive, misValue, misValue, misValue, misValue, misValue);
+
+
+                // The workbook is closed before Excel quits, and both are released in that order,
+                // so no Excel process keeps the workbook open.
+                oBook.Close(true, misValue, misValue);
+                oExcel.Quit();
+
+                ReleaseObject(oBook);
+                ReleaseObject(oExcel);
+
+                return true;
+            }
+            catch (Exception)
+            {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage("Excel file creation failed");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Releases the COM wrapper. A release failure is shown to the user rather than thrown, and
+        /// GC.Collect runs in the finally block either way.
+        /// </summary>
+        void ReleaseObject(object obj)
+        {
+            try
+            {
+                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                obj = null;
+            }
+            catch (Exception ex)
+            {
+                obj = null;
+                MessageBox.Show("Exception Occured while releasing object " + ex.ToString());
+            }
+            finally
+            {
+                GC.Collect();
+            }
+        }
+
+        /// <summary>
+        /// Opens an existing workbook, adds a sheet named WorksheetName and saves it. A null path
+        /// becomes an empty string, so Open throws and the catch reports the failure.
+        /// </summary>
+        bool CREATE_NEW_WORKSHEET(string ExcelFilePath, string WorksheetName)
+        {
+            
+            try
+            {
+                string fileName = ExcelFilePath ?? "";
+                object Nothing = Type.Missing;
+                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+               // Suppressing alerts keeps Save and Quit from waiting on dialogs in the hidden
+               // Excel instance.
+               objXL.DisplayAlerts = false;
+                if (objXL == null)
+                    return false;
+
+                Excel.Workbooks objWorkbooks = objXL.Workbooks;
+                Excel.Workbook objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
+                              Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
+                              Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
+                Excel.Sheets objWorksheets = objWorkbook.Worksheets;
+
+                // With Before and After both missing, Excel inserts the new sheet before the
+                // active sheet.
+                Excel.Worksheet objWorksheet = (objWorksheets.Add(Nothing, Nothing, Nothing, Nothing) as Excel.Worksheet);
+                // Excel throws if the name is invalid or already used in the workbook, which lands
+                // in the catch.
+                objWorksheet.Name = WorksheetName;
+
+                objWorkbook.Save();
+                objWorkbook.Close(Nothing, Nothing, Nothing);
+                objWorksheet = null;
+                objWorksheets = null;
+                objWorkbook = null;
+                objWorkbooks = null;
+                objXL.Quit();
+                objXL = null;
+
+                return true;
+               
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage("Excel file creation failed");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Deletes the first sheet whose trimmed name equals ExcelSheet exactly, with case counted.
+        /// If no sheet matches, the workbook is still saved and true is returned.
+        /// </summary>
+        bool DELETE_WORKSHEET(string ExcelFilePath, string ExcelSheet)
+        {
+            try
+            {
+                string fileName = ExcelFilePath ?? "";
+                object Nothing = Type.Missing;
+                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+               
+
+                if (objXL == null)
+                    return false;
+
+                // Without this, Sheet.Delete asks for confirmation and blocks.
+                objXL.DisplayAlerts = false;
+                
+                Excel.Workbooks objWorkbooks = objXL.Workbooks;
+                Excel.Workbook objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
+                              Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
+                              Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
+                Excel.Sheets objWorksheets = objWorkbook.Worksheets;
+                foreach (Excel.Worksheet objSheet in objWorkbook.Sheets)
+                {
+                    if (objSheet.Name.ToString().Trim() == ExcelSheet)
+                    {
+                        objSheet.Delete();
+                        // Stops enumerating right after the delete, because the Sheets collection
+                        // has just changed.
+                        break;
+                    }
+                }
+
+                objWorkbook.Save();
+                objWorkbook.Close(Nothing, Nothing, Nothing);
+                objWorkbook = null;
+                objWorkbooks = null;   
+                objXL.Quit();               
+                objXL = null;
+                
+                return true;
+
+            }
+            catch
+            {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage("Excel file creation failed");
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Writes into the active sheet of the workbook at strExcelFilePath and renames that sheet.
+        /// The result is true on every path, and failures show up only as a user message.
+        /// </summary>
+        bool ExportToExcelFromDataTable(DataTable myDataTable, string SheetName)
+        {
+            // Lets pending finalizers run before another Excel instance is started.
+            GC.WaitForPendingFinalizers();
+            try
+            {
+                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Workbooks objWorkbooks = oXL.Workbooks;
+                object Nothing = Type.Missing;
+
+                Excel.Workbook objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
+                              Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
+                              Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
+                Excel.Worksheet objSheet = (Excel.Worksheet)objWorkbook.ActiveSheet;               
+                objSheet.Name = SheetName;              
+                
+                // Excel cells are 1-based. Row 1 holds the column names and data starts at row 2.
+                // For example, 3 columns and 2 rows fill A1:C1 with headers and A2:C3 with values.
+                int colIndex = 0;
+                int rowIndex = 1;
+
+                foreach (DataColumn col in myDataTable.Columns)
+                {
+                    colIndex = colIndex + 1;
+                    objSheet.Cells[1, colIndex] = col.ColumnName;
+                }
+
+
+                foreach (DataRow row in myDataTable.Rows)
+                {
+                    rowIndex = rowIndex + 1;
+                    colIndex = 0;                   
+                    foreach (DataColumn col in myDataTable.Columns)
+                    {
+                        colIndex = colIndex + 1;                        
+                        objSheet.Cells[rowIndex, colIndex] = row[col.ColumnName];
+                    }
+                }
+
+                objSheet.Columns.AutoFit();
+                objWorkbook.Save();
+                objWorkbook.Close(Nothing, Nothing, Nothing);
+
+                objWorkbook = null;
+                objWorkbooks = null;
+                objSheet = null;
+                oXL.Quit();
+                oXL = null;
+
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+            }
+            
+            return true;
+        }
+
+        /// <summary>
+        /// Same layout as ExportToExcelFromDataTable, but it fills the sheet from the first table
+        /// of the query result, which is stored in the myDataSet field.
+        /// </summary>
+        bool ExportToExcelFromSQL(string strSQL, string SheetName)
+        {
+            System.GC.WaitForPendingFinalizers();
+            try
+            {
+                myDataSet = new DataSet();
+                myDataSet = dmlService.J_ExecSqlReturnDataSet(strSQL);
+
+                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Workbooks objWorkbooks = oXL.Workbooks;
+                object Nothing = Type.Missing;
+
+                Excel.Workbook objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
+                              Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
+                              Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
+                Excel.Worksheet objSheet = (Excel.Worksheet)objWorkbook.ActiveSheet;
+                objSheet.Name = SheetName;
+                
+                int colIndex = 0;
+                int rowIndex = 1;
+
+                foreach (DataColumn col in myDataSet.Tables[0].Columns)
+                {
+                    colIndex = colIndex + 1;
+                    objSheet.Cells[1, colIndex] = col.ColumnName;
+                }
+
+
+                foreach (DataRow row in myDataSet.Tables[0].Rows)
+                {
+                    rowIndex = rowIndex + 1;
+                    colIndex = 0;
+                    foreach (DataColumn col in myDataSet.Tables[0].Columns)
+                    {
+                        colIndex = colIndex + 1;
+
+                        // Only 10-character values with a slash or dash at J_Mid offsets 2 and 5
+                        // are treated as date-like. All other values are written unchanged.
+                        if (row[col.ColumnName].ToString().Length == 10)
+                        {
+                            if ((cmnService.J_Mid(row[col.ColumnName].ToString(), 2, 1) == "/" || cmnService.J_Mid(row[col.ColumnName].ToString(), 2, 1) == "-") &&
+                                (cmnService.J_Mid(row[col.ColumnName].ToString(), 5, 1) == "/" || cmnService.J_Mid(row[col.ColumnName].ToString(), 5, 1) == "-"))
+                            {
+                                // The leading apostrophe makes Excel store the value as text, so
+                                // it is not converted to a date.
+                                objSheet.Cells[rowIndex, colIndex] = "'" + row[col.ColumnName];
+                            }
+                            else
+                            {
+                                objSheet.Cells[rowIndex, colIndex] = row[col.ColumnName];
+                            }
+                        }
+                        else
+                        {
+                            objSheet.Cells[rowIndex, colIndex] = row[col.ColumnName];
+                        }
+
+                    }
+                }
+
+                objSheet.Columns.AutoFit();
+                objWorkbook.Save();
+                objWorkbook.Close(Nothing, Nothing, Nothing);
+
+                objWorkbook = null;
+                objWorkbooks = null;
+                objSheet = null;
+                oXL.Quit();
+                oXL = null; 
+
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// Builds the whole CSV in memory and writes it in one call. Any exception returns false
+        /// without a message.
+        /// </summary>
+        protected bool ExportToCSV(string strSQL, string CSVFile)
+        {
+            try
+            {
+                DataTable dataTable = dmlService.J_ExecSqlReturnDataTable(strSQL);
+
+                StreamWriter streamWriter = cmnService.J_ReturnStreamWriter(CSVFile);
+            
+                StringBuilder builder = new StringBuilder();
+                for (int columnNumber = 0; columnNumber < dataTable.Columns.Count; columnNumber++)
+                {
+                    // Each field is followed by a comma, so every line ends with one. For example,
+                    // columns A and B with a row 1,x give "A,B," and "1,x,".
+                    builder.Append(dataTable.Columns[columnNumber].ColumnName + ",");
+
+                }
+                // Lines end with CRLF. A table with no rows produces only the header line.
+                builder.Append("\r\n");
+
+                for (int rowNumber = 0; rowNumber < dataTable.Rows.Count; rowNumber++)
+                {
+                    for (int columnNumber = 0; columnNumber < dataTable.Columns.Count; columnNumber++)
+                    {
+                        // Only values that contain a comma are wrapped in double quotes. Header
+                        // names are never quoted.
+                        if (dataTable.Rows[rowNumber][columnNumber].ToString().Contains(","))
+                        {
+                            builder.Append("\"" + dataTable.Rows[rowNumber][columnNumber].ToString() + "\",");
+                        }
+                        else
+                        {
+                            builder.Append(dataTable.Rows[rowNumber][columnNumber].ToString() + ",");
+                        }
+
+                    }
+
+                    builder.Append("\r\n");
+
+                }
+
+                cmnService.J_WriteLine(ref streamWriter, builder.ToString());
+
+                // Flush and close must follow the single write, or the buffered text may not reach
+                // the file.
+                streamWriter.Flush();
+                streamWriter.Close();
+
+                return true;
+            }
+            catch(Exception)
+            {
+                return false;
+            }
+            
+           
+        }
+
+        
+        private void pctVideoDemo_Click(object sender, EventArgs e)
+        {
+            TDSMAN.TDSMAN_WEB.Registration objregistration = new TDSMAN.TDSMAN_WEB.Registration();
+            // Process.Start on the returned link opens it with the shell's default handler.
+            System.Diagnostics.Process.Start(objregistration.GetYoutubeLink("M0070", TdsMan.GetSerialNo(),
+                TDSMAN.Classes.TDSMAN.T_pVersionType.ToString(), ""));
+        }
+
+        private void Trn3CDReport_Activated(object sender, EventArgs e)
+        {
+            blResize = false;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
