@@ -34,7 +34,7 @@ namespace TDSMAN.FormTrn
                 object misValue = System.Reflection.Missing.Value;
 
                 // Excel Type 
-                oExcel = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+                oExcel = new Excel.Application();
 
                 oBook = oExcel.Workbooks.Add(misValue);
 
@@ -73,7 +73,7 @@ namespace TDSMAN.FormTrn
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)
@@ -98,7 +98,7 @@ namespace TDSMAN.FormTrn
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application objXL = new Excel.Application();
                // Suppressing alerts keeps Save and Quit from waiting on dialogs in the hidden
                // Excel instance.
                objXL.DisplayAlerts = false;
@@ -149,7 +149,7 @@ namespace TDSMAN.FormTrn
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application objXL = new Excel.Application();
                
 
                 if (objXL == null)
@@ -202,7 +202,7 @@ namespace TDSMAN.FormTrn
             GC.WaitForPendingFinalizers();
             try
             {
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 
@@ -266,7 +266,7 @@ namespace TDSMAN.FormTrn
                 myDataSet = new DataSet();
                 myDataSet = dmlService.J_ExecSqlReturnDataSet(strSQL);
 
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 

@@ -31,9 +31,7 @@ namespace TDSMAN.FormTrn
 
                 object oMissing = Type.Missing;
 
-                // Excel is started late-bound by ProgID, so the machine needs Excel installed;
-                // without it this throws and the method returns false.
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                Excel.Application oXL = new Excel.Application();
 
                 if (oXL == null) return false;
 
@@ -196,7 +194,7 @@ namespace TDSMAN.FormTrn
 
                 object oMissing = Type.Missing;
 
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                Excel.Application oXL = new Excel.Application();
 
                 if (oXL == null) return false;
 
