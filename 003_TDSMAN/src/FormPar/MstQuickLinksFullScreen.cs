@@ -1,0 +1,13 @@
+// This screen's code is not in this source; this is the smallest class its callers need.
+using System.Windows.Forms;
+
+namespace TDSMAN.FormPar
+{
+    public class MstQuickLinksFullScreen : Form
+    {
+        public MstQuickLinksFullScreen()
+        {
+            Name = "MstQuickLinksFullScreen";
+        }
+    }
+}

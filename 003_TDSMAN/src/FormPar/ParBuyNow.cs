@@ -1,0 +1,14 @@
+// This screen's code is not in this source; this is the smallest class its callers need.
+// It grants no licence and writes no licence data.
+using System.Windows.Forms;
+
+namespace TDSMAN.FormPar
+{
+    public class ParBuyNow : Form
+    {
+        public ParBuyNow()
+        {
+            Name = "ParBuyNow";
+        }
+    }
+}
