@@ -1,7 +1,7 @@
 namespace eLicensedUpdateApplication.UpdateApplication
 {
-    using eLicensedUpdateApplication.Classes;
-    using eLicensedUpdateApplication.TDSMAN_WEB;
+    using TDSMAN.Classes;
+    using TDSMAN.TDSMAN_WEB;
     using ICSharpCode.SharpZipLib.Zip;
     using Microsoft.Win32;
     using System;
