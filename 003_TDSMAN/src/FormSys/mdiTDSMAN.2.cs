@@ -2,10 +2,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Diagnostics;
 //
-using TDSMAN.Common;
-using TDSMAN.DataSets;
 using TDSMAN.Classes;
-using TDSMAN.FormMstEntry;
 using TDSMAN.FormSys;
 using TDSMAN.FormUtl;
 using TDSMAN.FormMst;
@@ -21,6 +18,9 @@ using System.Net.Http;
 using Org.BouncyCastle.Crypto.Parameters;
 using Org.BouncyCastle.Crypto.Prng;
 using System.Diagnostics.Contracts;
+using cmnService = TDSMAN.Classes.J_CommonService;
+using dmlService = TDSMAN.Classes.TDSMAN_DataManipService;
+using TdsMan = TDSMAN.Classes.TDSMAN;
 namespace TDSMAN.FormSys
 {
     public partial class mdiTDSMAN : Form

@@ -10,6 +10,9 @@ using System.Windows.Forms;
 using TDSMAN.Classes;
 using TDSMAN.Properties;
 using Screen = System.Windows.Forms.Screen;
+using cmnService = TDSMAN.Classes.J_CommonService;
+using dmlService = TDSMAN.Classes.TDSMAN_DataManipService;
+using TdsMan = TDSMAN.Classes.TDSMAN;
 
 namespace TDSMAN.FormSys
 {

@@ -25,14 +25,13 @@ using TDSMAN.FormTrn;
 using TDSMAN.FormEmail;
 using TDSMAN.FormPar;
 using TDSMAN.FormWeb;
-using ZALVINOR.VB.Functions;
-using ZALVINOR.VB.FileIO;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
-using TDSMAN.Classes.ZalvinorAI;
 using System.Net.Http;
-using TDSMAN.FormMail;
 using TDSMAN.FormSys;
+using cmnService = TDSMAN.Classes.J_CommonService;
+using TdsMan = TDSMAN.Classes.TDSMAN;
+using Keys = System.Windows.Forms.Keys;
 
 namespace TDSMAN.FormSys
 {
@@ -211,6 +210,134 @@ namespace TDSMAN.FormSys
                 // change to the URL or the script call must be made in both handlers.
                 js.ExecuteScript("sendRequest('283')");
             }
+        }
+
+        /// <summary>
+        /// Opens the ITNS 280 challan payment page: the ITNS 282 and 283 handlers with '280' sent to the page.
+        /// </summary>
+        private void mnuPayChallanNoITNS280_Click(object sender, EventArgs e)
+        {
+            if (TdsMan.T_CheckInternetConnectivty() == false)
+            { cmnService.J_UserMessage("Internet connectivity not found"); }
+            else
+            {
+                if (cmnService.J_UserMessage("This will take you to a webpage outside TDSMAN, for any query regarding the contents of the linked page,\n please contact the concerned website.", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == System.Windows.Forms.DialogResult.No) { return; }
+
+                string os = this.TdsMan.GetOSVersion();
+                string browser = "";
+                if (os == "XP")
+                {
+                    browser = this.TdsMan.GetSystemDefaultBrowserXP();
+                }
+                else
+                {
+                    browser = this.TdsMan.GetSystemDefaultBrowser();
+                }
+
+                IWebDriver driver = null;
+
+                if (browser.Contains("chrome"))
+                {
+                    var service = OpenQA.Selenium.Chrome.ChromeDriverService.CreateDefaultService();
+                    service.HideCommandPromptWindow = true;
+
+                    ChromeOptions options = new ChromeOptions();
+                    driver = new OpenQA.Selenium.Chrome.ChromeDriver(service, options);
+                }
+                else if (browser.Contains("IE") || browser.Contains("iexplore.exe"))
+                {
+                    var service = OpenQA.Selenium.IE.InternetExplorerDriverService.CreateDefaultService();
+                    service.HideCommandPromptWindow = true;
+
+                    OpenQA.Selenium.IE.InternetExplorerOptions options = new OpenQA.Selenium.IE.InternetExplorerOptions();
+                    driver = new OpenQA.Selenium.IE.InternetExplorerDriver(service, options);
+                }
+                else if (browser.Contains("MSEdge"))
+                {
+                    string driverPath = System.IO.Path.Combine(new string[] { Application.StartupPath, });
+                    var service = OpenQA.Selenium.Edge.EdgeDriverService.CreateDefaultService(driverPath, @"msedgedriver.exe");
+                    service.HideCommandPromptWindow = true;
+
+                    var options = new OpenQA.Selenium.Edge.EdgeOptions();
+                    options.AddArgument("--start-maximized");
+                    options.AddArgument("--disable-web-security");
+                    options.AddArgument("--no-proxy-server");
+                    options.AddArgument("--no-sandbox");
+                    options.AddArgument("--disable-blink-features=AutomationControlled");
+
+                    string TempUserDataDir = System.IO.Path.Combine(Path.GetTempPath(), "TDS_" + Guid.NewGuid().ToString());
+                    Directory.CreateDirectory(TempUserDataDir);
+                    options.AddArgument("--user-data-dir=" + TempUserDataDir);
+
+                    driver = new OpenQA.Selenium.Edge.EdgeDriver(service, options);
+                }
+                else
+                {
+                    cmnService.J_UserMessage("Please make your default browser to 'Chrome'/'Edge'/'Internet Explorer'.\nGo to Control Panel > Programs > Default Programs > Set your default programs > Choose as per choice and Set the program as default");
+                    return;
+                }
+
+                driver.Navigate().GoToUrl("https://onlineservices.tin.egov-nsdl.com/etaxnew/tdsnontds.jsp");
+
+                IJavaScriptExecutor js = (IJavaScriptExecutor)driver;
+                js.ExecuteScript("sendRequest('280')");
+            }
+        }
+
+        /// <summary>
+        /// No code or page in the source tells what these payment items open (their menus are hidden in the
+        /// designer), so they do nothing.
+        /// </summary>
+        private void mnuEqualizationLevy_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPayTDSOnPropertyForm26QB_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPayTDSOnPaymentToResidentContractor_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPayDemandPaymentForTDSOnPropertyForm26QB_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPayDemandPaymentForRentOnPropertyForm26QC_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void mnuPayDemandPaymentForTDSOnPaymentToResidentContractorsAndProfessionalsForm26QD_Click(object sender, EventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// The shortcuts shown beside the menu items in the designer (ShortcutKeyDisplayString; Load clears the
+        /// shown text). KeyPreview brings the keys here; each one clicks its menu item.
+        /// </summary>
+        private void mdiTDSMAN_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (!e.Control) return;
+
+            switch (e.KeyCode)
+            {
+                case Keys.D4: case Keys.NumPad4: mnuTForm24Q.PerformClick(); break;
+                case Keys.D6: case Keys.NumPad6: mnuTForm26Q.PerformClick(); break;
+                case Keys.D7: case Keys.NumPad7: mnuTForm27Q.PerformClick(); break;
+                case Keys.E: mnuTForm27EQ.PerformClick(); break;
+                case Keys.F: mnuImportFromConsolidatedStatement.PerformClick(); break;
+                case Keys.M: mnuCorrTransactions.PerformClick(); break;
+                case Keys.Q: mnuRQuarterWiseReport.PerformClick(); break;
+                case Keys.I: mnuViewChallanInformationOnline.PerformClick(); break;
+                case Keys.N: mnuBulkPANNameValidation.PerformClick(); break;
+                case Keys.O: mnuRequestTDSOnline.PerformClick(); break;
+                case Keys.D: mnuDownloadRequestedFiles.PerformClick(); break;
+                case Keys.T: mnuHealthCheckup.PerformClick(); break;
+                case Keys.Y: mnuVerifyChallans.PerformClick(); break;
+                default: return;
+            }
+            e.Handled = true;
         }
 
         private void mnuPANEmpSrlMismatch_Click(object sender, EventArgs e)

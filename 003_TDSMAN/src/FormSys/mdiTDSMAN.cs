@@ -1,34 +1,15 @@
 using System;
 using System.Windows.Forms;
 using TDSMAN.Classes;
-using SC = TDSMAN.Classes.StringConstants;
-using cmn = TDSMAN.Classes.J_Common;
 using cmnService = TDSMAN.Classes.J_CommonService;
-using cmnSQL = TDSMAN.Classes.J_CommonSQL;
-using dml = TDSMAN.Classes.TDSMAN_DataManip;
 using dmlService = TDSMAN.Classes.TDSMAN_DataManipService;
-using dt = TDSMAN.Classes.J_DateTime;
 using dtService = TDSMAN.Classes.J_DateTimeService;
-using iniService = TDSMAN.Classes.J_INIFileService;
 using j = TDSMAN.Classes.J_Var;
-using J_Val = TDSMAN.Classes.J_Validity;
-using nfo = TDSMAN.Classes.J_Validity_NonFatalInformation;
 using TdsMan = TDSMAN.Classes.TDSMAN;
 using TDS = TDSMAN.Classes.TDS;
-using TdsCons = TDSMAN.Classes.TDS_Constants;
-using TdsCorrDel = TDSMAN.Classes.TDS_CorrectionDel;
-using TdsCorupload = TDSMAN.Classes.TDS_Corupload;
-using TdsCreateReturn = TDSMAN.Classes.TDS_CreateReturn;
-using TdsDel = TDSMAN.Classes.TDS_Del;
-using TdsPageChanges = TDSMAN.Classes.TDS_PageChanges;
-using TdsPayment = TDSMAN.Classes.TDS_Payment;
-using TdsRecords = TDSMAN.Classes.TDS_Records;
-using TdsVal = TDSMAN.Classes.TDS_Validation;
-using TdsRegClass = TDSMAN.Classes.TDSMAN_RegistryClass;
 using System.Data;
 using System.Collections.Generic;
 using System.Net.Sockets;
-using TD = TDSMAN.Classes.TDS;
 using TG = TDSMAN.Classes.TDSMAN;
 using System.Diagnostics;
 using TDSMAN.FormTrn;
@@ -45,16 +26,10 @@ using Microsoft.Win32;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
 using TDSMAN.FormMst;
-using TDSMAN.FormReports;
 using System.IO.Compression;
 using DGControl;
 using DGVControl;
-using TDSMAN.Email;
-using MST = TDSMAN.Classes.TAR_Master;
 using MD = TDSMAN.FormMst.MstDeductee;
-using MdiChild = TDSMAN.Classes.TDS_MdiChild;
-using MenuIndex = TDSMAN.Classes.TDSMAN_MenuIndexList;
-using mth = TDSMAN.Classes.J_MathService;
 using System.Data.OracleClient;
 using System.Web;
 
@@ -65,6 +40,23 @@ namespace TDSMAN.FormSys
     /// </summary>
     public partial class mdiTDSMAN : Form
     {
+        private TDSMAN.Classes.TDSMAN TdsMan = new TDSMAN.Classes.TDSMAN();
+        private TDSMAN.TDSMAN_WEB.Registration Registration = new TDSMAN.TDSMAN_WEB.Registration();
+        private string strSQL = string.Empty;
+        private static DataSet dsUserAccessMenu;
+        private int intShowPopupNotification;
+        private int intBlockSoftware;
+        private int intMismatchSerialNo;
+        private bool blCloseApplicationMismatchSerialNo = false;
+        private bool blnNoMessage = true;
+        private string strDatabaseConnectedImage = "";
+        private string strDatabaseNotConnectedImage = "";
+
+        public mdiTDSMAN()
+        {
+            InitializeComponent();
+        }
+
         #region menuStrip_MenuActivate
 
         /// <summary>
@@ -227,7 +219,7 @@ namespace TDSMAN.FormSys
                         {
                             // EnableMenuItems is passed the whole menu strip along with false. The
                             // list it returns is not used.
-                            List<ToolStripMenuItem> lstDisabled = this.EnableMenuItems(this.menuStrip, false);
+                            List<ToolStripMenuItem> lstDisabled = EnableMenuItems(this.menuStrip, false);
                         }
 
                         // This is the reverse of the query above: the menus that do have an access
@@ -273,7 +265,7 @@ namespace TDSMAN.FormSys
                         {
                             // The enabling pass must come after the disabling pass. Swapping them
                             // would leave the granted menus disabled.
-                            List<ToolStripMenuItem> lstEnabled = this.EnableMenuItems(this.menuStrip, true);
+                            List<ToolStripMenuItem> lstEnabled = EnableMenuItems(this.menuStrip, true);
                         }
                         // u might have logged in as third party.  the below code disables most of the menus so that u(admin) can't access the menus.
                         mnuClientAccessManagement.Visible = false;
