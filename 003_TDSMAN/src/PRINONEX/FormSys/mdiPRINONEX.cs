@@ -5,50 +5,53 @@ using System.Windows.Forms;
 using System.Xml;
 using System.IO;
 using System.Diagnostics;
-using PRINONEX.Classes;
-using PRINONEX.PRINONEX_WEB;
-using PRINONEX.FormPar;
+using TDSMAN.Classes;
+using TDSMAN.TDSMAN_WEB;
+using TDSMAN.FormPar;
+using cmnService = TDSMAN.Classes.J_CommonService;
+using dmlService = TDSMAN.Classes.TDSMAN_DataManipService;
+using TdsMan = TDSMAN.Classes.TDSMAN;
 #endregion
-namespace PRINONEX.FormSys
+namespace TDSMAN.FormSys
 {
-    public partial class mdiPRINONEX : Form
+    public partial class mdiTDSMAN : Form
     {
         #region Properties Methods Events.
-        public void mdiPRINONEX_Load(object sender, EventArgs e)
+        public void mdiTDSMAN_Load(object sender, EventArgs e)
         {
             // A pending exit request closes and disposes the window before any menu, registry or
             // database work runs, and nothing further in this handler executes.
-            if (Classes.PRINONEX.MDIExit) { Close(); Dispose(); return; }
-            if (Classes.PRINONEX.T_pVersionType == 1) { mnuBuyNow.Visible = true; mnuUpgradeToLicensed.Visible = true; tlstrpBuyNow.Visible = true; }
+            if (Classes.TDSMAN.MDIExit) { Close(); Dispose(); return; }
+            if (Classes.TDSMAN.T_pVersionType == 1) { mnuBuyNow.Visible = true; mnuUpgradeToLicensed.Visible = true; tlstrpBuyNow.Visible = true; }
             else { mnuBuyNow.Visible = false; mnuUpgradeToLicensed.Visible = false; tlstrpBuyNow.Visible = false; }
             mnuUpdateFVU.Text = "Update File Validation Utility - [ " + Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TOP 1 FVU_VERSION FROM MST_ASSESSMENT ORDER BY ASST_ID DESC")) + " ]";
-            if (Classes.PRINONEX.T_pPackageFAYear == 12) { PrinoNex.CreateUninstallRegistry(); }
-            this.Text = PRINONEX.Classes.J_Var.J_pProjectName;
-            String strActiv_Code = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Activ_Code_MU.ToString());
+            if (Classes.TDSMAN.T_pPackageFAYear == 12) { TdsMan.CreateUninstallRegistry(); }
+            this.Text = TDSMAN.Classes.J_Var.J_pProjectName;
+            String strActiv_Code = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Activ_Code_MU.ToString());
             if (strActiv_Code != "")
             {
-                String strLicensee_Name_MU = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No.ToString());
-                String strSerial_No_MU = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No_MU.ToString());
+                String strLicensee_Name_MU = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No.ToString());
+                String strSerial_No_MU = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No_MU.ToString());
                 // The stored activation code must equal the one generated from the two registry
                 // values. Only on a match does the package become type 2 with client-server
                 // machine 1. An empty or missing code leaves both settings as they were.
-                if (PrinoNex.T_GenerateActivationNumberMU(strLicensee_Name_MU, strSerial_No_MU) == strActiv_Code)
+                if (TdsMan.T_GenerateActivationNumberMU(strLicensee_Name_MU, strSerial_No_MU) == strActiv_Code)
                 {
-                    PRINONEX.Classes.PRINONEX.T_PackageType = 2;
+                    TDSMAN.Classes.TDSMAN.T_PackageType = 2;
                     //LAN FINDER
-                    PRINONEX.Classes.PRINONEX.T_ClientServerMachine = 1;
+                    TDSMAN.Classes.TDSMAN.T_ClientServerMachine = 1;
                 }
             }
-            if (PRINONEX.Classes.PRINONEX.T_PackageType == 2)
+            if (TDSMAN.Classes.TDSMAN.T_PackageType == 2)
             {
-                if (PRINONEX.Classes.PRINONEX.T_ClientServerMachine == 1)
+                if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 1)
                 {
-                    System.Diagnostics.FileVersionInfo _FileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, PRINONEX.Classes.J_Var.J_pProjectName + ".EXE"));
+                    System.Diagnostics.FileVersionInfo _FileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TDSMAN.Classes.J_Var.J_pProjectName + ".EXE"));
                     // This gives a "major.minor" number. For example, file version 3.5.x.x gives
                     // 3.5, and that is what is written into the server XML.
                     double dblAssemblyVersion = Convert.ToDouble(_FileVersionInfo.FileMajorPart + "." + _FileVersionInfo.FileMinorPart);
 
-                    PRINONEX.Classes.PRINONEX.T_pProductSerial = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No.ToString());
+                    TDSMAN.Classes.TDSMAN.T_pProductSerial = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No.ToString());
 
                     // Any exception in the XML write or the seat check is swallowed, and start-up
                     // carries on.
@@ -56,23 +59,23 @@ namespace PRINONEX.FormSys
                     {
                         // The server XML is written before the seat count is compared, so the read
                         // of "nwla" below sees this file.
-                        PrinoNex.CreateXMLFileForSERVER(Application.StartupPath + "/" + PRINONEX.Classes.PRINONEX.T_XmlConnectionFileNameServer, PRINONEX.Classes.PRINONEX.T_pProductSerial, Convert.ToString(dblAssemblyVersion), System.Environment.MachineName, PRINONEX.Classes.PRINONEX.T_pEditionType.ToString());
+                        TdsMan.CreateXMLFileForSERVER(Application.StartupPath + "/" + TDSMAN.Classes.TDSMAN.T_XmlConnectionFileNameServer, TDSMAN.Classes.TDSMAN.T_pProductSerial, Convert.ToString(dblAssemblyVersion), System.Environment.MachineName, TDSMAN.Classes.TDSMAN.T_pEditionType.ToString());
                         String Msg = "";
                         int InCurNoOFAllowedMachine = 0;
 
-                        if (PrinoNex.T_CheckInternetConnectivty() == true)
+                        if (TdsMan.T_CheckInternetConnectivty() == true)
                         {
                             // The seat check runs only when the internet is reachable. Offline
                             // starts keep the locally stored count.
-                            InCurNoOFAllowedMachine = Registration.Get_Allowed_nodes(PRINONEX.Classes.PRINONEX.T_pProductSerial, PRINONEX.Classes.PRINONEX.T_pPackageFAYear.ToString(), PRINONEX.Classes.PRINONEX.T_pEditionType, out Msg);
+                            InCurNoOFAllowedMachine = Registration.Get_Allowed_nodes(TDSMAN.Classes.TDSMAN.T_pProductSerial, TDSMAN.Classes.TDSMAN.T_pPackageFAYear.ToString(), TDSMAN.Classes.TDSMAN.T_pEditionType, out Msg);
 
-                            int nw = cmnService.J_ReturnInt32Value(PrinoNex.GetAllowedVersionXMLFileForSERVER(Application.StartupPath + "/" + PRINONEX.Classes.PRINONEX.T_XmlConnectionFileNameServer, "nwla"));
+                            int nw = cmnService.J_ReturnInt32Value(TdsMan.GetAllowedVersionXMLFileForSERVER(Application.StartupPath + "/" + TDSMAN.Classes.TDSMAN.T_XmlConnectionFileNameServer, "nwla"));
                             // A higher online count raises the stored "nwla" value. A lower count
                             // shows the returned message and closes the window. An equal count
                             // changes nothing.
                             if (InCurNoOFAllowedMachine > nw)
                             {
-                                PrinoNex.UpdateXMLFileForSERVER(Application.StartupPath + "/" + PRINONEX.Classes.PRINONEX.T_XmlConnectionFileNameServer, "cum/nwla", Convert.ToString(InCurNoOFAllowedMachine));
+                                TdsMan.UpdateXMLFileForSERVER(Application.StartupPath + "/" + TDSMAN.Classes.TDSMAN.T_XmlConnectionFileNameServer, "cum/nwla", Convert.ToString(InCurNoOFAllowedMachine));
                             }
                             else if (InCurNoOFAllowedMachine < nw)
                             {
@@ -94,7 +97,7 @@ namespace PRINONEX.FormSys
                     try
                     {
                         XmlDocument doc = new XmlDocument();
-                        doc.Load(Path.Combine(Application.StartupPath, PRINONEX.Classes.PRINONEX.T_XmlConnectionFileNameServer));
+                        doc.Load(Path.Combine(Application.StartupPath, TDSMAN.Classes.TDSMAN.T_XmlConnectionFileNameServer));
                         XmlNodeList ndList = doc.GetElementsByTagName("en");
 
                         foreach (XmlNode nd in ndList)
@@ -106,9 +109,9 @@ namespace PRINONEX.FormSys
                                 long lngSetupId;
                                 // The insert happens only when MST_SETUP has no row with that id,
                                 // so repeated start-ups do not add duplicate machine records.
-                                if (long.TryParse(cmnService.J_Decode(nd["oncam"].InnerText), out lngSetupId) && dmlService.J_ReturnNoOfRows("SELECT COUNT(*) FROM MST_SETUP WHERE SETUPID = " + lngSetupId, PRINONEX.Classes.J_QueryType.DirectQuery) == 0)
+                                if (long.TryParse(cmnService.J_Decode(nd["oncam"].InnerText), out lngSetupId) && dmlService.J_ReturnNoOfRows("SELECT COUNT(*) FROM MST_SETUP WHERE SETUPID = " + lngSetupId, TDSMAN.Classes.J_QueryType.DirectQuery) == 0)
                                 {
-                                    PrinoNex.InsertMachineSrlNo(cmnService.J_Decode(nd["ncam"].InnerText), cmnService.J_Decode(nd["oncam"].InnerText));
+                                    TdsMan.InsertMachineSrlNo(cmnService.J_Decode(nd["ncam"].InnerText), cmnService.J_Decode(nd["oncam"].InnerText));
                                 }
                             }
                         }
@@ -122,8 +125,8 @@ namespace PRINONEX.FormSys
 
             }
 
-            PRINONEX.Classes.PRINONEX.T_pProductUser = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Licensee_Name.ToString());
-            DataSet DST = dmlService.J_ConvertXmlToDataSet(Application.StartupPath + "/" + PRINONEX.Classes.J_Var.J_pXmlConnectionFileName);
+            TDSMAN.Classes.TDSMAN.T_pProductUser = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Licensee_Name.ToString());
+            DataSet DST = dmlService.J_ConvertXmlToDataSet(Application.StartupPath + "/" + TDSMAN.Classes.J_Var.J_pXmlConnectionFileName);
             // If the connection file cannot be turned into a DataSet, loading stops here. Menus
             // keep the state set above, and none of the later checks, reminders or background
             // workers run.
@@ -142,12 +145,12 @@ namespace PRINONEX.FormSys
             {
                 // Machine 2 takes both the database name and the enterprise path from SERVERPATH.
                 // Machine 1 uses its own start-up folder as the enterprise path.
-                if (PRINONEX.Classes.PRINONEX.T_ClientServerMachine == 2)
+                if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 2)
                 {
                     J_Var.J_pDatabaseName = cmnService.J_Decode(DST.Tables[0].Rows[0][cmnService.J_Encode("SERVERPATH")].ToString());
                     J_Var.J_pEnterpriseServerPath = J_Var.J_pDatabaseName;
                 }
-                else if (PRINONEX.Classes.PRINONEX.T_ClientServerMachine == 1) J_Var.J_pEnterpriseServerPath = Application.StartupPath;
+                else if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 1) J_Var.J_pEnterpriseServerPath = Application.StartupPath;
             }
             cmnService.J_PanelMessage(J_PanelIndex.e00_DisplayText, "");
             if (J_Var.J_pLoginScreen == J_LoginScreen.YES)
@@ -196,12 +199,12 @@ namespace PRINONEX.FormSys
 
             }
 
-            if (Classes.PRINONEX.T_PackageType == 2)
+            if (Classes.TDSMAN.T_PackageType == 2)
             {
                 // Machine 2 hides the administration menus. Machine 1 shows them, with client
                 // access management shown only when the ignore flag is off, and standard client
                 // management shown only for edition 1.
-                if (PRINONEX.Classes.PRINONEX.T_ClientServerMachine == 2)
+                if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 2)
                 {
                     mnuTasks.Visible = false;
                     mnuCompressDBSize.Visible = false;
@@ -217,50 +220,50 @@ namespace PRINONEX.FormSys
                     mnuClientManagementStd.Visible = false;
                     mnuUTBackup.Visible = false;
                 }
-                else if (PRINONEX.Classes.PRINONEX.T_ClientServerMachine == 1)
+                else if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 1)
                 {
                     mnuTasks.Visible = true;
                     mnuCompressDBSize.Visible = true;
                     mnuClientManagement.Visible = true;
                     mnuMultiUserManagement.Visible = true;
-                    if (!PRINONEX.Classes.PRINONEX.T_IGNORE_MENU_MANAGEMENT_FLAG) mnuClientAccessManagement.Visible = true;
+                    if (!TDSMAN.Classes.TDSMAN.T_IGNORE_MENU_MANAGEMENT_FLAG) mnuClientAccessManagement.Visible = true;
                     USep30.Visible = true;
                     toolStripSeparator25.Visible = true;
                     mnuDeleteReturn.Visible = true;
                     mnuUnlockAllReturns.Visible = true;
                     mnuBuildIndex.Visible = true;
                     mnuCompanyAccessManagement.Visible = true;
-                    if (PRINONEX.Classes.PRINONEX.T_pEditionType == 1) mnuClientManagementStd.Visible = true;
+                    if (TDSMAN.Classes.TDSMAN.T_pEditionType == 1) mnuClientManagementStd.Visible = true;
                     else mnuClientManagementStd.Visible = false;
                 }
-                if (PRINONEX.Classes.PRINONEX.T_pEditionType == 9)
+                if (TDSMAN.Classes.TDSMAN.T_pEditionType == 9)
                 {
                     mnuImportFromExcelMenu.Visible = false;
                 }
             }
-            else if (PRINONEX.Classes.PRINONEX.T_PackageType == 1)
+            else if (TDSMAN.Classes.TDSMAN.T_PackageType == 1)
             {
                 // The upgrade-to-multi-user entries appear only from FA year 16 on. For version
                 // type 1 the menu entry stays visible but disabled.
-                if (PRINONEX.Classes.PRINONEX.T_pPackageFAYear >= 16) { mnuUpgradeToMU.Visible = true; mnuTlStrpMU.Visible = true; }
+                if (TDSMAN.Classes.TDSMAN.T_pPackageFAYear >= 16) { mnuUpgradeToMU.Visible = true; mnuTlStrpMU.Visible = true; }
                 mnuCompressDBSize.Visible = true;
-                if (PRINONEX.Classes.PRINONEX.T_pVersionType == 1) mnuUpgradeToMU.Enabled = false;
+                if (TDSMAN.Classes.TDSMAN.T_pVersionType == 1) mnuUpgradeToMU.Enabled = false;
             }
 
             GC.Collect();
 
             // The check for edition 9 is repeated here so the Excel import menu is also hidden for
             // package type 1 and other package types.
-            if (PRINONEX.Classes.PRINONEX.T_pEditionType == 9)
+            if (TDSMAN.Classes.TDSMAN.T_pEditionType == 9)
             {
                 mnuImportFromExcelMenu.Visible = false;
             }
             GC.Collect();
             //------------- CHECK FOR DATA CONSISTENCY
-            if (!PrinoNex.T_DataConsistency()) { }
+            if (!TdsMan.T_DataConsistency()) { }
             //------------- CHECK FOR DATABASE COMPATIBILITY
 
-            if (!PrinoNex.T_CheckDatabaseCompatibility())
+            if (!TdsMan.T_CheckDatabaseCompatibility())
             {
                 // On a compatibility failure the window is closed and disposed, and nothing below
                 // runs.
@@ -287,56 +290,56 @@ namespace PRINONEX.FormSys
             mnuVerifyChallans.ShortcutKeyDisplayString = "";
 
             cmnService.J_ShowChildForm(new MstQuickLinksFullScreen(), this, "");
-            if (PRINONEX.Classes.PRINONEX.T_DEFAULT_HOME_DASHBOARD_FLAG)
+            if (TDSMAN.Classes.TDSMAN.T_DEFAULT_HOME_DASHBOARD_FLAG)
             {
-                PRINONEX.FormTrn.TrnTabbedDashboard frm = new PRINONEX.FormTrn.TrnTabbedDashboard();
+                TDSMAN.FormTrn.TrnTabbedDashboard frm = new TDSMAN.FormTrn.TrnTabbedDashboard();
                 frm.Text = "Dashboard";
-                frm.MdiParent = PRINONEX.Classes.J_Var.frmMain;
+                frm.MdiParent = TDSMAN.Classes.J_Var.frmMain;
                 frm.WindowState = FormWindowState.Normal;
                 frm.Show();
             }
 
-            if (PRINONEX.Classes.PRINONEX.T_pShowUpdateMessage)
+            if (TDSMAN.Classes.TDSMAN.T_pShowUpdateMessage)
             {
                 // The flag is reset before asking, so the update prompt appears at most once while
                 // the flag stays false.
-                PRINONEX.Classes.PRINONEX.T_pShowUpdateMessage = false;
-                String strMsg = "Before using the software, it is recommended to update PRINONEX with the latest version that would cover the routine improvements and statutory modifications as announced by the Income Tax Department.";
-                if (PrinoNex.T_CheckInternetConnectivty())
+                TDSMAN.Classes.TDSMAN.T_pShowUpdateMessage = false;
+                String strMsg = "Before using the software, it is recommended to update TDSMAN with the latest version that would cover the routine improvements and statutory modifications as announced by the Income Tax Department.";
+                if (TdsMan.T_CheckInternetConnectivty())
                 {
-                    if (PrinoNex.T_CheckServerPRINONEX())
+                    if (TdsMan.T_CheckServerTDSMAN())
                     {
                         if (cmnService.J_UserMessage(strMsg + "\n\nThis updation will be done online through your internet connection.\nProceed ?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            mnuUpdatePRINONEX_Click(sender, e);
+                            mnuUpdateTDSMAN_Click(sender, e);
                         }
                     }
                 }
                 else
                 {
-                    cmnService.J_UserMessage(strMsg + "\n\nAs internet connection is not found you will have to visit our website www.vendor-helpdesk.example and call our helpdesk at +91-00-11110000, +91-00-22220000, 9000000000 who will guide you through the off-line process of updating PRINONEX in your system.");
+                    cmnService.J_UserMessage(strMsg + "\n\nAs internet connection is not found you will have to visit our website www.vendor-helpdesk.example and call our helpdesk at +91-00-11110000, +91-00-22220000, 9000000000 who will guide you through the off-line process of updating TDSMAN in your system.");
                 }
             }
 
 
-            if (PRINONEX.Classes.PRINONEX.T_pVersionType == 1)
+            if (TDSMAN.Classes.TDSMAN.T_pVersionType == 1)
             {
                 mnuSubscribeBlog.Visible = true;
             }
             else
             {
                 {
-                    String strBlog_email_flag = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Blog_email_flag.ToString());
+                    String strBlog_email_flag = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Blog_email_flag.ToString());
                     // An empty registry value is treated the same as "No". The subscribe menu is
                     // shown only if the server reports no blog email for this serial.
                     if (strBlog_email_flag == "No" || strBlog_email_flag == "")//means email id not registered in window registry
                     {
-                        PRINONEX.Classes.PRINONEX.T_pPRINONEXSerialNo = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No.ToString());
-                        if (PrinoNex.T_CheckInternetConnectivty())
+                        TDSMAN.Classes.TDSMAN.T_pTDSMANSerialNo = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No.ToString());
+                        if (TdsMan.T_CheckInternetConnectivty())
                         {
-                            if (PrinoNex.T_CheckServerPRINONEX())
+                            if (TdsMan.T_CheckServerTDSMAN())
                             {
-                                if (!Registration.IsBlogEmailExists(PRINONEX.Classes.PRINONEX.T_pVersionType, PRINONEX.Classes.PRINONEX.T_pPRINONEXSerialNo.ToString()))
+                                if (!Registration.IsBlogEmailExists(TDSMAN.Classes.TDSMAN.T_pVersionType, TDSMAN.Classes.TDSMAN.T_pTDSMANSerialNo.ToString()))
                                 {
                                     mnuSubscribeBlog.Visible = true;
                                 }
@@ -347,12 +350,12 @@ namespace PRINONEX.FormSys
             }
 
 
-            if (PRINONEX.Classes.PRINONEX.T_pVersionType == 0)
+            if (TDSMAN.Classes.TDSMAN.T_pVersionType == 0)
             {
                 // The file name carries the edition and FA year, e.g. edition 1 and year 16 give
                 // "Serial_No_1_16.srl".
-                String strSerialFileName = "Serial_No_" + PRINONEX.Classes.PRINONEX.T_pEditionType.ToString() + "_" + PRINONEX.Classes.PRINONEX.T_pPackageFAYear + ".srl";
-                String strTxtContent = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No.ToString());
+                String strSerialFileName = "Serial_No_" + TDSMAN.Classes.TDSMAN.T_pEditionType.ToString() + "_" + TDSMAN.Classes.TDSMAN.T_pPackageFAYear + ".srl";
+                String strTxtContent = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No.ToString());
                 try
                 {
                     // The serial is written to every one of the two system folders that exists. A
@@ -380,25 +383,25 @@ namespace PRINONEX.FormSys
             bgCommercialPopupWorker.RunWorkerAsync();
 
             // A reminder setting of zero or less turns off every backup prompt.
-            if (PRINONEX.Classes.PRINONEX.T_pBackupReminderDays > 0)
+            if (TDSMAN.Classes.TDSMAN.T_pBackupReminderDays > 0)
             {
                 strSQL = "SELECT COUNT(*) FROM TRN_BACKUP";
 
                 // With no backup recorded, a prompt appears only when challan data exists. An
                 // empty challan table means no prompt.
-                if (dmlService.J_ReturnNoOfRows(strSQL, PRINONEX.Classes.J_QueryType.DirectQuery) == 0)
+                if (dmlService.J_ReturnNoOfRows(strSQL, TDSMAN.Classes.J_QueryType.DirectQuery) == 0)
                 {
                     strSQL = "SELECT COUNT(*) FROM TRN_CHALLAN";//check Chellan Data availability
-                    if (dmlService.J_ReturnNoOfRows(strSQL, PRINONEX.Classes.J_QueryType.DirectQuery) > 0)
+                    if (dmlService.J_ReturnNoOfRows(strSQL, TDSMAN.Classes.J_QueryType.DirectQuery) > 0)
                     {
-                        if (PrinoNex.CheckAdminUser())
+                        if (TdsMan.CheckAdminUser())
                         {
                             // Answering No returns here. bgBuyNow, the FVU check, the menu refresh
                             // and the second serial write are then skipped for this start.
                             if (cmnService.J_UserMessage("Your data has not been BACKUPED up yet.\n\nDo you want to BACKUP your data now ??", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
                             // The backup form opens only if the open child windows could be
                             // closed.
-                            if (CheckCloseMdiChildren()) cmnService.J_ShowChildForm(new PRINONEX.FormSys.SysBackupCompanyWise(), this, "Backup");
+                            if (CheckCloseMdiChildren()) cmnService.J_ShowChildForm(new TDSMAN.FormSys.SysBackupCompanyWise(), this, "Backup");
                             return;
                         }
                         else { cmnService.J_UserMessage("Your data has not been BACKUPED up yet.\n\nTake BACKUP from Server now."); return; }
@@ -411,11 +414,11 @@ namespace PRINONEX.FormSys
                     // Days are whole days, so 6 days 23 hours counts as 6. For example, a backup
                     // 10 days old with a reminder setting of 7 triggers the prompt.
                     TimeSpan ts = DateTime.Now.Subtract(Convert.ToDateTime(Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL))));
-                    if (ts.Days >= PRINONEX.Classes.PRINONEX.T_pBackupReminderDays)
+                    if (ts.Days >= TDSMAN.Classes.TDSMAN.T_pBackupReminderDays)
                     {
                         // Only an admin user is offered the backup form. Other users are told to
                         // back up from the server, and the load returns.
-                        if (PrinoNex.CheckAdminUser())
+                        if (TdsMan.CheckAdminUser())
                         {
                             if (cmnService.J_UserMessage("BACKUP of your data has not been taken in last " + ts.Days + " days.\n\nDo you want to BACKUP your data now ??", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No) return;
 
@@ -440,10 +443,10 @@ namespace PRINONEX.FormSys
 
             // The same serial-file write runs again here, but only on paths that reached this
             // point without returning earlier.
-            if (PRINONEX.Classes.PRINONEX.T_pVersionType == 0)
+            if (TDSMAN.Classes.TDSMAN.T_pVersionType == 0)
             {
-                String strSerialFileName = "Serial_No_" + PRINONEX.Classes.PRINONEX.T_pEditionType.ToString() + "_" + PRINONEX.Classes.PRINONEX.T_pPackageFAYear + ".srl";
-                String strTxtContent = cmnService.J_GetRegistryKeyValue(PRINONEX.Classes.PRINONEX.T_pCompanyName + "\\" + PrinoNex.GetRegistryFolder(), PRINONEX.Classes.T_RegistrationInfo.Serial_No.ToString());
+                String strSerialFileName = "Serial_No_" + TDSMAN.Classes.TDSMAN.T_pEditionType.ToString() + "_" + TDSMAN.Classes.TDSMAN.T_pPackageFAYear + ".srl";
+                String strTxtContent = cmnService.J_GetRegistryKeyValue(TDSMAN.Classes.TDSMAN.T_pCompanyName + "\\" + TdsMan.GetRegistryFolder(), TDSMAN.Classes.T_RegistrationInfo.Serial_No.ToString());
                 try
                 {
                     if (Directory.Exists("C:\\Windows\\SysWOW64"))
@@ -467,7 +470,7 @@ namespace PRINONEX.FormSys
         /// A collection is forced every time the window is activated. Any exception is shown to the
         /// user rather than raised.
         /// </summary>
-        private void mdiPRINONEX_Activated(object sender, EventArgs e)
+        private void mdiTDSMAN_Activated(object sender, EventArgs e)
         {
             try
             {
