@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using DGControl;
 using ZALVINOR;
 using Microsoft.VisualBasic.Compatibility.VB6;
-using SeleniumExtras.WaitHelpers;
 using TDSMAN;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;

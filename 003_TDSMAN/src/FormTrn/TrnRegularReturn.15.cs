@@ -259,11 +259,5 @@ namespace TDSMAN.FormTrn
             wr.Close();
 
         }
-        protected override void Dispose(bool disposing) {
-            if (disposing && (components != null)) {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

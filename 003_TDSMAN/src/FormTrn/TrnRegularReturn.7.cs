@@ -11,7 +11,6 @@ using System.Windows.Forms;
 using HtmlAgilityPack;
 using ZALVINOR.VB;
 using Microsoft.VisualBasic.Compatibility.VB6;
-using Microsoft.Web.WebView2.Core;
 using MimeKit;
 using Newtonsoft.Json;
 using OpenQA.Selenium.Chrome;
@@ -21,7 +20,6 @@ using OpenQA.Selenium.Support.UI;
 
 
 using TDSMAN.Classes;
-using TDSMAN.FormBrowser;
 using TDSMAN.FormGen;
 using TDSMAN.TDSMAN_WEB;
 

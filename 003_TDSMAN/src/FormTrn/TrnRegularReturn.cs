@@ -7,7 +7,6 @@ using System.Xml.Serialization;
 using CrystalDecisions.Shared;
 using TDSMAN.Classes;
 using TDSMAN.FormTrn;
-using Microsoft.Web.WebView2.Core;
 using System.Threading;
 using System.Text.Json;
 using DGVControl;
@@ -60,7 +59,7 @@ namespace TDSMAN.FormTrn
         /// therefore call onResize several times, once for the form and again for each child whose
         /// size changes as a result.
         /// </summary>
-        public override void Form_SizeChanged(object sender, EventArgs e)
+        public void Form_SizeChanged(object sender, EventArgs e)
         {
             // Relies on _form_resize having been assigned at the end of the constructor.
             this._form_resize.onResize();

@@ -6,7 +6,6 @@ using System.Data;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using TDSMAN.FormGen;
 using TDSMAN.Classes;
-using TDSMAN.SRV_TDSMAN;
 
 #endregion
 
