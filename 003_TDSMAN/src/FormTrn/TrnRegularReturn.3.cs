@@ -156,7 +156,7 @@ namespace TDSMAN.FormTrn
 
                     // From assessment id 14 onward, a Form 24Q Q4 return needs every salary row in
                     // the new Form 16 format; a single row with the flag at 0 blocks generation.
-                    if (Convert.ToInt32(VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) >= 14 && strFormNo == Form.Form24Q && cmbQuarter.Text == QUARTER.Q4)
+                    if (Convert.ToInt32(VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) >= 14 && strFormNo == T_FormNo.F24Q && cmbQuarter.Text == QUARTER.Q4)
                     {
                         strSQL = "SELECT COUNT(*) FROM TRN_SALARY_DETAILS WHERE FORM16B_NEW_FORMAT_18_19 = 0 AND BASIC_INFO_ID = " + lngBasicInfoID;
 
@@ -181,7 +181,7 @@ namespace TDSMAN.FormTrn
                     // Nil challans, meaning zero total tax with no deductee rows, are rejected for
                     // every form and quarter except Form 24Q Q4. That return is checked for salary
                     // rows instead.
-                    if (strFormNo != Form.Form24Q || cmbQuarter.Text != QUARTER.Q4)
+                    if (strFormNo != T_FormNo.F24Q || cmbQuarter.Text != QUARTER.Q4)
                     {
                         strSQL = "SELECT COUNT(*) FROM  TRN_CHALLAN LEFT JOIN (SELECT COUNT(*) AS COUNT_REC, CHALLAN_ID FROM TRN_DEDUCTEE_DETAILS GROUP BY CHALLAN_ID) AS DED ON TRN_CHALLAN.CHALLAN_ID       = DED.CHALLAN_ID WHERE TRN_CHALLAN.BASIC_INFO_ID = " + lngBasicInfoID + " AND   " + cmnService.J_SQLDBFormat("DED.COUNT_REC", J_ColumnType.Integer, J_SQLColFormat.NullCheck) + " = 0 AND   TRN_CHALLAN.TOT_TAX       = 0";
 
@@ -194,7 +194,7 @@ namespace TDSMAN.FormTrn
                     
 					// Form 24Q Q4 needs at least one salary row. Every other return needs at least
 					// one deductee row.
-					if (strFormNo == Form.Form24Q && cmbQuarter.Text == QUARTER.Q4)
+					if (strFormNo == T_FormNo.F24Q && cmbQuarter.Text == QUARTER.Q4)
 					{
 						strSQL = "SELECT COUNT(*) FROM  TRN_SALARY_DETAILS WHERE BASIC_INFO_ID = " + lngBasicInfoID + " ";
 						if (Convert.ToInt32(dmlService.J_ExecSqlReturnScalar(strSQL)) == 0)
@@ -249,7 +249,7 @@ namespace TDSMAN.FormTrn
 						}
 					}
 
-                    if (strFormNo == Form.Form24Q || strFormNo == Form.Form26Q)
+                    if (strFormNo == T_FormNo.F24Q || strFormNo == T_FormNo.F26Q)
 					{
 						// For Forms 24Q and 26Q, deductees whose PAN is not available need a
 						// reference number. It is either allotted automatically or entered in the
@@ -262,12 +262,12 @@ namespace TDSMAN.FormTrn
 						{
 							string table = "";
 							string code = "";
-							if (strFormNo == Form.Form24Q)
+							if (strFormNo == T_FormNo.F24Q)
 							{
 								table = "MST_EMPLOYEE";
 								code = "EMPLOYEE_";
 							}
-							else if (strFormNo == Form.Form26Q)
+							else if (strFormNo == T_FormNo.F26Q)
 							{
 								table = "MST_DEDUCTEE";
 								code = "DEDUCTEE_";
@@ -311,7 +311,7 @@ namespace TDSMAN.FormTrn
 
                     // Form 24Q reads employee master columns; every other form reads deductee
                     // master columns. The queries below are built from these names.
-                    if (strFormNo == Form.Form24Q)
+                    if (strFormNo == T_FormNo.F24Q)
                     {
                         strDeducteeTable = "MST_EMPLOYEE";
                         strCondReason = "EMPLOYEE_NAME";
@@ -348,7 +348,7 @@ namespace TDSMAN.FormTrn
 					// The salary-based short-deduction prediction runs only for Form 24Q Q4 from
 					// assessment id 10 onward. Other quarters of 24Q compare deposited tax per
 					// deductee row, and Form 27Q gets no expected-tax check.
-					if (Convert.ToInt32(VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) >= 10 && strFormNo == Form.Form24Q && cmbQuarter.Text == QUARTER.Q4)
+					if (Convert.ToInt32(VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) >= 10 && strFormNo == T_FormNo.F24Q && cmbQuarter.Text == QUARTER.Q4)
 					{
                         #region Interest Calculation
 
@@ -549,7 +549,7 @@ namespace TDSMAN.FormTrn
                         #endregion Predict Short Deduction
                         #endregion Interest Calculation
                     }
-					else if (strFormNo == Form.Form24Q)
+					else if (strFormNo == T_FormNo.F24Q)
 					{
 						if (J_Var.J_pDatabaseType == TDSMAN.Classes.J_DatabaseType.SqlServer)
                             strCondTax = "CASE WHEN " + strDeducteeTable + "." + strpan + " = 'PANNOTAVBL' OR " + strDeducteeTable + "." + strpan + " = 'PANAPPLIED' OR " + strDeducteeTable + "." + strpan + " = 'PANINVALID'  OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2)  THEN ROUND((TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT * 20 ) / 100,0) END";
@@ -571,7 +571,7 @@ namespace TDSMAN.FormTrn
                             }
                         }
                     }
-                    else if (strFormNo != Form.Form27Q)
+                    else if (strFormNo != T_FormNo.F27Q)
                     {
                         // Expected tax is chosen in this order. An unusable or unverified PAN
                         // takes the invalid-PAN rate. Otherwise the compliance higher rate applies
@@ -616,7 +616,7 @@ namespace TDSMAN.FormTrn
 					double intrate = 0;
 					// The monthly interest rate on late deposit is 1% for Form 27EQ and 1.5% for
 					// every other form.
-					if (strFormNo == Form.Form27EQ)
+					if (strFormNo == T_FormNo.F27EQ)
 					{
 						intrate = 0.01;
 					}
