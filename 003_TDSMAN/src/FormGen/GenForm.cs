@@ -1,6 +1,4 @@
-using System;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -48,10 +46,6 @@ namespace TDSMAN.FormGen
             if (disposing && (components != null))
             {
                 components.Dispose();
-            }
-            if (disposing && (dmlGenForm != null))
-            {
-                dmlGenForm.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -467,168 +461,6 @@ namespace TDSMAN.FormGen
             this.pnlTitle.ResumeLayout(false);
             ((ISupportInitialize)(this.ViewGrid)).EndInit();
             this.ResumeLayout(false);
-        }
-
-        /// <summary>
-        /// Used only by the return-state members below; created on first use.
-        /// </summary>
-        private Classes.DMLService dmlGenForm;
-
-        /// <summary>
-        /// Shows or hides the control summary item by item, in the order the summary is filled:
-        /// challan records, deductee records, challan amount, TDS deducted and amount paid (each
-        /// caption with its figure), then the predict-defaults and the bulk PAN validation
-        /// buttons. Items the screen does not have are skipped.
-        /// </summary>
-        protected void ControlSummaryVisible(bool bVisible0, bool bVisible1, bool bVisible2, bool bVisible3, bool bVisible4, bool bVisible5, bool bVisible6)
-        {
-            bool[] visible = { bVisible0, bVisible1, bVisible2, bVisible3, bVisible4, bVisible5, bVisible6 };
-            string[][] items =
-            {
-                new[] { "lblLabel1", "txtTotalChallanRecords" },
-                new[] { "lblLabel2", "txtTotalDeducteeRecords" },
-                new[] { "lblLabel3", "txtTotalChallanAmount" },
-                new[] { "lblLabel4", "txtTotalDeducteeTDS" },
-                new[] { "label30", "txtAmountPaid" },
-                new[] { "btnPredictDefaults" },
-                new[] { "btnBulkPANValidation" }
-            };
-            for (int i = 0; i < items.Length; i++)
-                foreach (string name in items[i])
-                    SetVisible(name, visible[i]);
-        }
-
-        /// <summary>
-        /// Ticks the NIL return box as the return has it stored. A NIL return has no challans,
-        /// so the box can be changed only while the return has none.
-        /// </summary>
-        protected void EnabilityNILReturn(long BasicInfoID)
-        {
-            CheckBox chkNILReturn = FindControl("chkNILReturn") as CheckBox;
-            if (chkNILReturn == null) return;
-            chkNILReturn.Checked = Convert.ToString(ReturnValue("SELECT NIL_RETURN FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)) == "1";
-            chkNILReturn.Enabled = Convert.ToInt64(ReturnValue("SELECT COUNT(*) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)) == 0;
-        }
-
-        /// <summary>
-        /// Ticks the company and responsible-person address-change boxes as the return has them
-        /// stored (the screens save them as 1 or 0).
-        /// </summary>
-        protected void EnabilityAddressChange(long BasicInfoID)
-        {
-            CheckBox chkAddressChange = FindControl("chkAddressChange") as CheckBox;
-            CheckBox chkRPAddressChange = FindControl("chkRPAddressChange") as CheckBox;
-            if (chkAddressChange != null)
-                chkAddressChange.Checked = Convert.ToString(ReturnValue("SELECT ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)) == "1";
-            if (chkRPAddressChange != null)
-                chkRPAddressChange.Checked = Convert.ToString(ReturnValue("SELECT P_ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)) == "1";
-        }
-
-        /// <summary>
-        /// Fills the return filing status (receipt no., token no. and date of filing) and shows
-        /// it only for a return that has a receipt number.
-        /// </summary>
-        protected void EnabilityReturnFilingStatus(long BasicInfoID)
-        {
-            string receiptNo = Convert.ToString(ReturnValue("SELECT RECEIPT_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)).Trim();
-            object dateOfFiling = ReturnValue("SELECT DATE_OF_FILING FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID);
-            SetText("txtReceiptNo", receiptNo);
-            SetText("txtTokenNo", Convert.ToString(ReturnValue("SELECT PRN_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = @BASIC_INFO_ID", BasicInfoID)));
-            SetText("txtDateofFiling", dateOfFiling is DateTime ? String.Format("{0:dd/MM/yyyy}", dateOfFiling) : Convert.ToString(dateOfFiling));
-            foreach (string name in new[] { "label46", "txtReceiptNo", "label45", "txtTokenNo", "label36", "txtDateofFiling" })
-                SetVisible(name, receiptNo != "");
-        }
-
-        /// <summary>
-        /// Sets the screen's own buttons in the button group once the return's flags are loaded:
-        /// a NIL return has no challans or deductees, so their entry button is off while the
-        /// NIL return box is ticked.
-        /// </summary>
-        protected void EnabilityGrpButtons(long BasicInfoID)
-        {
-            CheckBox chkNILReturn = FindControl("chkNILReturn") as CheckBox;
-            Control btnChallanDeducteeEntry = FindControl("btnChallanDeducteeEntry");
-            if (btnChallanDeducteeEntry == null) return;
-            bool nilReturn = chkNILReturn != null && chkNILReturn.Checked;
-            btnChallanDeducteeEntry.Enabled = !nilReturn;
-            btnChallanDeducteeEntry.BackColor = nilReturn ? Color.LightGray : Color.Lavender;
-        }
-
-        /// <summary>
-        /// Shows the newest file generation logged for the return, or hides the panel when none
-        /// is logged. The validation report button shows only when blnValidated is true (after
-        /// the FVU validation has been started).
-        /// </summary>
-        protected void EnabilityLastGenerationStatus(long BasicInfoID, bool blnValidated)
-        {
-            Control grpLastGenerationStatus = FindControl("grpLastGenerationStatus");
-            if (grpLastGenerationStatus == null) return;
-            string status = "";
-            using (IDataReader reader = ReturnReader("SELECT DATE_TIME_OF_CREATION, INPUT_FILE_NAME, NO_OF_CHALLAN, NO_OF_DEDUCTEES FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = @BASIC_INFO_ID ORDER BY FG_LOG_ID DESC", BasicInfoID))
-            {
-                if (reader != null && reader.Read())
-                    status = "Generated on " + String.Format("{0:dd/MM/yyyy HH:mm}", reader["DATE_TIME_OF_CREATION"]) + "\n" +
-                             "Input file: " + Convert.ToString(reader["INPUT_FILE_NAME"]) + "\n" +
-                             "Challans: " + Convert.ToString(reader["NO_OF_CHALLAN"]) + "   Deductees: " + Convert.ToString(reader["NO_OF_DEDUCTEES"]);
-            }
-            SetText("lblLastGenerationStatus", status);
-            SetVisible("btnViewStatus", blnValidated);
-            grpLastGenerationStatus.Visible = status != "";
-        }
-
-        /// <summary>
-        /// The generate step loads nothing beforehand; this is what every screen's own version
-        /// of it does.
-        /// </summary>
-        protected bool ShowRecordGenerateTDS(long BasicInfoId)
-        {
-            return true;
-        }
-
-        private Control FindControl(string name)
-        {
-            Control[] found = Controls.Find(name, true);
-            return found.Length > 0 ? found[0] : null;
-        }
-
-        private void SetVisible(string name, bool visible)
-        {
-            Control control = FindControl(name);
-            if (control != null) control.Visible = visible;
-        }
-
-        private void SetText(string name, string text)
-        {
-            Control control = FindControl(name);
-            if (control != null) control.Text = text;
-        }
-
-        /// <summary>
-        /// The command of this form's own data service, with the return's id bound to the
-        /// parameter @BASIC_INFO_ID that the queries above use.
-        /// </summary>
-        private IDbCommand ReturnCommand(long BasicInfoID)
-        {
-            if (dmlGenForm == null) dmlGenForm = new Classes.DMLService();
-            IDbCommand command = dmlGenForm.J_pCommand;
-            command.Parameters.Clear();
-            IDbDataParameter parameter = command.CreateParameter();
-            parameter.ParameterName = "@BASIC_INFO_ID";
-            parameter.Value = BasicInfoID;
-            command.Parameters.Add(parameter);
-            return command;
-        }
-
-        private object ReturnValue(string sql, long BasicInfoID)
-        {
-            IDbCommand command = ReturnCommand(BasicInfoID);
-            return dmlGenForm.J_ExecSqlReturnScalar(command, sql);
-        }
-
-        private IDataReader ReturnReader(string sql, long BasicInfoID)
-        {
-            IDbCommand command = ReturnCommand(BasicInfoID);
-            return dmlGenForm.J_ExecSqlReturnReader(command, sql);
         }
     }
 }
