@@ -8,7 +8,6 @@ using Microsoft.Office.Interop.Excel;
 using TDSMAN.Classes;
 using TDSMAN.FormGen;
 using TDSMAN.FormRpt;
-using TDSMAN.Report.ReportSchema;
 
 namespace TDSMAN.FormTrn
 {

@@ -3,11 +3,9 @@ using System.Windows.Forms;
 using System.Data.OleDb;
 using Excel1 = Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic.Compatibility.VB6;
-using ADOX;
 using Microsoft.VisualBasic;
 using TDSMAN.Classes;
 using TDSMAN.FormGen;
-using ADODB_ADO = ADODB;
 
 
 namespace TDSMAN.FormTrn

@@ -1,7 +1,4 @@
 using System.Windows.Forms;
-using AxMSHierarchicalFlexGridLib;
-using GrdStatusValues;
-using TDSMAN.MDIForm;
 using TDSMAN.FormGen;
 using TDSMAN.FormRpt;
 using TDSMAN.Classes;
