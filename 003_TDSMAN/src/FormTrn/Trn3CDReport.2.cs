@@ -8,15 +8,10 @@ using Excel= Microsoft.Office.Interop.Excel;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Diagnostics;
-using TDSMAN.HelpClasses;
-using TDSMAN.AccountingClasses;
-using TDSMAN.GrpControl;
 using TDSMAN.FormGen;
 using TDSMAN.FormRpt;
-using TDSMAN.AppData;
 using System.Data.SqlClient;
 using DGControl;
-using TDSMAN.Master;
 
 using System.Data.OleDb;
 
@@ -34,7 +29,7 @@ namespace TDSMAN.FormTrn
                 object misValue = System.Reflection.Missing.Value;
 
                 // Excel Type 
-                oExcel = (Excel.Application)System.Activator.CreateInstance(Type.GetTypeFromCLSID(new System.Guid("00024500-0000-0000-C000-000000000046")));
+                oExcel = new Excel.Application();
 
                 oBook = oExcel.Workbooks.Add(misValue);
 
@@ -73,7 +68,7 @@ namespace TDSMAN.FormTrn
         {
             try
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(obj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(obj);
                 obj = null;
             }
             catch (Exception ex)
@@ -98,7 +93,7 @@ namespace TDSMAN.FormTrn
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application objXL = new Excel.Application();
                // Suppressing alerts keeps Save and Quit from waiting on dialogs in the hidden
                // Excel instance.
                objXL.DisplayAlerts = false;
@@ -149,7 +144,7 @@ namespace TDSMAN.FormTrn
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application objXL = new Excel.Application();
                
 
                 if (objXL == null)
@@ -202,7 +197,7 @@ namespace TDSMAN.FormTrn
             GC.WaitForPendingFinalizers();
             try
             {
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 
@@ -266,7 +261,7 @@ namespace TDSMAN.FormTrn
                 myDataSet = new DataSet();
                 myDataSet = dmlService.J_ExecSqlReturnDataSet(strSQL);
 
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046")));
+                Excel.Application oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 
@@ -410,6 +405,73 @@ namespace TDSMAN.FormTrn
         private void Trn3CDReport_Activated(object sender, EventArgs e)
         {
             blResize = false;
+        }
+
+        /// <summary>
+        /// Fills the company ("NAME [TAN]", as btnGoPrint_Click cuts the TAN and name from the
+        /// caption) and FA year lists; their item data are COMPANY_ID and ASST_ID.
+        /// </summary>
+        private void Trn3CDReport_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                strSQL = " SELECT ASST_ID, FA_YEAR FROM MST_ASSESSMENT WHERE VISIBILITY_FLAG = 0 ORDER BY ASST_ID DESC";
+                if (!dmlService.J_PopulateComboBox(strSQL, ref cmbFinancialYear, 1, J_ComboBoxSelectedIndex.YES)) return;
+                strSQL = " SELECT COMPANY_ID, COMPANY_NAME " + cmnService.J_ConcateSQLSyntaxOperator() + " ' [' " + cmnService.J_ConcateSQLSyntaxOperator() + " TAN_NO " + cmnService.J_ConcateSQLSyntaxOperator() + " ']' FROM MST_COMPANY WHERE INACTIVE_FLAG = 0 ORDER BY COMPANY_NAME";
+                if (!dmlService.J_PopulateComboBox(strSQL, ref cmbCompany, 1, J_ComboBoxSelectedIndex.YES)) return;
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+            }
+        }
+
+        private void cmbCompany_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            LoadReturnDetails();
+        }
+
+        /// <summary>
+        /// Lists the returns of the chosen company and FA year in the columns btnGoPrint_Click
+        /// reads: 1 form, 3 quarter, 6 source (C: consolidated file, R: the return prepared here).
+        /// A quarter with a consolidated file is listed once, from that file.
+        /// </summary>
+        private void LoadReturnDetails()
+        {
+            try
+            {
+                dgvReturnDetails.DataSource = null;
+                if (cmbCompany.SelectedIndex < 0 || cmbFinancialYear.SelectedIndex < 0) return;
+                int intAsstId = Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex));
+                int intCompanyId = Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
+                if (intAsstId <= 0 || intCompanyId <= 0) return;
+
+                strSQL = "SELECT BATCH_HEADER_ID AS ID, FORM_NO, 'Consolidated file' AS SOURCE, QTR, DATE_OF_FILING, RETURN_LAST_DATE, 'C' AS TYPE" +
+                         " FROM COR_HDR_BATCH_3CD WHERE ASST_ID = @ASST_ID AND COMPANY_ID = @COMPANY_ID" +
+                         " UNION ALL " +
+                         "SELECT BASIC_INFO_ID AS ID, FORM_NO, 'Regular return' AS SOURCE, QTR, DATE_OF_FILING, RETURN_LAST_DATE, 'R' AS TYPE" +
+                         " FROM TRN_BASIC_INFO WHERE ASST_ID = @ASST_ID2 AND COMPANY_ID = @COMPANY_ID2" +
+                         " AND NOT EXISTS (SELECT * FROM COR_HDR_BATCH_3CD WHERE COR_HDR_BATCH_3CD.ASST_ID = @ASST_ID3 AND COR_HDR_BATCH_3CD.COMPANY_ID = @COMPANY_ID3" +
+                         " AND COR_HDR_BATCH_3CD.FORM_NO = TRN_BASIC_INFO.FORM_NO AND COR_HDR_BATCH_3CD.QTR = TRN_BASIC_INFO.QTR)" +
+                         " ORDER BY 2, 4";
+                IDbCommand command = dmlService.J_pCommand;
+                command.Parameters.Clear();
+                foreach (string strName in new[] { "@ASST_ID", "@COMPANY_ID", "@ASST_ID2", "@COMPANY_ID2", "@ASST_ID3", "@COMPANY_ID3" })
+                {
+                    IDbDataParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = strName;
+                    parameter.Value = strName.StartsWith("@ASST_ID") ? intAsstId : intCompanyId;
+                    command.Parameters.Add(parameter);
+                }
+                DataSet dsReturns = dmlService.J_ExecSqlReturnDataSet(command, strSQL);
+                command.Parameters.Clear();
+                if (dsReturns != null && dsReturns.Tables.Count > 0)
+                    dgvReturnDetails.DataSource = dsReturns.Tables[0];
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+            }
         }
 
         protected override void Dispose(bool disposing)

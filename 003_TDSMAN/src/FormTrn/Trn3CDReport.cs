@@ -5,7 +5,6 @@ using System.Diagnostics;
 using VB6 = Microsoft.VisualBasic.Compatibility.VB6.Support;
 
 using TDSMAN.Classes;
-using TDSMAN.Modules;
 using TDSMAN.FormRpt;
 using TDSMAN.FormGen;
 
