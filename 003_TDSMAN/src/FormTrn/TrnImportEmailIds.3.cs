@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Data.OracleClient;
 using System.Windows.Forms;
 using TDSMAN.FormGen;
 using TDSMAN.Classes;
@@ -31,9 +30,7 @@ namespace TDSMAN.FormTrn
 
                 object oMissing = Type.Missing;
 
-                // Excel is started late-bound by ProgID, so the machine needs Excel installed;
-                // without it this throws and the method returns false.
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                Excel.Application oXL = new Excel.Application();
 
                 if (oXL == null) return false;
 
@@ -196,7 +193,7 @@ namespace TDSMAN.FormTrn
 
                 object oMissing = Type.Missing;
 
-                Excel.Application oXL = (Excel.Application)Activator.CreateInstance(Type.GetTypeFromProgID("Excel.Application"));
+                Excel.Application oXL = new Excel.Application();
 
                 if (oXL == null) return false;
 

@@ -8,7 +8,6 @@ using Microsoft.VisualBasic;
 using Microsoft.Office.Interop.Excel;
 using Microsoft.VisualBasic.Compatibility.VB6;
 using TDSMAN.FormGen;
-using TDSMAN.ServiceHdr;
 using Excel = Microsoft.Office.Interop.Excel;
 using Microsoft.Win32;
 using CrystalDecisions.Shared;

@@ -5,7 +5,6 @@ using Microsoft.Office.Interop.Excel;
 using Microsoft.SqlServer.Server;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using TDSMAN.AccDataSetTableAdapters;
 using TDSMAN.FormGen;
 using TDSMAN.FormRpt;
 using Buttons = Microsoft.VisualBasic.CompilerServices.Conversions;

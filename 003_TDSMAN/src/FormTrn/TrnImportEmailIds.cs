@@ -1,11 +1,8 @@
-using ProgressPopup;
 using System;
 using System.Data;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using TDSMAN.Classes;
-using TDSMAN.Forms;
-using J = TDSMAN.Classes.J;
 using J_Var = TDSMAN.Classes.J_Var;
 
 namespace TDSMAN.FormTrn
@@ -424,6 +421,110 @@ namespace TDSMAN.FormTrn
             // Same rule as for employees: an empty result from a cancelled dialog does not clear
             // the text box.
             if (strExcelPathDeductee != "") txtExcelPathDeductee.Text = strExcelPathDeductee;
+        }
+
+        /// <summary>
+        /// Tag VALIDATE: reads the chosen file into the temporary party table and checks it; with
+        /// errors they are written back (a sheet in the workbook, or a .htm beside the CSV file),
+        /// without errors the review grid opens and the button turns to IMPORT. Tag IMPORT:
+        /// updates the e-mail ids of the ticked rows.
+        /// </summary>
+        private void BtnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (Convert.ToString(BtnSave.Tag) == "VALIDATE")
+                {
+                    blnExcel = rbnImportEmployee.Checked ? rbnEmployeeExcel.Checked : rbnDeducteeExcel.Checked;
+                    if (!ValidateFields()) return;
+                    string strFilePath = rbnImportEmployee.Checked ? txtExcelPathEmployee.Text.Trim() : txtExcelPathDeductee.Text.Trim();
+
+                    this.Cursor = Cursors.WaitCursor;
+                    if (blnExcel && !CheckExcelStructure(strFilePath))
+                    {
+                        this.Cursor = Cursors.Default;
+                        cmnService.J_UserMessage("Selected file is invalid.\nPlease get the latest Excel file.", MessageBoxIcon.Warning);
+                        return;
+                    }
+
+                    bool blnTables = J_Var.J_pDatabaseType == J_DatabaseType.SqlServer ? CREATE_TEMP_TABLES_SQL() : CREATE_TEMP_TABLES();
+                    bool blnRead = false;
+                    if (blnTables)
+                    {
+                        if (blnExcel)
+                            blnRead = GET_DATA_FROM_EXCEL_ACCESS(strFilePath);
+                        else
+                        {
+                            strCSVFilePath = strFilePath;
+                            blnRead = GET_DATA_FROM_CSV_ACCESS(strFilePath);
+                        }
+                    }
+                    if (!blnRead || !VALIDATE_DATA())
+                    {
+                        this.Cursor = Cursors.Default;
+                        cmnService.J_UserMessage("Import Failed!");
+                        return;
+                    }
+
+                    intTotalErrors = cmnService.J_ReturnInt32Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT COUNT(*) FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_ERR_VALIDATION)));
+                    if (intTotalErrors > 0)
+                    {
+                        if (blnExcel)
+                        {
+                            DELETE_WORKSHEET(strFilePath, "Error Validations");
+                            if (CREATE_NEW_WORKSHEET(strFilePath, "Error Validations")) WRITE_ERROR_WORKSHEET(strFilePath);
+                        }
+                        else
+                            WRITE_ERROR_HTML(strFilePath);
+                        this.Cursor = Cursors.Default;
+                        cmnService.J_UserMessage(intTotalErrors + " error(s) found.\nThey are listed in " + (blnExcel ? "the sheet 'Error Validations' of " + strFilePath : System.IO.Path.ChangeExtension(strFilePath, ".htm")), MessageBoxIcon.Warning);
+                        return;
+                    }
+
+                    if (rbnImportEmployee.Checked)
+                    {
+                        if (!LOAD_IMPORT_INTERFACE_EMPLOYEE()) { this.Cursor = Cursors.Default; return; }
+                        LoadEmployeeMasterGrid();
+                    }
+                    else
+                    {
+                        if (!LOAD_IMPORT_INTERFACE_DEDUCTEE()) { this.Cursor = Cursors.Default; return; }
+                        LoadDeducteeMasterGrid();
+                    }
+                    BtnSave.Tag = "IMPORT";
+                    BtnSave.Text = "&Import";
+                    this.Cursor = Cursors.Default;
+                }
+                else if (Convert.ToString(BtnSave.Tag) == "IMPORT")
+                {
+                    if (cmnService.J_UserMessage("Update the e-mail ids of the ticked rows?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) return;
+                    this.Cursor = Cursors.WaitCursor;
+                    dmlService.J_BeginTransaction();
+                    if (!(rbnImportEmployee.Checked ? UPDATE_EMPLOYEE_EMAIL() : UPDATE_DEDUCTEE_EMAIL()))
+                    {
+                        dmlService.J_Rollback();
+                        this.Cursor = Cursors.Default;
+                        cmnService.J_UserMessage("Import Failed!");
+                        return;
+                    }
+                    dmlService.J_Commit();
+                    DROP_TEMP_TABLES();
+
+                    BtnSave.Tag = "VALIDATE";
+                    BtnSave.Text = "&Validate";
+                    blnOpenTabPage = false;
+                    rbnImportEmployee.Enabled = true;
+                    rbnImportDeductee.Enabled = true;
+                    tbcEmailImport.SelectTab(rbnImportEmployee.Checked ? tbpValidateEmployee : tbpValidateDeductee);
+                    this.Cursor = Cursors.Default;
+                    cmnService.J_UserMessage("E-mail ids updated successfully");
+                }
+            }
+            catch (Exception ex)
+            {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage(ex.Message);
+            }
         }
         #endregion
     }
