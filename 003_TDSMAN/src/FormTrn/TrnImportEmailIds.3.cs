@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Data.OracleClient;
 using System.Windows.Forms;
 using TDSMAN.FormGen;
 using TDSMAN.Classes;
