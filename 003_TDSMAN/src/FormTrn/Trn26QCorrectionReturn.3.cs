@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using ZALVINOR.VB;
 using TDSMAN.FormGen;
 using TDSMAN.FormRpt;
-using ZALVINOR.VB.AppRef;
-using C = ZALVINOR.VB.App.Components;
 using TDSMAN.Properties;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;

@@ -16,16 +16,12 @@ using System.Web;
 
 using System.Security.Cryptography;
 
-using TaskScheduler;
 
 
 using HtmlAgilityPack;
 
 
 using TDSMAN.FormGen;
-using static TDSMAN.ProductInfo.ProductInfo;
-using static TDSMAN.CommonFunctionsGWCU.CommonFunctions;
-using static TDSMAN.CommonFunctionsTDS.CommonFunctions;
 using System.Web.Services;
 using CrystalDecisions.CrystalReports.Engine;
 using ZALVINOR.VB;

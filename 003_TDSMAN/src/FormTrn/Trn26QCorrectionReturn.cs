@@ -5,16 +5,12 @@ using System.Management;
 using System.Data.OracleClient;
 using ZALVINOR.VB;
 using CrystalDecisions.Windows.Forms;
-using TDSMAN.FormGrd;
 using TDSMAN.FormRpt;
-using TDSMAN.FormLibrary;
 using Newtonsoft.Json.Linq;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Support.UI;
-using SeleniumExtras.WaitHelpers;
 using System.Net.Http;
 using System.Drawing.Imaging;
-using Microsoft.Web.WebView2.WinForms;
 
 namespace TDSMAN.FormTrn
 {

@@ -4,20 +4,14 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using System.Data.Odbc;
-using TDSMAN.GenModule;
 using TDSMAN.FormGen;
-using TDSMAN.GenOper;
-using TDSMAN.FormGen.AfterDefine;
 using ZALVINOR;
 
 using PDFSignDll;
 using Microsoft.VisualBasic;
 using CrystalDecisions;
 
-using ZALVINOR.Menus;
-using Microsoft.Web.WebView2;
 
-using Microsoft.Web.WebView2.Core;
 
 namespace TDSMAN.FormTrn
 {

@@ -7,11 +7,8 @@ using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using OpenQA.Selenium.Support.UI;
 using OpenQA.Selenium.Interactions;
-using SeleniumExtras.WaitHelpers;
 using TDSMAN.FormGen;
-using TDSMAN.FormHlp;
 using TDSMAN.FormRpt;
-using TDSMAN.FormPrnt;
 using TDSMAN;
 using HtmlAgilityPack;
 

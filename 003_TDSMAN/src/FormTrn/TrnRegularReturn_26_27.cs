@@ -6,7 +6,6 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using ZALVINOR.VB;
 using TDSMAN.FormGen;
-using TDSMAN.FormMain;
 using TDSMAN.FormUtl;
 using TDSMAN.FormRpt;
 using PDFSignDll;
