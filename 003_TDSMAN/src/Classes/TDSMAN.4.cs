@@ -20,21 +20,8 @@ using TDSMAN.Classes.DgviewControl;
 
 namespace TDSMAN.Classes
 {
-    public sealed class TDSMAN
+    public sealed partial class TDSMAN
     {
-        private DMLService dmlService;
-
-        private CommonService cmnService;
-
-        private DateService dtService;
-
-        private string strSQL;
-
-        static string TAN, FormNo, FAYear;
-
-        public static double T_NonSalaryTDSRate { get; set; }
-
-        public static string T_tblTEMP_TAX_SLAB_SUMMARY { get; set; }
 
         // Function Name : CalculateIncomeTaxAmount 
         //

@@ -4,20 +4,13 @@ using System.Data;
 
 namespace TDSMAN.Classes
 {
-    public sealed class TDSMAN
+    public sealed partial class TDSMAN
     {
-        private DMLService dmlService;
-        private CommonService cmnService;
-        private string strSQL;
-        private static string FormNo;
 
         #region PROPERTY
         public static long T_pCompanyId { get; set; }
         public static long T_pFinancialYearId { get; set; }
         public static long T_pBasicInfoId { get; set; }
-        public static string T_pProductSerial { get; set; }
-        public static string T_tblTEMP_LATE_DEDUCTION_SUMMARY { get; set; }
-        public static string T_tblTEMP_SHORT_DEDUCTION_SUMMARY { get; set; }
         #endregion
 
         #region FUNCTION

@@ -87,10 +87,9 @@ namespace TDSMAN.Classes
         private static int MaxPanVerifyTrial = 50;
         private static int MaxCertificateVerifyTrial = 50;
         /// <summary>
-        /// The caps for trial PAN verification and certificate verification (50 each), and the
-        /// limit of 4 for conso import, are plain counts.
+        /// The caps for trial PAN verification and certificate verification (50 each) are plain
+        /// counts.
         /// </summary>
-        private static int MaxLRTimesConsoImport = 4;
         private static long MaxDeducteeDetailsCountTrialEditions = 200L;
         private static long MaxDeducteeDetailsCountClh = 100L;
         private static long MaxDeducteeDetailsCountEnterprise = 5000000L;

@@ -1,8 +1,0 @@
-using System.Windows.Forms;
-using System.Data.SqlClient;
-using System.Xml.Serialization;
-using System.Web.Configuration;
-
-namespace TDSMAN.Classes
-{
-}
