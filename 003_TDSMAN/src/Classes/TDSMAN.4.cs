@@ -10,13 +10,8 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
-using static TDSMAN.Classes.JavaScriptDecoder;
-using static TDSMAN.Classes.Globals;
 using Point = System.Drawing.Point;
-using static TDSMAN.Classes.TDSMAN_EFiling;
-using TaskScheduler;
 using File = System.IO.File;
-using TDSMAN.Classes.DgviewControl;
 
 namespace TDSMAN.Classes
 {

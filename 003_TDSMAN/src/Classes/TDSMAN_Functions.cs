@@ -1,9 +1,4 @@
-using DGControl.DGTextBox;
-using DGControl.DGGroupBox;
-using DGControl.DGLabel;
-using DGControl.DGButton;
 using System.Windows.Forms;
-using ZALVINOR.ITK;
 using System;
 using System.Data;
 using System.Data.OleDb;

@@ -1,4 +1,4 @@
-namespace PRINONEX.Classes
+namespace TDSMAN.Classes
 {
     #region USING
 
@@ -13,7 +13,7 @@ namespace PRINONEX.Classes
     using System.Xml;
     #endregion
 
-    public sealed partial class PRINONEX
+    public sealed partial class TDSMAN
     {
         #region REGION F26Q: ADD, EDIT, DELETE BASIC INFORMATION DEDUCTION RETURNS
 
@@ -530,7 +530,7 @@ namespace PRINONEX.Classes
                                MAX_REC_EXCEL_IMPORT_ALERT,
                                DO_NOT_SHOW_AGAIN_KEYBOARDSHORTCUT_BANNER,
                                SEC194N_EXCESS_1CRORE_EXCEL_IMPORT_OPTION,
-                               CERTIFICATE_PRINONEX_FOOTER_ENABLE_OPTION,
+                               CERTIFICATE_TDSMAN_FOOTER_ENABLE_OPTION,
                                CERTIFICATE_SECOND_FOOTER_ENABLE_OPTION,
                                CERTIFICATE_SECOND_FOOTER_TEXT,
                                PARTY_SEARCH_PAN_WISE,
@@ -592,7 +592,7 @@ namespace PRINONEX.Classes
                            "MAX_REC_EXCEL_IMPORT_ALERT," +
                            "DO_NOT_SHOW_AGAIN_KEYBOARDSHORTCUT_BANNER," +
                            "SEC194N_EXCESS_1CRORE_EXCEL_IMPORT_OPTION," +
-                           "CERTIFICATE_PRINONEX_FOOTER_ENABLE_OPTION," +
+                           "CERTIFICATE_TDSMAN_FOOTER_ENABLE_OPTION," +
                            "CERTIFICATE_SECOND_FOOTER_ENABLE_OPTION," +
                            "CERTIFICATE_SECOND_FOOTER_TEXT," +
                            "PARTY_SEARCH_PAN_WISE," +

@@ -7,12 +7,12 @@ using System.Runtime.InteropServices;
 using System.Data;
 using System.IO;
 using System.Management;
-using PRINONEX.FormTrn;
+using TDSMAN.FormTrn;
 using ZALVINOR;
 
-namespace PRINONEX.Classes
+namespace TDSMAN.Classes
 {
-    public sealed partial class PRINONEX
+    public sealed partial class TDSMAN
     {
         [DllImport("netapi32.dll", CharSet = CharSet.Unicode)]
         private static extern uint NetRemoteTOD(
@@ -23,7 +23,6 @@ namespace PRINONEX.Classes
         private static extern uint NetApiBufferFree(IntPtr Buffer);
 
         private const uint NERR_Success = 0;
-        private static Form frmCurrentForm = null;
 
         private string[,] strArray;
 
@@ -564,7 +563,7 @@ namespace PRINONEX.Classes
             }
             catch
             {
-                if (PRINONEX.T_ProxySettings == "Yes")
+                if (T_ProxySettings == "Yes")
                 {
                     if (T_CheckPROXY() == true)
                         return true;
@@ -578,7 +577,7 @@ namespace PRINONEX.Classes
             }
         }
 
-        public bool T_CheckServerPRINONEX()
+        public bool T_CheckServerTDSMAN()
         {
             try
             {
@@ -587,7 +586,7 @@ namespace PRINONEX.Classes
             }
             catch (Exception ex)
             {
-                if (PRINONEX.T_ProxySettings == "Yes")
+                if (T_ProxySettings == "Yes")
                 {
                     if (T_CheckPROXY() == true)
                         return true;
@@ -610,7 +609,7 @@ namespace PRINONEX.Classes
                     return false;
                 else
                 {
-                    if (PRINONEX.T_ProxySettings == "Yes")
+                    if (T_ProxySettings == "Yes")
                     {
                         if (T_ConnectWebProxy())
                         {
