@@ -498,7 +498,7 @@ namespace TDSMAN.Classes
 
                     if (T_pEditionType == 1 || T_pEditionType == 7)
                         serverPath = cmnService.J_Decode(Set.Tables[0].Rows[0][cmnService.J_Encode("DATABASENAME")].ToString());
-                    else if (T_pEditionType == (int)EditionType.Trial)
+                    else if (T_pEditionType == (int)global::TDSMAN.Classes.EditionType.Trial)
                         serverPath = cmnService.J_Decode(Set.Tables[0].Rows[0][cmnService.J_Encode("DATABASENAME")].ToString());
                     else
                         serverPath = cmnService.J_Decode(Set.Tables[0].Rows[0][cmnService.J_Encode("SERVERPATH")].ToString());
@@ -629,7 +629,7 @@ namespace TDSMAN.Classes
             {
                 if (ActivationNo == "")
                 {
-                    if (T_pEditionType == (int)EditionType.Trial)
+                    if (T_pEditionType == (int)global::TDSMAN.Classes.EditionType.Trial)
                     {
                         FormSys.SysTrialRegistration registrationForm = new FormSys.SysTrialRegistration();
                         registrationForm.ShowDialog();
@@ -681,7 +681,7 @@ namespace TDSMAN.Classes
                             }
                             else
                             {
-                                if (T_pEditionType == (int)EditionType.Trial)
+                                if (T_pEditionType == (int)global::TDSMAN.Classes.EditionType.Trial)
                                 {
                                     FormSys.SysTrialRegistration registrationForm = new FormSys.SysTrialRegistration();
                                     registrationForm.ShowDialog();
