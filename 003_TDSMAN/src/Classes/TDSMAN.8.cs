@@ -233,6 +233,175 @@ namespace TDSMAN.Classes
 
         #endregion
 
+        #region Trial and edition limits
+
+        /// <summary>The registry value (under HKCU\Software\TMT) of the package year's one trial return, e.g. R2627.</summary>
+        private static string TrialReturnValueName(string Prefix)
+        {
+            return Prefix + (T_pPackageFAYear - 1).ToString("00", CultureInfo.InvariantCulture) + T_pPackageFAYear.ToString("00", CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>True when a trial return of this package year is on record.</summary>
+        public static bool T_GetRegistryTrialReturn()
+        {
+            return J_CommonService.J_GetRegistryKeyValue("Software\\TMT", TrialReturnValueName("R")) != "";
+        }
+
+        /// <summary>
+        /// The trial edition works on one regular return: the first return opened (BasicInfoId &gt; 0)
+        /// is recorded and allowed; afterwards only that return is.
+        /// </summary>
+        public bool AllowTrialReturn(long BasicInfoId)
+        {
+            string recorded = cmnService.J_GetRegistryKeyValue("Software\\TMT", TrialReturnValueName("R"));
+            if (recorded == "")
+            {
+                if (BasicInfoId > 0) UpdateRegistryTrialCounter(BasicInfoId);
+                return true;
+            }
+            return recorded == BasicInfoId.ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>The most rows (deductee records) this edition may hold in one return; the trial's cap for a trial version.</summary>
+        private static long EditionRowLimit()
+        {
+            if (T_pVersionType == T_VERSION_TYPE.TRIAL_VERSION) return T_MaxDeducteeDetailsCountTrialEditions;
+            switch (T_pEditionType)
+            {
+                case T_EDITION_TYPE.STANDARD_EDITION: return T_MaxDeducteeDetailsCountStandard;
+                case T_EDITION_TYPE.PROFESSIONAL_EDITION: return T_MaxDeducteeDetailsCountProfessional;
+                case T_EDITION_TYPE.ENTERPRISE_EDITION: return T_MaxDeducteeDetailsCountEnterprise;
+                case T_EDITION_TYPE.LITE_EDITION: return T_MaxDeducteeDetailsCountLite;
+                case T_EDITION_TYPE.ENTERPRISE_LITE_EDITION: return T_MaxDeducteeDetailsCountEnterpriseLite;
+                case T_EDITION_TYPE.COMMERCIAL_LAW_HOUSE: return T_MaxDeducteeDetailsCountClh;
+                case T_EDITION_TYPE.ENTERPRISE_ULTIMATE_EDITION: return T_MaxDeducteeDetailsCountEnterpriseUltimate;
+                default: return T_MaxDeducteeDetailsCountLite;
+            }
+        }
+
+        /// <summary>
+        /// Checks this edition's row cap for the return: the rows of TableName whose KeyColumn is
+        /// BasicInfoId, plus one when AddingRow (a row is about to be saved), must not pass the cap.
+        /// Over the cap the user is told and false is returned. Correction, CheckOnly and the two
+        /// correction table names are accepted as the callers pass them; the count is the same.
+        /// </summary>
+        public bool LimitEditions(long BasicInfoId, bool Correction, bool AddingRow, bool CheckOnly, string TableName, string KeyColumn, string CorrectionTableName, string CorrectionKeyColumn)
+        {
+            long limit = EditionRowLimit();
+            long rows = cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalar(dmlService.J_pCommand, "SELECT COUNT(*) FROM " + TableName + " WHERE " + KeyColumn + " = " + BasicInfoId));
+            if (rows + (AddingRow ? 1 : 0) <= limit) return true;
+            cmnService.J_UserMessage("This edition allows at most " + limit + " records in a return.", MessageBoxIcon.Information);
+            return false;
+        }
+
+        #endregion
+
+        #region Files and system
+
+        /// <summary>True when the file is read-only or another program holds it open.</summary>
+        public bool T_isFileOpenOrReadOnly(ref string FilePath)
+        {
+            try
+            {
+                if ((File.GetAttributes(FilePath) & FileAttributes.ReadOnly) == FileAttributes.ReadOnly) return true;
+                using (FileStream stream = File.Open(FilePath, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                    return false;
+            }
+            catch (IOException)
+            {
+                return true;
+            }
+            catch (UnauthorizedAccessException)
+            {
+                return true;
+            }
+        }
+
+        /// <summary>True when the worksheet (table) of the open workbook connection has the column.</summary>
+        public bool T_IsExcelDatabaseObjectExist(string TableName, string ColumnName, IDbConnection Connection)
+        {
+            try
+            {
+                using (IDbCommand command = Connection.CreateCommand())
+                {
+                    command.CommandText = "SELECT [" + ColumnName + "] FROM " + TableName + " WHERE 1 = 0";
+                    using (IDataReader reader = command.ExecuteReader())
+                        return true;
+                }
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        /// <summary>
+        /// Takes the double quotes out of a text file before the text driver reads it (it would take
+        /// them as field qualifiers); with ToSingleQuote they become single quotes instead.
+        /// </summary>
+        public void T_ReplaceDoubleQuotesinFile(string FilePath, bool ToSingleQuote)
+        {
+            if (!File.Exists(FilePath)) return;
+            File.WriteAllText(FilePath, File.ReadAllText(FilePath).Replace("\"", ToSingleQuote ? "'" : ""));
+        }
+
+        /// <summary>Packs one file into a new ZIP archive (with a password when one is given).</summary>
+        public void CreateSingleZIPFile(string FilePath, string ZipFilePath, string Password)
+        {
+            using (ICSharpCode.SharpZipLib.Zip.ZipOutputStream zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(ZipFilePath)))
+            {
+                if (!string.IsNullOrEmpty(Password)) zip.Password = Password;
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(Path.GetFileName(FilePath)) { DateTime = File.GetLastWriteTime(FilePath) });
+                using (FileStream source = File.OpenRead(FilePath))
+                    source.CopyTo(zip);
+                zip.CloseEntry();
+            }
+        }
+
+        /// <summary>Frees every return lock of every machine (TEMP_STACK_BASIC_INFO).</summary>
+        public static void KillProcess()
+        {
+            TDSMAN_DataManipService.J_ExecSql("DELETE FROM TEMP_STACK_BASIC_INFO");
+        }
+
+        public static string GetDotNetVersion()
+        {
+            return Environment.Version.ToString();
+        }
+
+        /// <summary>This machine's unique number (the machine signature).</summary>
+        public static string GetHardDiskSerialNo()
+        {
+            return new TDSMAN().GetHardDiskSignatureId();
+        }
+
+        public string GetOSVersion()
+        {
+            return Environment.OSVersion.VersionString;
+        }
+
+        /// <summary>The program id of the user's default web browser ("" when none is set).</summary>
+        public string GetSystemDefaultBrowser()
+        {
+            return cmnService.J_GetRegistryKeyValue(@"Software\Microsoft\Windows\Shell\Associations\UrlAssociations\http\UserChoice", "ProgId");
+        }
+
+        /// <summary>The command that opens web addresses on older Windows ("" when none is set).</summary>
+        public string GetSystemDefaultBrowserXP()
+        {
+            try
+            {
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(@"http\shell\open\command"))
+                    return key == null ? "" : Convert.ToString(key.GetValue(""));
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
+        #endregion
+
         #region Windows
 
         /// <summary>Closes every child window of the main window that is of ChildForm's type.</summary>
