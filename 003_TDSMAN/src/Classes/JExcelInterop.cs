@@ -3,4 +3,8 @@ using System.Windows.Forms;
 
 namespace TDSMAN.Classes
 {
+    /// <summary>Held by the Excel import screen; no member of it is called.</summary>
+    public class ExcelService
+    {
+    }
 }
