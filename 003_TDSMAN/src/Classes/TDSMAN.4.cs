@@ -10,31 +10,13 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.SqlServer.Server;
 using Newtonsoft.Json.Linq;
-using static TDSMAN.Classes.JavaScriptDecoder;
-using static TDSMAN.Classes.Globals;
 using Point = System.Drawing.Point;
-using static TDSMAN.Classes.TDSMAN_EFiling;
-using TaskScheduler;
 using File = System.IO.File;
-using TDSMAN.Classes.DgviewControl;
 
 namespace TDSMAN.Classes
 {
-    public sealed class TDSMAN
+    public sealed partial class TDSMAN
     {
-        private DMLService dmlService;
-
-        private CommonService cmnService;
-
-        private DateService dtService;
-
-        private string strSQL;
-
-        static string TAN, FormNo, FAYear;
-
-        public static double T_NonSalaryTDSRate { get; set; }
-
-        public static string T_tblTEMP_TAX_SLAB_SUMMARY { get; set; }
 
         // Function Name : CalculateIncomeTaxAmount 
         //
