@@ -10,13 +10,8 @@ namespace TDSMAN.FormRpt
 {
     public partial class RptDialog : Form
     {
-		private ReportClass rptcls;
 
-		private TDSMAN.Classes.DMLService dmlService = new TDSMAN.Classes.DMLService();
-		private TDSMAN.Classes.CommonService cmnService = new TDSMAN.Classes.CommonService();
-		private TDSMAN.Classes.ReportService rptService = new TDSMAN.Classes.ReportService();
 
-		private string strSQL;
 		private string strQueryString;
 		
 		/// <summary>
