@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using Microsoft.Reporting.WinForms;
 using Microsoft.VisualBasic;
-using TDSMAN.Class;
 using TDSMAN.Classes;
-using TDSMAN.FormEntry;
 using ZALVINOR.VB;
 using CrystalDecisions.Windows.Forms;
 

@@ -8,8 +8,6 @@ using System.Data;
 using Newtonsoft.Json;
 using System.Net.Http;
 using System.Text.Json;
-using Microsoft.Web.WebView2.WinForms;
-using Microsoft.Web.WebView2.Core;
 using TDSMAN.Classes;
 using Microsoft.VisualBasic;
 

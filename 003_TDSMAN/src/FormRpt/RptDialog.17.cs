@@ -1,4 +1,3 @@
-using Microsoft.ReportingServices.ReportProcessing.ReportObjectModel;
 using System;
 using System.Data.OleDb;
 using System.Drawing.Drawing2D;

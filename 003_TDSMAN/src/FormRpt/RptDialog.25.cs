@@ -3,7 +3,6 @@ using System.Windows.Forms;
 
 using DGControl;
 using ZALVINOR.VB;
-using TDSMAN.DataModel;
 using TDSMAN.Classes;
 using CrystalDecisions.Shared;
 

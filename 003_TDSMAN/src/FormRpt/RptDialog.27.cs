@@ -4,7 +4,6 @@ using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 
 using ZALVINOR.VB;
-using ZALVINOR.VB.IO;
 
 using PDFSignDll;
 using iTextSharp;
@@ -34,15 +33,11 @@ using Microsoft.Win32;
 
 
 using HtmlAgilityPack;
-using Microsoft.Web.WebView2.WinForms;
 
 
-using TIN_NSDL_Service;
-using TDSMAN.ClassesGen;
 
 using System.Text.Json;
 
-using TivTrace;
 using Microsoft.CSharp;
 
 namespace TDSMAN.FormRpt

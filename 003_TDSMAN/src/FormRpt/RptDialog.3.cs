@@ -9,18 +9,10 @@ using System.Net.NetworkInformation;
 using System.Net.Http;
 using System.Windows.Forms;
 using TDSMAN.Classes;
-using TDSMAN.Class;
-using TDSMAN.TDSSTMTS;
-using TDSMAN.TDS26AS;
-using TDSMAN.TDS27A;
-using TDSMAN.TDS27D;
-using TDSMAN.Report;
-using TDSMAN.COMMON;
 using MimeKit;
 using MailKit.Net.Smtp;
 using MailKit.Security;
 using Paragraph = iTextSharp.text.Paragraph;
-using TDSMAN.TDS27E;
 
 namespace TDSMAN.FormRpt
 {

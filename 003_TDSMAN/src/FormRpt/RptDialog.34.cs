@@ -2,7 +2,6 @@ using System;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using TDSMAN.Classes;
-using Microsoft.Web.WebView2.Core;
 
 namespace TDSMAN.FormRpt
 {

@@ -2,19 +2,16 @@ using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using TDSMAN.Classes;
 using TDSMAN.Reports.Transaction;
-using TDSMAN.Reports.Master;
 using System.Security.Cryptography;
 using System.Web;
 using CrystalDecisions.CrystalReports.Engine;
 
 
 using System.Net.Mail;
-using AxMSHierarchicalFlexGridLib;
 using System.Drawing.Imaging;
 
 using MailKit.Search;
 using System.ComponentModel.Design;
-using SeleniumExtras.WaitHelpers;
 
 using Newtonsoft.Json;
 using CrystalDecisions.Windows.Forms;

@@ -1,24 +1,18 @@
 using System;
 using System.Windows.Forms;
 using TDSMAN.Classes;
-using ZALVINOR.VB.ConnectionManagement;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
 using PDFSignDll;
 using System.Management;
-using static TDSMAN.Classes.TDSSFTPFileTransfer;
 using System.Web;
 using System.Net.Http;
-using Microsoft.Web.WebView2.WinForms;
-using Microsoft.Web.WebView2.Core;
-using SHDocVw;
 using OpenQA.Selenium.Support.UI;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Chrome;
 using Excel = Microsoft.Office.Interop.Excel;
 using VB = Microsoft.VisualBasic;
-using Word = Microsoft.Office.Interop.Word;
 using Newtonsoft.Json;
 using CrystalDecisions.ReportSource;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 using TDSMAN.Classes;
-using TDSMAN.Forms;
 using DGVControl;
 using System.Drawing.Printing;
 using CrystalDecisions.CrystalReports.Engine;

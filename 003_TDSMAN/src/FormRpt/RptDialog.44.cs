@@ -5,10 +5,8 @@ using CrystalDecisions.Shared;
 using TDSMAN.Classes;
 using TDSMAN.FormMst;
 using TDSMAN.FormTrn;
-using TDSMAN.FormDataUploadDownload;
 using static System.Net.WebRequestMethods;
 using OpenQA.Selenium;
-using TDSMAN.FormDMLExecuteCommands;
 
 namespace TDSMAN.FormRpt
 {

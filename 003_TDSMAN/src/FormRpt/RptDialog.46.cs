@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using TDSMAN.Classes;
 using CrystalDecisions.Windows.Forms;
-using ReportShared;
-using TDSMAN.FormRpt.CrystalMTD;
 using CrystalDecisions.Shared;
 using System.Data;
 using Newtonsoft.Json;

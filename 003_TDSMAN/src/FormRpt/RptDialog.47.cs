@@ -1,11 +1,9 @@
-using TDSMAN.FormMDI;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 using ZALVINOR.VB;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using static TDSMAN.BO.ModMaster;
 
 
 

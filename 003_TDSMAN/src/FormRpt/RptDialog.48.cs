@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using TDSMAN.Classes;
 using TDSMAN.Properties;
-using TDSMAN.Services;
 using CrystalDecisions.CrystalReports.Engine;
 using TDSMAN.Reports.Certificates;
 

@@ -666,7 +666,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet4", strSQLRptCategoryMaster,
                                                          "DataSet5", strSQLRptSectionMaster,
                                                          "DataSet6", strSQLRptReasonMaster,
-                                                         "DataSet7", strSQLRptSalaryDetails);
+                                                         "DataSet7", strSQLRptSalaryDetails, null);
                     }
                     else
                     {
@@ -677,7 +677,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet4", strSQLRptCategoryMaster,
                                                          "DataSet5", strSQLRptSectionMaster,
                                                          "DataSet6", strSQLRptReasonMaster,
-                                                         "DataSet7", strSQLRptSalaryDetails);
+                                                         "DataSet7", strSQLRptSalaryDetails, null);
                     }
                 }
                 else if (strFormName == "26Q")
@@ -852,7 +852,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet7", strSQLRptReport1Master,
                                                           "DataSet8", strSQLRptReport2Master,
                                                           "DataSet9", strSQLRptReport3Master,
-                                                          "DataSet10", strSQLRptReport4Master);
+                                                          "DataSet10", strSQLRptReport4Master, null);
                     }
                     else
                     {
@@ -863,7 +863,7 @@ namespace TDSMAN.FormRpt
                                                      "DataSet3", strSQLRptDeducteeDetails,
                                                      "DataSet4", strSQLRptCategoryMaster,
                                                      "DataSet5", strSQLRptSectionMaster,
-                                                     "DataSet6", strSQLRptReasonMaster);
+                                                     "DataSet6", strSQLRptReasonMaster, null);
                     }
                 }
                 else if (strFormName == "27Q")
@@ -957,7 +957,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet7", strSQLRptRemittanceMaster,
                                                          "DataSet8", strSQLRptCountryMaster,
                                                          "DataSet9", strSQLRptReport5Master,
-                                                         "DataSet10", strSQLRptReport6Master);
+                                                         "DataSet10", strSQLRptReport6Master, null);
                     }
                     else
                     {
@@ -972,7 +972,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet5", strSQLRptSectionMaster,
                                                          "DataSet6", strSQLRptReasonMaster,
                                                          "DataSet7", strSQLRptRemittanceMaster,
-                                                         "DataSet8", strSQLRptCountryMaster);
+                                                         "DataSet8", strSQLRptCountryMaster, null);
                     }
                 }
                 else if (strFormName == "27EQ")
@@ -987,7 +987,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet3", strSQLRptDeducteeDetails,
                                                          "DataSet4", strSQLRptCategoryMaster,
                                                          "DataSet5", strSQLRptSectionMaster,
-                                                         "DataSet6", strSQLRptReasonMaster);
+                                                         "DataSet6", strSQLRptReasonMaster, null);
                     }
                     else
                     {
@@ -999,7 +999,7 @@ namespace TDSMAN.FormRpt
                                                          "DataSet4", strSQLRptDeducteeDetails,
                                                          "DataSet3", strSQLRptCategoryMaster,
                                                          "DataSet5", strSQLRptSectionMaster,
-                                                         "DataSet6", strSQLRptReasonMaster);
+                                                         "DataSet6", strSQLRptReasonMaster, null);
                     }
                 }
                 }

@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using TDSMAN.Classes;
+using PDFSignDll;
 using VB6 = Microsoft.VisualBasic.Compatibility.VB6.Support;
 
 namespace TDSMAN.FormRpt

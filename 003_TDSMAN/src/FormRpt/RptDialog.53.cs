@@ -5,8 +5,8 @@ using System.IO;
 using System.Linq;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
-using TDSMAN.Services;
 using TDSMAN.Classes;
+using PDFSignDll;
 
 namespace TDSMAN.FormRpt
 {

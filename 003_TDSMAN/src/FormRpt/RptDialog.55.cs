@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 
 using TDSMAN.Classes;
-using TDSMAN.Reports.Letters;
+using PDFSignDll;
 using TDSMAN.Reports.Certificates;
 
 using iTextSharp.text;

@@ -11,17 +11,13 @@ using System.IO;
 using CrystalDecisions.CrystalReports.Engine;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using PDFMerge;
 using PDFSignDll;
 using System.Security.Cryptography.X509Certificates;
 using System.Data.OleDb;
-using TADLL;
 using System.Diagnostics;
 using Microsoft.Reporting.WinForms;
 using System.Net.Mail;
-using TDSMAN.Reports.Missing;
 using TDSMAN.Reports.Transaction;
-using OracleClientDAL;
 using CrystalDecisions.Shared;
 using TDSMAN.FormRptRDLC;
 using TDSMAN.Classes;
@@ -254,7 +250,7 @@ namespace TDSMAN.FormRpt
                         PdfImportedPage page = copy.GetImportedPage(pdfReader, i);
                         copy.AddPage(page);
                     }
-                    PRAcroForm form = pdfReader.AcroForm;
+                    PrAcroForm form = pdfReader.AcroForm;
                     if (form != null)
                     {
                         copy.CopyAcroForm(pdfReader);

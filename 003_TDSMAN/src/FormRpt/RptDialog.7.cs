@@ -7,6 +7,7 @@ using System.Windows.Forms;
 
 using CrystalDecisions.CrystalReports.Engine;
 using TDSMAN.Classes;
+using PDFSignDll;
 using TDSMAN.Reports.Certificates;
 using iTextSharp.text;
 using iTextSharp.text.pdf;

@@ -1,4 +1,5 @@
 using System;
+using TDSMAN.Classes;
 
 namespace TDSMAN.FormRpt
 {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using CrystalDecisions;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
-using CrystalDecisions.CrystalReports.ViewerObjectModel;
 using CrystalDecisions.CrystalReports.Engine;
 using TDSMAN.Classes;
 

@@ -1,15 +1,11 @@
 using System;
 using TDSMAN.Classes;
-using DG;
 using ZALVINOR;
 using CrystalDecisions.CrystalReports.Engine;
 using System.Data;
-using TDSIO.Penal;
-using FrmScrap;
 using System.Data.OleDb;
 using System.Windows.Forms;
 using System.Data.Common;
-using THIRD_PARTY.FORMRPT;
 using Microsoft.Reporting.WinForms;
 using CrystalDecisions.Windows.Forms;
 using CrystalDecisions.Shared;
