@@ -1,0 +1,40 @@
+namespace TDSMAN.Reports.Certificates {
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report class for crCertForm1624Q1819.rpt: the layout is not in this source (the report renders plainly
+    /// from its text objects and data, see stubs/CrystalDecisions).
+    /// </summary>
+    public class crCertForm1624Q1819 : ReportClass {
+        
+        public crCertForm1624Q1819() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "crCertForm1624Q1819.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "TDSMAN.Reports.Certificates.crCertForm1624Q1819.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+    }
+}

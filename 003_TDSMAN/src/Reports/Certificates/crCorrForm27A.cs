@@ -1,0 +1,40 @@
+namespace TDSMAN.Reports.Certificates {
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report class for crCorrForm27A.rpt: the layout is not in this source (the report renders plainly
+    /// from its text objects and data, see stubs/CrystalDecisions).
+    /// </summary>
+    public class crCorrForm27A : ReportClass {
+        
+        public crCorrForm27A() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "crCorrForm27A.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "TDSMAN.Reports.Certificates.crCorrForm27A.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace TDSMAN.Reports.Certificates {
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report class for crForm27B.rpt: the layout is not in this source (the report renders plainly
+    /// from its text objects and data, see stubs/CrystalDecisions).
+    /// </summary>
+    public class crForm27B : ReportClass {
+        
+        public crForm27B() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "crForm27B.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "TDSMAN.Reports.Certificates.crForm27B.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+    }
+}

@@ -1,0 +1,40 @@
+namespace TDSMAN.Reports.Transaction {
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report class for crCorrectionLog.rpt: the layout is not in this source (the report renders plainly
+    /// from its text objects and data, see stubs/CrystalDecisions).
+    /// </summary>
+    public class crCorrectionLog : ReportClass {
+        
+        public crCorrectionLog() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "crCorrectionLog.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "TDSMAN.Reports.Transaction.crCorrectionLog.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+    }
+}

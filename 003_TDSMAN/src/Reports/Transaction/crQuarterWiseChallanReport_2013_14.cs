@@ -1,0 +1,40 @@
+namespace TDSMAN.Reports.Transaction {
+    using CrystalDecisions.CrystalReports.Engine;
+
+    /// <summary>
+    /// Report class for crQuarterWiseChallanReport_2013_14.rpt: the layout is not in this source (the report renders plainly
+    /// from its text objects and data, see stubs/CrystalDecisions).
+    /// </summary>
+    public class crQuarterWiseChallanReport_2013_14 : ReportClass {
+        
+        public crQuarterWiseChallanReport_2013_14() {
+        }
+
+        public override string ResourceName {
+            get {
+                return "crQuarterWiseChallanReport_2013_14.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override bool NewGenerator {
+            get {
+                return true;
+            }
+            set {
+                // Do nothing
+            }
+        }
+
+        public override string FullResourceName {
+            get {
+                return "TDSMAN.Reports.Transaction.crQuarterWiseChallanReport_2013_14.rpt";
+            }
+            set {
+                // Do nothing
+            }
+        }
+    }
+}
