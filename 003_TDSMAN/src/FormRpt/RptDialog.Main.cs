@@ -1,0 +1,401 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using TDSMAN.Classes;
+using ZALVINOR.VB;
+using VB6 = Microsoft.VisualBasic.Compatibility.VB6.Support;
+
+namespace TDSMAN.FormRpt
+{
+    /// <summary>
+    /// The report dialog's constructors, set-up per report kind and the Print dispatcher: they are
+    /// not in this source, so they are written from what ValidateFields, LOADgrdvDescription and
+    /// the report methods read.
+    /// </summary>
+    public partial class RptDialog : Form
+    {
+        private J_Reports enmReport;
+        private DateService dtService = new DateService();
+        private JVBCommon mainVB = new JVBCommon();
+        private ResizeForm _form_resize;
+
+        private bool blPartPrinting;
+        private bool blnDeleteTempGridRecord;
+        private bool blnExitGrid;
+        private bool blnSelectDeselect = true;
+        private bool blnTextGrid;
+        private int intCount;
+        private int intPartPrinting;
+        // The name column, the first searchable column of the deductee and employee grids.
+        private int intSearchColumn = 1;
+        private int intTotalRowCount;
+        private long lngBasicInfoID;
+        private string strFormNoSelected = "";
+        private string strQueryStringGroup = "";
+        private string strSelectedGridItemsWithSearch = "";
+        private string strSelectedLabel = "";
+        private string FinancialYear = "";
+        private string FormNo = "";
+        private string Quarter = "";
+
+        private J_SearchType enmSearchType
+        {
+            get { return rbnEmbddSearch.Checked ? J_SearchType.Embedded : J_SearchType.Incremental; }
+        }
+
+        /// <summary>Used by the screens that only call the dialog's RDLC preview helpers.</summary>
+        public RptDialog()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>Opens the dialog for one report of the Reports menu.</summary>
+        public RptDialog(J_Reports enmReport) : this()
+        {
+            this.enmReport = enmReport;
+            J_Var.J_pReportEnumIndex = (int)enmReport;
+        }
+
+        private void RptDialog_Activated(object sender, EventArgs e)
+        {
+            // The handlers read the report kind from J_Var, which another report dialog may have
+            // changed meanwhile.
+            if (enmReport != 0) J_Var.J_pReportEnumIndex = (int)enmReport;
+        }
+
+        private void RptDialog_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                J_SetupControls();
+                _form_resize = new ResizeForm(this);
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Shows the selections each report reads, in the order ValidateFields checks them, and
+        /// fills the lists.
+        /// </summary>
+        private void J_SetupControls()
+        {
+            grpCheckedListBox1.Visible = false;
+            clbListBox2.Visible = false;
+            lblFromDate.Visible = lblToDate.Visible = mskFromDate.Visible = mskToDate.Visible = false;
+            chkBox1.Visible = chkBox2.Visible = chkBox3.Visible = false;
+            grpSort.Visible = grpSort1.Visible = grpSort2.Visible = false;
+            lblComparisonBoxTitle1.Visible = false;
+            cmbComparisonCombo1.Visible = cmbComparisonCombo2.Visible = cmbComparisonCombo3.Visible = false;
+            txtComparisonTextBox1.Visible = txtComparisonTextBox2.Visible = txtComparisonTextBox3.Visible = false;
+            lblTextBox1.Visible = lblTextBox2.Visible = txtTextBox1.Visible = txtTextBox2.Visible = false;
+            grpPrint.Visible = false;
+            plnDetails.Visible = false;
+            string[] strForms = new[] { "24Q", "26Q", "27Q", "27EQ" };
+            string[] strQuarters = new[] { "Q1", "Q2", "Q3", "Q4" };
+
+            switch (enmReport)
+            {
+                case J_Reports.CertForm16A26Q:
+                case J_Reports.CertForm16A27Q:
+                case J_Reports.CertForm27D27EQ:
+                    J_SetCombos("Financial Year", "Quarter", "Company");
+                    J_ShowCertificateControls();
+                    break;
+                case J_Reports.CertForm1624Q:
+                case J_Reports.CertForm1624QPartB:
+                    J_SetCombos("Financial Year", "Company");
+                    J_ShowCertificateControls();
+                    grpSort2.Visible = true;
+                    rbnSort2_1.Checked = true;
+                    chkBox1.Visible = chkBox2.Visible = enmReport == J_Reports.CertForm1624QPartB;
+                    break;
+                case J_Reports.ChallanReport:
+                case J_Reports.ChallanWiseQueryReport:
+                    J_SetCombos("Company", "Financial Year", "Challan Type");
+                    grpCheckedListBox1.Visible = clbListBox2.Visible = true;
+                    grpCheckedListBox1.Text = "Form";
+                    clbListBox1.Items.Clear();
+                    clbListBox1.Items.AddRange(strForms);
+                    clbListBox2.Items.Clear();
+                    clbListBox2.Items.AddRange(strQuarters);
+                    J_ShowSort(4);
+                    plnDetails.Visible = true;
+                    break;
+                case J_Reports.QuarterWiseChallanReport:
+                case J_Reports.QuarterWiseDeducteeReport:
+                    J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
+                    J_ShowSort(3);
+                    break;
+                case J_Reports.QuarterWiseReport:
+                case J_Reports.ITRForm:
+                case J_Reports.DeducteeEntriesWithoutChallan:
+                    J_SetCombos("Company", "Financial Year", "Form No.", "Quarter");
+                    if (enmReport != J_Reports.ITRForm) J_ShowSort(enmReport == J_Reports.QuarterWiseReport ? 4 : 3);
+                    plnDetails.Visible = enmReport == J_Reports.DeducteeEntriesWithoutChallan;
+                    break;
+                case J_Reports.DeductionsSummary:
+                case J_Reports.Form24QSDComparisionReport:
+                    J_SetCombos("Company", "Financial Year", "Quarter");
+                    J_ShowSort(3);
+                    break;
+                case J_Reports.AllDeductionsSummary:
+                    J_SetCombos("Financial Year");
+                    break;
+                case J_Reports.EmloyeeList:
+                case J_Reports.DeducteeList:
+                case J_Reports.CompanyDetails:
+                    J_SetCombos("Company");
+                    break;
+                case J_Reports.PartyEmployeeWiseDetail:
+                case J_Reports.DeducteeWiseQueryReport:
+                    J_SetCombos("Company", "Party / Employee");
+                    J_ShowDates();
+                    chkBox1.Visible = chkBox2.Visible = chkBox3.Visible = true;
+                    chkBox1.Checked = chkBox2.Checked = chkBox3.Checked = true;
+                    J_ShowSort(enmReport == J_Reports.PartyEmployeeWiseDetail ? 4 : 2);
+                    plnDetails.Visible = true;
+                    break;
+                case J_Reports.PartyEmployeeWiseSummary:
+                    J_SetCombos("Company", "Financial Year", "From", "To");
+                    J_ShowSort(3);
+                    rbnSort1.Text = "Month wise";
+                    rbnSort2.Text = "Quarter wise";
+                    rbnSort3.Text = "Whole year";
+                    plnDetails.Visible = true;
+                    break;
+                case J_Reports.EmailSummaryReport:
+                case J_Reports.EmailDetailReport:
+                    J_SetCombos("Company", "Financial Year");
+                    J_ShowDates();
+                    plnDetails.Visible = enmReport == J_Reports.EmailDetailReport;
+                    break;
+                case J_Reports.CorrectionStatement:
+                case J_Reports.CorrectionLog:
+                case J_Reports.CorrectionStatementQuarterly:
+                case J_Reports.ReturnReportCorrection:
+                case J_Reports.CorCertForm16A26Q:
+                    grpCombo.Visible = false;
+                    plnDetails.Visible = true;
+                    if (enmReport == J_Reports.CorrectionStatementQuarterly) J_ShowSort(4);
+                    break;
+                case J_Reports.CorrectionCertForm16A26Q:
+                case J_Reports.CorrectionCertForm16A27Q:
+                case J_Reports.CorrectionCertForm27D27EQ:
+                    grpCombo.Visible = false;
+                    grdvDescription1.Visible = true;
+                    plnDetails.Visible = true;
+                    lblTextBox1.Visible = lblTextBox2.Visible = txtTextBox1.Visible = txtTextBox2.Visible = true;
+                    break;
+                default:
+                    grpCombo.Visible = false;
+                    break;
+            }
+        }
+
+        /// <summary>Captions and fills cmbCombo1.. in order; the rest are hidden.</summary>
+        private void J_SetCombos(params string[] strCaptions)
+        {
+            ComboBox[] cmbCombos = { cmbCombo1, cmbCombo2, cmbCombo3, cmbCombo4 };
+            Label[] lblTitles = { lblComboTitle1, lblComboTitle2, lblComboTitle3, lblComboTitle4 };
+            for (int i = 0; i < cmbCombos.Length; i++)
+            {
+                bool blnShow = i < strCaptions.Length;
+                cmbCombos[i].Visible = lblTitles[i].Visible = blnShow;
+                if (!blnShow) continue;
+                lblTitles[i].Text = strCaptions[i];
+                J_FillCombo(ref cmbCombos[i], strCaptions[i]);
+            }
+        }
+
+        private void J_FillCombo(ref ComboBox cmbCombo, string strCaption)
+        {
+            switch (strCaption)
+            {
+                case "Financial Year":
+                    strSQL = " SELECT ASST_ID,             FA_YEAR       FROM   MST_ASSESSMENT       WHERE  VISIBILITY_FLAG = 0       ORDER BY ASST_ID DESC";
+                    dmlService.J_PopulateComboBox(strSQL, ref cmbCombo, 1, J_ComboBoxSelectedIndex.YES);
+                    break;
+                case "Company":
+                    strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + ' [' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
+                    dmlService.J_PopulateComboBox(strSQL, ref cmbCombo, 0, J_ComboBoxSelectedIndex.NO);
+                    break;
+                case "Quarter":
+                case "From":
+                case "To":
+                    dmlService.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbCombo, 0);
+                    break;
+                case "Form No.":
+                    dmlService.J_PopulateComboBox(new[] { "24Q", "26Q", "27Q", "27EQ" }, ref cmbCombo, 0);
+                    break;
+                case "Challan Type":
+                    dmlService.J_PopulateComboBox(new[] { "All", "Bank Challan", "Book Entry", "NIL Challan" }, ref cmbCombo, 1);
+                    break;
+                case "Party / Employee":
+                    dmlService.J_PopulateComboBox(new[] { "Party", "Employee" }, ref cmbCombo, 1);
+                    break;
+            }
+        }
+
+        private void J_ShowCertificateControls()
+        {
+            pnlNewDescription.Visible = true;
+            grpPrint.Visible = true;
+            rbnScreen.Checked = true;
+            lblTextBox1.Visible = lblTextBox2.Visible = txtTextBox1.Visible = txtTextBox2.Visible = true;
+        }
+
+        private void J_ShowDates()
+        {
+            lblFromDate.Visible = lblToDate.Visible = mskFromDate.Visible = mskToDate.Visible = true;
+        }
+
+        /// <summary>Shows the first sort options the report method reads; the first is chosen.</summary>
+        private void J_ShowSort(int intOptions)
+        {
+            RadioButton[] rbnSorts = { rbnSort1, rbnSort2, rbnSort3, rbnSort4 };
+            grpSort.Visible = true;
+            for (int i = 0; i < rbnSorts.Length; i++) rbnSorts[i].Visible = i < intOptions;
+            rbnSort1.Checked = true;
+        }
+
+        /// <summary>
+        /// A changed selection reloads the report's selection grid; LOADgrdvDescription leaves it
+        /// alone until every selection it needs is made.
+        /// </summary>
+        private void cmbCombo_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (!Visible) return;
+            switch (enmReport)
+            {
+                case J_Reports.CertForm16A26Q:
+                case J_Reports.CertForm16A27Q:
+                case J_Reports.CertForm27D27EQ:
+                case J_Reports.CertForm1624Q:
+                case J_Reports.CertForm1624QPartB:
+                case J_Reports.PartyEmployeeWiseDetail:
+                case J_Reports.PartyEmployeeWiseSummary:
+                case J_Reports.ChallanReport:
+                case J_Reports.ChallanWiseQueryReport:
+                case J_Reports.DeducteeWiseQueryReport:
+                case J_Reports.DeducteeEntriesWithoutChallan:
+                case J_Reports.QuarterWiseReport:
+                case J_Reports.EmailDetailReport:
+                    LOADgrdvDescription(enmReport);
+                    break;
+            }
+        }
+
+        private void BtnCancel_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// Print / Preview: checks the selections of the report kind and runs its report method
+        /// (the RDLC one where the source has both an RDLC and a Crystal version).
+        /// </summary>
+        private void BtnOK_Click(object sender, EventArgs e)
+        {
+            J_Reports enmSelected = (J_Reports)J_Var.J_pReportEnumIndex;
+            if (!ValidateFields(enmSelected)) return;
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                switch (enmSelected)
+                {
+                    case J_Reports.CertForm16A26Q: PrintCertForm16A26Q_RDLC(); break;
+                    case J_Reports.CertForm16A27Q: PrintCertForm16A27Q_RDLC(); break;
+                    case J_Reports.CertForm27D27EQ: PrintCertForm27D27EQ_RDLC(); break;
+                    case J_Reports.CertForm1624Q: PrintCertForm1624Q_RDLC(); break;
+                    case J_Reports.CertForm1624QPartB: PrintCertForm1624QPartB_RDLC(); break;
+                    case J_Reports.PartyEmployeeWiseDetail: PrintPartyEmployeeWiseDetail(); break;
+                    case J_Reports.PartyEmployeeWiseSummary: PrintPartyEmployeeWiseSummary_RDLC(); break;
+                    case J_Reports.ChallanReport: PrintChallanReport_RDLC(); break;
+                    case J_Reports.QuarterWiseChallanReport: PrintQuarterWiseChallanReport(); break;
+                    case J_Reports.QuarterWiseDeducteeReport: PrintQuarterWiseDeducteeReport(); break;
+                    case J_Reports.ChallanWiseQueryReport: PrintChallanWiseQueryReport_RDLC(); break;
+                    case J_Reports.DeducteeWiseQueryReport: PrintDeducteeWiseQueryReport_RDLC(); break;
+                    case J_Reports.DeductionsSummary: PrintDeductionSummaryReport_RDLC(); break;
+                    case J_Reports.QuarterWiseReport: PrintQuarterWiseReport_RDLC(); break;
+                    case J_Reports.CompanyList: PrintAllCompanyList_RDLC(); break;
+                    case J_Reports.CorrectionStatement: PrintCorrectionStatement_RDLC(); break;
+                    case J_Reports.CorrectionLog: PrintCorrectionLog_RDLC(); break;
+                    case J_Reports.CorrectionStatementQuarterly: PrintCorrectionStatementQuarterly_RDLC(); break;
+                    case J_Reports.CorCertForm16A26Q: PrintCorCertForm16A26Q(); break;
+                    case J_Reports.CorrectionCertForm16A26Q: PrintCorrectionCertForm16A26Q(); break;
+                    case J_Reports.CorrectionCertForm16A27Q: PrintCorrectionCertForm16A27Q(); break;
+                    case J_Reports.CorrectionCertForm27D27EQ: PrintCorrectionCertForm27D27EQ(); break;
+                    case J_Reports.ReturnReportCorrection: PrintCorrectionReturnReports_RDLC(); break;
+                    case J_Reports.ITRForm:
+                        PrintITReturnQForm_RDLC(Convert.ToInt32(VB6.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex)), Convert.ToInt32(VB6.GetItemData(cmbCombo2, cmbCombo2.SelectedIndex)), cmbCombo3.Text, cmbCombo4.Text, cmbCombo2.Text);
+                        break;
+                    case J_Reports.DeducteeEntriesWithoutChallan:
+                        PrintDeducteeEntriesWithoutChallan_RDLC(Convert.ToInt32(VB6.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex)), Convert.ToInt32(VB6.GetItemData(cmbCombo2, cmbCombo2.SelectedIndex)), cmbCombo3.Text, cmbCombo4.Text, cmbCombo2.Text);
+                        break;
+                    case J_Reports.EmailSetupReport: PrintEmailSetupReport_RDLC(); break;
+                    case J_Reports.EmailFormatReport: PrintEmailFormatReport_RDLC(); break;
+                    case J_Reports.EmailSummaryReport: PrintEmailSummaryReport_RDLC(); break;
+                    case J_Reports.EmailDetailReport: PrintEmailDetailReport_RDLC(); break;
+                    default:
+                        cmnService.J_UserMessage("This report is not available in this version.", MessageBoxIcon.Information);
+                        break;
+                }
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// Sets strSelectedGridItemsWithSearch to the ids to report on: the rows kept in the
+        /// temporary selection table when it holds more than the ticked ids (rows ticked under
+        /// earlier searches), else the ticked ids.
+        /// </summary>
+        private void SelectedGridItemsWithSearchData(string strSelectedIds)
+        {
+            strSelectedGridItemsWithSearch = strSelectedIds;
+            if (dmlService.J_ReturnNoOfRows("SELECT Count(*) FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED, J_QueryType.DirectQuery) <= strSelectedIds.Split(',').Length) return;
+            DataSet dsSelected = dmlService.J_ExecSqlReturnDataSet("SELECT ITEM_ID FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED);
+            string strIds = "";
+            foreach (DataRow drSelected in dsSelected.Tables[0].Rows)
+                strIds = strIds + Convert.ToString(drSelected["ITEM_ID"]) + ",";
+            if (strIds != "") strSelectedGridItemsWithSearch = strIds.Substring(0, strIds.Length - 1);
+        }
+
+        /// <summary>
+        /// Counts the corrections of a correction batch (changed company, challans, deductees and
+        /// salary rows, as the correction log counts them); true when there is at least one. No
+        /// table of this source keeps the total, so it is only counted.
+        /// </summary>
+        private bool UpdateTotalCorrectionBatchWise(long lngBatchHeaderId)
+        {
+            string[] strCounts =
+            {
+                "SELECT COUNT(*) FROM COR_TRN_COMPANY WHERE BATCH_UPDATION_INDICATOR = 1 AND BATCH_HEADER_ID = ",
+                "SELECT COUNT(*) FROM COR_TRN_CHALLAN WHERE (CHALLAN_UPDATION_INDICATOR = 1 OR HDR_CHALLAN_ID = 0) AND BATCH_HEADER_ID = ",
+                "SELECT COUNT(*) FROM COR_TRN_DEDUCTEE_DETAILS WHERE (MODE IN ('U','D','A','O') OR PAN_UPDATION_INDICATOR = 1) AND BATCH_HEADER_ID = ",
+                "SELECT COUNT(*) FROM COR_TRN_SALARY_DETAILS WHERE (MODE <> '' OR PAN_UPDATION_INDICATOR = 1) AND BATCH_HEADER_ID = "
+            };
+            string strParameter = J_Var.J_pDatabaseType == J_DatabaseType.SqlServer ? "@BATCH_HEADER_ID" : "?";
+            long lngTotal = 0;
+            foreach (string strCount in strCounts)
+            {
+                using (IDbCommand cmdCount = dmlService.J_pCommand.Connection.CreateCommand())
+                {
+                    cmdCount.Transaction = dmlService.J_pCommand.Transaction;
+                    cmdCount.CommandText = strCount + strParameter;
+                    IDbDataParameter prmBatch = cmdCount.CreateParameter();
+                    prmBatch.ParameterName = "@BATCH_HEADER_ID";
+                    prmBatch.Value = lngBatchHeaderId;
+                    cmdCount.Parameters.Add(prmBatch);
+                    lngTotal += Convert.ToInt64(cmdCount.ExecuteScalar());
+                }
+            }
+            return lngTotal > 0;
+        }
+    }
+}
