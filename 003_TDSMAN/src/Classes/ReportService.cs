@@ -135,25 +135,26 @@ namespace TDSMAN.Classes
             try
             {
                 J_pGridDataSet = dmlService.J_ExecSqlReturnDataSet(strSQL);
+                DataTable dtGrid = J_pGridDataSet.Tables[0];
                 grdView.DataSource = null;
                 grdView.Columns.Clear();
-                grdView.AutoGenerateColumns = true;
+                grdView.AutoGenerateColumns = false;
                 grdView.AllowUserToAddRows = false;
                 grdView.RowHeadersVisible = false;
-                int intFirst = 0;
                 if (blnCheckBox)
-                {
                     grdView.Columns.Add(new DataGridViewCheckBoxColumn { Name = "colSelect", HeaderText = "", Width = 30 });
-                    intFirst = 1;
-                }
-                grdView.DataSource = J_pGridDataSet.Tables[0];
                 if (cmbSearch != null) cmbSearch.Items.Clear();
-                for (int i = 0; i <= strHeader.GetUpperBound(0) && intFirst + i < grdView.Columns.Count; i++)
+                for (int i = 0; i < dtGrid.Columns.Count; i++)
                 {
-                    DataGridViewColumn col = grdView.Columns[intFirst + i];
+                    DataGridViewColumn col = new DataGridViewTextBoxColumn();
+                    col.Name = dtGrid.Columns[i].ColumnName;
+                    col.DataPropertyName = dtGrid.Columns[i].ColumnName;
+                    col.HeaderText = dtGrid.Columns[i].ColumnName;
                     col.ReadOnly = true;
+                    grdView.Columns.Add(col);
+                    if (i > strHeader.GetUpperBound(0)) continue;
                     col.HeaderText = strHeader[i, (int)J_GridColumnSetting.HeaderText];
-                    col.Width = Math.Max(2, cmnService.J_ReturnInt32Value(strHeader[i, (int)J_GridColumnSetting.Width]));
+                    col.Width = Math.Max(col.MinimumWidth, cmnService.J_ReturnInt32Value(strHeader[i, (int)J_GridColumnSetting.Width]));
                     if (strHeader[i, (int)J_GridColumnSetting.Alignment] == "R")
                         col.DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleRight;
                     col.DefaultCellStyle.NullValue = strHeader[i, (int)J_GridColumnSetting.NullToText];
@@ -162,6 +163,7 @@ namespace TDSMAN.Classes
                         col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill;
                     if (col.Visible && cmbSearch != null) cmbSearch.Items.Add(col.HeaderText);
                 }
+                grdView.DataSource = dtGrid;
                 if (cmbSearch != null && cmbSearch.Items.Count > 0) cmbSearch.SelectedIndex = 0;
             }
             catch (Exception ex)

@@ -15,6 +15,8 @@ namespace TDSMAN.FormRpt
     public partial class RptDialog : Form
     {
         private J_Reports enmReport;
+        private bool blnMenuReport;
+        private bool blnSetup;
         private DateService dtService = new DateService();
         private JVBCommon mainVB = new JVBCommon();
         private ResizeForm _form_resize;
@@ -47,12 +49,14 @@ namespace TDSMAN.FormRpt
         public RptDialog()
         {
             InitializeComponent();
+            _form_resize = new ResizeForm(this);
         }
 
         /// <summary>Opens the dialog for one report of the Reports menu.</summary>
         public RptDialog(J_Reports enmReport) : this()
         {
             this.enmReport = enmReport;
+            blnMenuReport = true;
             J_Var.J_pReportEnumIndex = (int)enmReport;
         }
 
@@ -60,18 +64,21 @@ namespace TDSMAN.FormRpt
         {
             // The handlers read the report kind from J_Var, which another report dialog may have
             // changed meanwhile.
-            if (enmReport != 0) J_Var.J_pReportEnumIndex = (int)enmReport;
+            if (blnMenuReport) J_Var.J_pReportEnumIndex = (int)enmReport;
         }
 
         private void RptDialog_Load(object sender, EventArgs e)
         {
             try
             {
+                blnSetup = true;
                 J_SetupControls();
-                _form_resize = new ResizeForm(this);
+                blnSetup = false;
+                _form_resize._get_initial_size();
             }
             catch (Exception ex)
             {
+                blnSetup = false;
                 cmnService.J_UserMessage(ex.Message);
             }
         }
@@ -220,15 +227,15 @@ namespace TDSMAN.FormRpt
                     break;
                 case "Company":
                     strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + ' [' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
-                    dmlService.J_PopulateComboBox(strSQL, ref cmbCombo, 0, J_ComboBoxSelectedIndex.NO);
+                    dmlService.J_PopulateComboBox(strSQL, ref cmbCombo);
                     break;
                 case "Quarter":
                 case "From":
                 case "To":
-                    dmlService.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbCombo, 0);
+                    dmlService.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbCombo, 1);
                     break;
                 case "Form No.":
-                    dmlService.J_PopulateComboBox(new[] { "24Q", "26Q", "27Q", "27EQ" }, ref cmbCombo, 0);
+                    dmlService.J_PopulateComboBox(new[] { "24Q", "26Q", "27Q", "27EQ" }, ref cmbCombo, 1);
                     break;
                 case "Challan Type":
                     dmlService.J_PopulateComboBox(new[] { "All", "Bank Challan", "Book Entry", "NIL Challan" }, ref cmbCombo, 1);
@@ -265,9 +272,9 @@ namespace TDSMAN.FormRpt
         /// A changed selection reloads the report's selection grid; LOADgrdvDescription leaves it
         /// alone until every selection it needs is made.
         /// </summary>
-        private void cmbCombo_SelectedIndexChanged(object sender, EventArgs e)
+        private void Selection_Changed(object sender, EventArgs e)
         {
-            if (!Visible) return;
+            if (blnSetup) return;
             switch (enmReport)
             {
                 case J_Reports.CertForm16A26Q:
