@@ -39,7 +39,7 @@ namespace TDSMAN.FormGen
         public Panel pnlFooter;
         public Panel pnlControls;
         public DGControl.DGControl ViewGrid;
-        private IContainer components = null;
+        protected IContainer components = null;
 
         protected override void Dispose(bool disposing)
         {

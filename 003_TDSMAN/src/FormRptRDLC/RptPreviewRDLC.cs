@@ -1,27 +1,19 @@
-using System.Drawing;
+// This screen's code is not in this source; this is the smallest class its callers need.
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 namespace TDSMAN.FormRptRDLC
 {
-    /// <summary>
-    /// Preview window for RDLC reports (portrait page): the report dialog sets up reportViewer1 and
-    /// shows the window. Its designer code is not in this source.
-    /// </summary>
     public class RptPreviewRDLC : Form
     {
         public ReportViewer reportViewer1;
 
         public RptPreviewRDLC()
         {
-            this.reportViewer1 = new ReportViewer();
-            this.reportViewer1.Dock = DockStyle.Fill;
-            this.reportViewer1.Name = "reportViewer1";
-            this.ClientSize = new Size(850, 650);
-            this.Controls.Add(this.reportViewer1);
-            this.Name = "RptPreviewRDLC";
-            this.ShowIcon = false;
-            this.Text = "Report Preview";
+            reportViewer1 = new ReportViewer();
+            reportViewer1.Dock = DockStyle.Fill;
+            Controls.Add(reportViewer1);
+            Name = "RptPreviewRDLC";
         }
     }
 }

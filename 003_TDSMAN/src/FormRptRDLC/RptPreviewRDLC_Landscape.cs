@@ -1,27 +1,19 @@
-using System.Drawing;
+// This screen's code is not in this source; this is the smallest class its callers need.
 using System.Windows.Forms;
 using Microsoft.Reporting.WinForms;
 
 namespace TDSMAN.FormRptRDLC
 {
-    /// <summary>
-    /// Preview window for RDLC reports (landscape page): the report dialog sets up reportViewer1 and
-    /// shows the window. Its designer code is not in this source.
-    /// </summary>
     public class RptPreviewRDLC_Landscape : Form
     {
         public ReportViewer reportViewer1;
 
         public RptPreviewRDLC_Landscape()
         {
-            this.reportViewer1 = new ReportViewer();
-            this.reportViewer1.Dock = DockStyle.Fill;
-            this.reportViewer1.Name = "reportViewer1";
-            this.ClientSize = new Size(1150, 650);
-            this.Controls.Add(this.reportViewer1);
-            this.Name = "RptPreviewRDLC_Landscape";
-            this.ShowIcon = false;
-            this.Text = "Report Preview";
+            reportViewer1 = new ReportViewer();
+            reportViewer1.Dock = DockStyle.Fill;
+            Controls.Add(reportViewer1);
+            Name = "RptPreviewRDLC_Landscape";
         }
     }
 }
