@@ -100,7 +100,8 @@ namespace TDSMAN.FormRpt
             lblTextBox1.Visible = lblTextBox2.Visible = txtTextBox1.Visible = txtTextBox2.Visible = false;
             grpPrint.Visible = false;
             plnDetails.Visible = false;
-            string[] strForms = new[] { "24Q", "26Q", "27Q", "27EQ" };
+            // The challan reports take the form number from between the brackets of each item.
+            string[] strForms = new[] { "Form 24Q (24Q)", "Form 26Q (26Q)", "Form 27Q (27Q)", "Form 27EQ (27EQ)" };
             string[] strQuarters = new[] { "Q1", "Q2", "Q3", "Q4" };
 
             switch (enmReport)
@@ -175,7 +176,7 @@ namespace TDSMAN.FormRpt
                     break;
                 case J_Reports.EmailSummaryReport:
                 case J_Reports.EmailDetailReport:
-                    J_SetCombos("Company", "Financial Year");
+                    J_SetCombos("Company", "Form");
                     J_ShowDates();
                     plnDetails.Visible = enmReport == J_Reports.EmailDetailReport;
                     break;
@@ -235,7 +236,14 @@ namespace TDSMAN.FormRpt
                     dmlService.J_PopulateComboBox(new[] { "Q1", "Q2", "Q3", "Q4" }, ref cmbCombo, 1);
                     break;
                 case "Form No.":
-                    dmlService.J_PopulateComboBox(new[] { "24Q", "26Q", "27Q", "27EQ" }, ref cmbCombo, 1);
+                case "Form":
+                    // The reports read the form number from the selected item's Value; "Form"
+                    // (the e-mail reports) starts with an item for all forms.
+                    cmbCombo.Items.Clear();
+                    if (strCaption == "Form") cmbCombo.Items.Add(new ComboBoxItem("All", ""));
+                    foreach (string strForm in new[] { "24Q", "26Q", "27Q", "27EQ" })
+                        cmbCombo.Items.Add(new ComboBoxItem(strForm, strForm));
+                    if (strCaption == "Form") cmbCombo.SelectedIndex = 0;
                     break;
                 case "Challan Type":
                     dmlService.J_PopulateComboBox(new[] { "All", "Bank Challan", "Book Entry", "NIL Challan" }, ref cmbCombo, 1);
@@ -350,6 +358,10 @@ namespace TDSMAN.FormRpt
                         cmnService.J_UserMessage("This report is not available in this version.", MessageBoxIcon.Information);
                         break;
                 }
+            }
+            catch (Exception ex)
+            {
+                cmnService.J_UserMessage(ex.Message);
             }
             finally
             {
