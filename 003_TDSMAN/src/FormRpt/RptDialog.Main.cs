@@ -129,25 +129,31 @@ namespace TDSMAN.FormRpt
                     clbListBox1.Items.AddRange(strForms);
                     clbListBox2.Items.Clear();
                     clbListBox2.Items.AddRange(strQuarters);
-                    J_ShowSort(4);
+                    J_ShowSort("Date", "Form No.", "Quarter", "Section");
                     plnDetails.Visible = true;
                     break;
                 case J_Reports.QuarterWiseChallanReport:
+                    J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
+                    J_ShowSort("Date", "Section", "As Entered");
+                    break;
                 case J_Reports.QuarterWiseDeducteeReport:
                     J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
-                    J_ShowSort(3);
+                    J_ShowSort("Name", "Date", "As Entered");
                     break;
                 case J_Reports.QuarterWiseReport:
                 case J_Reports.ITRForm:
                 case J_Reports.DeducteeEntriesWithoutChallan:
                     J_SetCombos("Company", "Financial Year", "Form No.", "Quarter");
-                    if (enmReport != J_Reports.ITRForm) J_ShowSort(enmReport == J_Reports.QuarterWiseReport ? 4 : 3);
+                    if (enmReport == J_Reports.QuarterWiseReport) J_ShowSort("Company Details", "Challan Details", "Deductee Details", "Salary Details");
+                    if (enmReport == J_Reports.DeducteeEntriesWithoutChallan) J_ShowSort("Month, Section", "Month", "Month, Section, Deductee");
                     plnDetails.Visible = enmReport == J_Reports.DeducteeEntriesWithoutChallan;
                     break;
                 case J_Reports.DeductionsSummary:
                 case J_Reports.Form24QSDComparisionReport:
-                    J_SetCombos("Company", "Financial Year", "Quarter");
-                    J_ShowSort(3);
+                    J_SetCombos("Company", "Financial Year");
+                    J_ShowSort("Month wise", "Quarter wise", "Year wise");
+                    // The month and quarter ranges are not offered here, so the year is reported.
+                    rbnSort3.Checked = true;
                     break;
                 case J_Reports.AllDeductionsSummary:
                     J_SetCombos("Financial Year");
@@ -163,15 +169,13 @@ namespace TDSMAN.FormRpt
                     J_ShowDates();
                     chkBox1.Visible = chkBox2.Visible = chkBox3.Visible = true;
                     chkBox1.Checked = chkBox2.Checked = chkBox3.Checked = true;
-                    J_ShowSort(enmReport == J_Reports.PartyEmployeeWiseDetail ? 4 : 2);
+                    if (enmReport == J_Reports.PartyEmployeeWiseDetail) J_ShowSort("Name, Date", "Name, Section", "PAN", "Name, Section, Date");
+                    else J_ShowSort("Name, Date", "Name, Section");
                     plnDetails.Visible = true;
                     break;
                 case J_Reports.PartyEmployeeWiseSummary:
                     J_SetCombos("Company", "Financial Year", "From", "To");
-                    J_ShowSort(3);
-                    rbnSort1.Text = "Month wise";
-                    rbnSort2.Text = "Quarter wise";
-                    rbnSort3.Text = "Whole year";
+                    J_ShowSort("Month wise", "Quarter wise", "Whole year");
                     plnDetails.Visible = true;
                     break;
                 case J_Reports.EmailSummaryReport:
@@ -187,7 +191,7 @@ namespace TDSMAN.FormRpt
                 case J_Reports.CorCertForm16A26Q:
                     grpCombo.Visible = false;
                     plnDetails.Visible = true;
-                    if (enmReport == J_Reports.CorrectionStatementQuarterly) J_ShowSort(4);
+                    if (enmReport == J_Reports.CorrectionStatementQuarterly) J_ShowSort("Company Details", "Challan Details", "Deductee Details", "Salary Details");
                     break;
                 case J_Reports.CorrectionCertForm16A26Q:
                 case J_Reports.CorrectionCertForm16A27Q:
@@ -267,12 +271,19 @@ namespace TDSMAN.FormRpt
             lblFromDate.Visible = lblToDate.Visible = mskFromDate.Visible = mskToDate.Visible = true;
         }
 
-        /// <summary>Shows the first sort options the report method reads; the first is chosen.</summary>
-        private void J_ShowSort(int intOptions)
+        /// <summary>
+        /// Shows the sort options the report method reads, captioned by the order or layout each
+        /// one picks there; the first is chosen.
+        /// </summary>
+        private void J_ShowSort(params string[] strCaptions)
         {
             RadioButton[] rbnSorts = { rbnSort1, rbnSort2, rbnSort3, rbnSort4 };
             grpSort.Visible = true;
-            for (int i = 0; i < rbnSorts.Length; i++) rbnSorts[i].Visible = i < intOptions;
+            for (int i = 0; i < rbnSorts.Length; i++)
+            {
+                rbnSorts[i].Visible = i < strCaptions.Length;
+                if (i < strCaptions.Length) rbnSorts[i].Text = strCaptions[i];
+            }
             rbnSort1.Checked = true;
         }
 
