@@ -131,6 +131,9 @@ namespace TDSMAN.FormRpt
                     clbListBox2.Items.AddRange(strQuarters);
                     J_ShowSort("Date", "Form No.", "Quarter", "Section");
                     plnDetails.Visible = true;
+                    // The challan query report filters by BSR code (filled with the section
+                    // list) and by total amount.
+                    if (enmReport == J_Reports.ChallanWiseQueryReport) J_ShowComparisons("BSR Code / Amount", 2);
                     break;
                 case J_Reports.QuarterWiseChallanReport:
                     J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
@@ -170,7 +173,11 @@ namespace TDSMAN.FormRpt
                     chkBox1.Visible = chkBox2.Visible = chkBox3.Visible = true;
                     chkBox1.Checked = chkBox2.Checked = chkBox3.Checked = true;
                     if (enmReport == J_Reports.PartyEmployeeWiseDetail) J_ShowSort("Name, Date", "Name, Section", "PAN", "Name, Section, Date");
-                    else J_ShowSort("Name, Date", "Name, Section");
+                    else
+                    {
+                        J_ShowSort("Name, Date", "Name, Section");
+                        J_ShowComparisons("Paid / TDS / Rate", 3);
+                    }
                     plnDetails.Visible = true;
                     break;
                 case J_Reports.PartyEmployeeWiseSummary:
@@ -255,6 +262,30 @@ namespace TDSMAN.FormRpt
                 case "Party / Employee":
                     dmlService.J_PopulateComboBox(new[] { "Party", "Employee" }, ref cmbCombo, 1);
                     break;
+            }
+        }
+
+        /// <summary>
+        /// Shows the amount comparisons ("Equal to", "Greater Than", "Less than" after an entry
+        /// for no filter); the challan query report's first row is its BSR code list.
+        /// </summary>
+        private void J_ShowComparisons(string strCaption, int intRows)
+        {
+            ComboBox[] cmbComparisons = { cmbComparisonCombo1, cmbComparisonCombo2, cmbComparisonCombo3 };
+            TextBox[] txtComparisons = { txtComparisonTextBox1, txtComparisonTextBox2, txtComparisonTextBox3 };
+            lblComparisonBoxTitle1.Visible = true;
+            lblComparisonBoxTitle1.Text = strCaption;
+            for (int i = 0; i < intRows; i++)
+            {
+                cmbComparisons[i].Visible = txtComparisons[i].Visible = true;
+                // The challan query report enables its amount box when a comparison is chosen.
+                txtComparisons[i].Enabled = enmReport != J_Reports.ChallanWiseQueryReport;
+                if (enmReport == J_Reports.ChallanWiseQueryReport && i == 0)
+                {
+                    txtComparisons[i].Visible = false;
+                    continue;
+                }
+                dmlService.J_PopulateComboBox(new[] { "All", "Equal to", "Greater Than", "Less than" }, ref cmbComparisons[i], 1);
             }
         }
 
