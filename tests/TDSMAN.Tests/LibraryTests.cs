@@ -3,6 +3,10 @@ using System.Windows.Forms;
 using Xunit;
 using ZALVINOR.VB;
 
+// The program keeps its settings in static classes and its windows share one main window, so
+// the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace TDSMAN.Tests
 {
     public class DGControlTests
