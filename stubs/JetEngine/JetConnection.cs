@@ -118,10 +118,10 @@ namespace JetEngine
             state = ConnectionState.Open;
             try
             {
-                using (var tx = BeginTransaction())
+                using (JetTransaction tx = BeginTransaction())
                 {
                     foreach (string stmt in SplitScript(text))
-                        using (var cmd = new JetCommand(stmt, this, (JetTransaction)tx)) cmd.ExecuteNonQuery();
+                        using (var cmd = new JetCommand(stmt, this, tx)) cmd.ExecuteNonQuery();
                     tx.Commit();
                 }
             }
@@ -176,6 +176,9 @@ namespace JetEngine
             Transaction = new JetTransaction(this, Inner.BeginTransaction());
             return Transaction;
         }
+
+        public new JetTransaction BeginTransaction() { return (JetTransaction)BeginDbTransaction(IsolationLevel.ReadCommitted); }
+        public new JetCommand CreateCommand() { return new JetCommand { Connection = this }; }
 
         protected override DbCommand CreateDbCommand() { return new JetCommand { Connection = this }; }
 
