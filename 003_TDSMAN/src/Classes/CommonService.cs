@@ -31,7 +31,7 @@ namespace TDSMAN.Classes
         public double J_ReturnDoubleValue(double Value) { return J_CommonService.J_ReturnDoubleValue(Value); }
         public long J_NullToZero(object Value) { return J_CommonService.J_NullToZero(Value); }
         public string J_NullToText(object Value) { return J_CommonService.J_NullToText(Value); }
-        public object J_NumericData(Control NumericControl) { return J_CommonService.J_NumericData(NumericControl); }
+        public double J_NumericData(Control NumericControl) { return J_CommonService.J_NumericData(NumericControl); }
         public string J_Val(object Value) { return J_CommonService.J_Val(Value); }
         public bool J_CheckAlphabetsNumeric(string Text, J_DataType DataType) { return J_CommonService.J_CheckAlphabetsNumeric(Text, DataType); }
         public bool J_IsAlphaNumericString(string Text) { return J_CommonService.J_IsAlphaNumericString(Text); }

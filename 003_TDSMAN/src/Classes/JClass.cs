@@ -204,7 +204,7 @@ namespace TDSMAN.Classes
         }
 
         /// <summary>The numeric value a box shows (separators and blanks ignored), 0 when empty.</summary>
-        public static object J_NumericData(Control NumericControl)
+        public static double J_NumericData(Control NumericControl)
         {
             double number;
             string text = (NumericControl.Text ?? "").Replace(",", "").Trim();

@@ -492,6 +492,12 @@ namespace TDSMAN.Classes
             return Populate(SqlText, Combo, "", Select == J_ComboBoxSelectedIndex.YES ? SelectedIndex : 0);
         }
 
+        /// <summary>Like the above; item SelectedIndex is selected.</summary>
+        public bool J_PopulateComboBox(string SqlText, ref ComboBox Combo, int SelectedIndex)
+        {
+            return Populate(SqlText, Combo, "", SelectedIndex);
+        }
+
         /// <summary>Like the above with FirstItemText (e.g. "ALL") as the first item.</summary>
         public bool J_PopulateComboBox(string SqlText, ref ComboBox Combo, string FirstItemText)
         {
