@@ -16,6 +16,8 @@ namespace TDSMAN
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The connection file names the database folder relative to the program's folder.
+            System.IO.Directory.SetCurrentDirectory(Application.StartupPath);
 
             J_Var.J_pProjectName = "TDSMAN";
             J_Var.J_pMsAccessDatabaseName = "TDSMAN.mdb";
@@ -32,8 +34,11 @@ namespace TDSMAN
                 return;
             }
 
+            // As the start code does for a server: this machine's id, its setup and its scratch tables.
             Classes.TDSMAN tdsMan = new Classes.TDSMAN();
+            tdsMan.GetMachineID();
             tdsMan.GetSetup();
+            Classes.TDSMAN.SET_TEMP_TABLES();
 
             // The build's version type tells a trial build from a licensed one.
             if (Classes.TDSMAN.T_pVersionType == T_VERSION_TYPE.TRIAL_VERSION)

@@ -1,6 +1,7 @@
 namespace eLicensedUpdateApplication.UpdateApplication
 {
     using TDSMAN.Classes;
+    using Classes = TDSMAN.Classes;
     using TDSMAN.TDSMAN_WEB;
     using ICSharpCode.SharpZipLib.Zip;
     using Microsoft.Win32;

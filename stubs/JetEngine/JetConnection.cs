@@ -75,10 +75,11 @@ namespace JetEngine
                     if (Script(path) == null) throw new FileNotFoundException("Could not find file '" + dataSource + "'.", dataSource);
                 }
                 var b = new SqliteConnectionStringBuilder { DataSource = path };
-                Inner = new SqliteConnection(b.ConnectionString);
+                // Opening sets the journal mode; the default (Delete) would need the database to
+                // itself while another connection of the program is open.
+                Inner = new SqliteConnection(b.ConnectionString + ";Journal Mode=WAL");
                 Inner.Open();
                 Pragma("PRAGMA busy_timeout = 5000");
-                Pragma("PRAGMA journal_mode = WAL");
                 if (create) CreateFromScript(path);
             }
             state = ConnectionState.Open;

@@ -13,6 +13,14 @@ namespace TDSMAN.Tests
     /// </summary>
     static class TestDatabase
     {
+        // As the programs' start does: the data layer reads its provider from the configuration
+        // before any web-service proxy replaces Mono's configuration system.
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void ReadConfiguration()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(DMLService).TypeHandle);
+        }
+
         public static string Create()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-IN");
@@ -45,4 +53,11 @@ namespace TDSMAN.Tests
             file.WriteXml(Path.Combine(folder, "JCSCON"));
         }
     }
+}
+
+namespace System.Runtime.CompilerServices
+{
+    // The compiler's module initializer attribute, which .NET Framework 4.8 does not define.
+    [AttributeUsage(AttributeTargets.Method, Inherited = false)]
+    sealed class ModuleInitializerAttribute : Attribute { }
 }

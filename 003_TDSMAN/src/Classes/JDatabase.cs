@@ -38,6 +38,17 @@ namespace TDSMAN.Classes
 
         #region Connection
 
+        // Read once, at the first use of the data layer: on Mono the first web-service proxy
+        // replaces the configuration system, after which the program's App.config is not read.
+        static readonly string OleDbInvariantName;
+
+        static DMLService()
+        {
+            string invariant = ConfigurationManager.AppSettings["OleDbProviderInvariantName"];
+            OleDbInvariantName = string.IsNullOrEmpty(invariant) ? "System.Data.OleDb" : invariant;
+            DbProviderFactories.GetFactoryClasses();
+        }
+
         static DbProviderFactory Factory()
         {
             switch (J_Var.J_pConnectionProviderType)
@@ -47,9 +58,14 @@ namespace TDSMAN.Classes
                 case J_ConnectionProviderType.Odbc:
                     return DbProviderFactories.GetFactory("System.Data.Odbc");
                 default:
-                    string invariant = ConfigurationManager.AppSettings["OleDbProviderInvariantName"];
-                    return DbProviderFactories.GetFactory(string.IsNullOrEmpty(invariant) ? "System.Data.OleDb" : invariant);
+                    return OleDbFactory();
             }
+        }
+
+        /// <summary>The provider that serves OleDb: the Access database, and workbooks read as tables.</summary>
+        internal static DbProviderFactory OleDbFactory()
+        {
+            return DbProviderFactories.GetFactory(OleDbInvariantName);
         }
 
         /// <summary>
