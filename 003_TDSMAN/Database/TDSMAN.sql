@@ -355,10 +355,12 @@ CREATE TABLE TRN_BASIC_INFO (
     NIL_RETURN                       LONG,
     PREDICT_DEFAULTS_ACCESS_DATETIME DATETIME,
     PREDICT_DEFAULTS_STATUS          LONG,
+    PREV_TOKEN_NO                    TEXT(255),
     PRN_NO                           TEXT(255),
     P_ADDRESS_CHANGE                 LONG,
     QTR                              TEXT(255),
     RECEIPT_NO                       TEXT(255),
+    REGULAR_STATEMENT                LONG,
     RETURN_LAST_DATE                 DATETIME,
     VERSION_NO                       DOUBLE
 );
