@@ -7,8 +7,6 @@ namespace TDSMAN.FormTrn
 {
     public partial class Trn26QCorrectionReturn
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private System.Windows.Forms.TabControl tbcCompany;
         private System.Windows.Forms.TabPage tbpSelectBatch;
         private System.Windows.Forms.LinkLabel lnkPost2526;

@@ -7,8 +7,6 @@ namespace TDSMAN.FormTrn
 {
     public partial class Trn26QCorrectionReturn_2627
     {
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         private System.Windows.Forms.TabControl tbcCompany;
         private System.Windows.Forms.TabPage tbpSelectBatch;
         private System.Windows.Forms.LinkLabel lnkPre2627;

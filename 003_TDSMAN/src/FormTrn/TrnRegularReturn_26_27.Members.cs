@@ -467,8 +467,6 @@ namespace TDSMAN.FormTrn
         private System.Windows.Forms.ContextMenuStrip cntxtMnuChallanDownload;
         private System.Windows.Forms.ToolStripMenuItem mnuChallanDownloadTRACES;
         private System.Windows.Forms.ToolStripMenuItem mnuChallanDownloadIncomeTax;
-        private System.Drawing.SizeF AutoScaleDimensions;
-        private System.Drawing.Size ClientSize;
         TDSMAN.Classes.CommonService cmnService = new TDSMAN.Classes.CommonService();
 
         private int OrphanEntry;
@@ -838,7 +836,7 @@ namespace TDSMAN.FormTrn
 
         private void LnkPre2627_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
-            cmnService.J_ShowChildForm(new TrnRegularReturn(OrphanEntry), TDSMAN.Classes.J_Var.frmMain, "Form " + TDSMAN.Classes.TDSMAN.T_pTabFormCaption);
+            cmnService.J_ShowChildForm(new TrnRegularReturn(OrphanEntry), TDSMAN.Classes.J_Var.frmMain, "Form " + TDSMAN.Classes.TDSMAN.T_pTabFormCaption + (OrphanEntry == 1 ? " - Deductee entry without Challan" : ""));
             this.Close();
         }
 
