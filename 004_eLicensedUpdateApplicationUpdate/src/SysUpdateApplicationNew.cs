@@ -113,11 +113,11 @@ namespace eLicensedUpdateApplication.UpdateApplication
                 this.Cursor = Cursors.Default;
                 this.lblOnlineStatus.Text = "Download cancelled ...";
             }
-            else if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE")))
+            else if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".exe")))
             {
                 this.Close();
                 this.Dispose();
-                Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE"));
+                Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".exe"));
             }
             else
             {
@@ -1055,11 +1055,11 @@ namespace eLicensedUpdateApplication.UpdateApplication
                     this.lblOnlineStatus.Text = "Application successfully updated";
                     MessageBox.Show("Application successfully updated", this.J_pProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE")))
+                if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".exe")))
                 {
                     this.Close();
                     this.Dispose();
-                    Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE"));
+                    Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".exe"));
                 }
             }
         }
@@ -1082,7 +1082,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
             this.strMyDocUpdateInfoFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), this.strTempUpdate);
             if (File.Exists(this.strUpdateInfoFile) || File.Exists(this.strMyDocUpdateInfoFile))
             {
-                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, "eLicensedUpdateApplication.EXE"));
+                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, "eLicensedUpdateApplication.exe"));
                 this.lblVersion.Text = versionInfo.FileMajorPart.ToString() + "." + versionInfo.FileMinorPart.ToString();
                 if (this.intUpdated <= 0)
                 {
@@ -1164,7 +1164,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                             this.tbcRegistration.SelectTab(this.tbpOnlineRegistration);
                             this.BtnUpdate.Visible = false;
                             this.lblOnlineStatus.Text = "Checking for Updates...";
-                            FileVersionInfo info2 = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, this.J_pProjectName + ".EXE"));
+                            FileVersionInfo info2 = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, this.J_pProjectName + ".exe"));
                             this.strFileVersion = info2.FileMajorPart.ToString() + "." + info2.FileMinorPart.ToString();
                             this.dblUploadedVersion = this.Registration.Get_LatestUpdates_New(Convert.ToInt32(this.strVersion), this.strFinancialYear, this.intEdition, out this.intUpdateProcessFlag, out this.intInactiveFlag);
                             if (this.intUpdateProcessFlag == 1)
