@@ -329,8 +329,8 @@ namespace eLicensedUpdateApplication.UpdateApplication
                     }
                     if ((fileName != string.Empty) && (entry.Name.IndexOf(".ini") < 0))
                     {
-                        string name = path + @"\" + entry.Name;
-                        name = name.Replace(@"\ ", @"\");
+                        string name = path + Path.DirectorySeparatorChar + entry.Name;
+                        name = name.Replace(Path.DirectorySeparatorChar + " ", Path.DirectorySeparatorChar.ToString());
                         if (!IsWithinFolder(path, name))
                         {
                             continue;
@@ -956,7 +956,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                 for (int i = 0; i < strArray.Length; i++)
                 {
                     string str = this.Registration.Get_Latest_FVU_Version(strArray[i]);
-                    string str2 = @"TDS_FVU_" + str + @"\TDS_FVU_STANDALONE.jar";
+                    string str2 = Path.Combine(@"TDS_FVU_" + str, "TDS_FVU_STANDALONE.jar");
                     if (!File.Exists(Path.Combine(Application.StartupPath, str2)))
                     {
                         this.strFVUVersion = str;
@@ -1224,7 +1224,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                                     }
                                     this.lblOnlineStatus.Text = "Downloading Updates...";
                                     this.activeDir = Application.StartupPath;
-                                    this.DownloadPath = Path.Combine(this.activeDir, "UPDATE_DOWNLOAD\\");
+                                    this.DownloadPath = Path.Combine(this.activeDir, "UPDATE_DOWNLOAD" + Path.DirectorySeparatorChar);
                                     if (!Directory.Exists(this.DownloadPath))
                                     {
                                         Directory.CreateDirectory(this.DownloadPath);
