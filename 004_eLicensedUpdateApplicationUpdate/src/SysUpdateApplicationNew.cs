@@ -113,11 +113,11 @@ namespace eLicensedUpdateApplication.UpdateApplication
                 this.Cursor = Cursors.Default;
                 this.lblOnlineStatus.Text = "Download cancelled ...";
             }
-            else if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE")))
+            else if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".exe")))
             {
                 this.Close();
                 this.Dispose();
-                Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE"));
+                Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".exe"));
             }
             else
             {
@@ -329,8 +329,8 @@ namespace eLicensedUpdateApplication.UpdateApplication
                     }
                     if ((fileName != string.Empty) && (entry.Name.IndexOf(".ini") < 0))
                     {
-                        string name = path + @"\" + entry.Name;
-                        name = name.Replace(@"\ ", @"\");
+                        string name = path + Path.DirectorySeparatorChar + entry.Name;
+                        name = name.Replace(Path.DirectorySeparatorChar + " ", Path.DirectorySeparatorChar.ToString());
                         if (!IsWithinFolder(path, name))
                         {
                             continue;
@@ -956,7 +956,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                 for (int i = 0; i < strArray.Length; i++)
                 {
                     string str = this.Registration.Get_Latest_FVU_Version(strArray[i]);
-                    string str2 = @"TDS_FVU_" + str + @"\TDS_FVU_STANDALONE.jar";
+                    string str2 = Path.Combine(@"TDS_FVU_" + str, "TDS_FVU_STANDALONE.jar");
                     if (!File.Exists(Path.Combine(Application.StartupPath, str2)))
                     {
                         this.strFVUVersion = str;
@@ -1055,11 +1055,11 @@ namespace eLicensedUpdateApplication.UpdateApplication
                     this.lblOnlineStatus.Text = "Application successfully updated";
                     MessageBox.Show("Application successfully updated", this.J_pProjectName, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
-                if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE")))
+                if (File.Exists(Path.Combine(this.activeDir, this.J_pProjectName + ".exe")))
                 {
                     this.Close();
                     this.Dispose();
-                    Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".EXE"));
+                    Process.Start(Path.Combine(this.activeDir, this.J_pProjectName + ".exe"));
                 }
             }
         }
@@ -1082,7 +1082,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
             this.strMyDocUpdateInfoFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), this.strTempUpdate);
             if (File.Exists(this.strUpdateInfoFile) || File.Exists(this.strMyDocUpdateInfoFile))
             {
-                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, "eLicensedUpdateApplication.EXE"));
+                FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, "eLicensedUpdateApplication.exe"));
                 this.lblVersion.Text = versionInfo.FileMajorPart.ToString() + "." + versionInfo.FileMinorPart.ToString();
                 if (this.intUpdated <= 0)
                 {
@@ -1164,7 +1164,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                             this.tbcRegistration.SelectTab(this.tbpOnlineRegistration);
                             this.BtnUpdate.Visible = false;
                             this.lblOnlineStatus.Text = "Checking for Updates...";
-                            FileVersionInfo info2 = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, this.J_pProjectName + ".EXE"));
+                            FileVersionInfo info2 = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, this.J_pProjectName + ".exe"));
                             this.strFileVersion = info2.FileMajorPart.ToString() + "." + info2.FileMinorPart.ToString();
                             this.dblUploadedVersion = this.Registration.Get_LatestUpdates_New(Convert.ToInt32(this.strVersion), this.strFinancialYear, this.intEdition, out this.intUpdateProcessFlag, out this.intInactiveFlag);
                             if (this.intUpdateProcessFlag == 1)
@@ -1224,7 +1224,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
                                     }
                                     this.lblOnlineStatus.Text = "Downloading Updates...";
                                     this.activeDir = Application.StartupPath;
-                                    this.DownloadPath = Path.Combine(this.activeDir, "UPDATE_DOWNLOAD\\");
+                                    this.DownloadPath = Path.Combine(this.activeDir, "UPDATE_DOWNLOAD" + Path.DirectorySeparatorChar);
                                     if (!Directory.Exists(this.DownloadPath))
                                     {
                                         Directory.CreateDirectory(this.DownloadPath);
