@@ -534,7 +534,7 @@ namespace TDSMAN.Classes
 
                         //Update checking
 
-                        FileVersionInfo MyFileVersionInfo_Client = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, J_Var.J_pProjectName + ".EXE"));
+                        FileVersionInfo MyFileVersionInfo_Client = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, J_Var.J_pProjectName + ".exe"));
                         double ClientMaVersion = Convert.ToDouble(MyFileVersionInfo_Client.FileMajorPart + "." + MyFileVersionInfo_Client.FileMinorPart);
 
                         double ServerMaVersion = Convert.ToDouble(GetServerVersion());

@@ -442,7 +442,7 @@ namespace TDSMAN.FormSys
                 if (TdsMan.T_CheckInternetConnectivty())
                 {
                     System.Diagnostics.FileVersionInfo fvi = System.Diagnostics.FileVersionInfo.GetVersionInfo(
-                        System.IO.Path.Combine(Application.StartupPath, j.J_pProjectName + ".EXE")
+                        System.IO.Path.Combine(Application.StartupPath, j.J_pProjectName + ".exe")
                     );
 
                     string tdsman = fvi.FileMajorPart + "." + fvi.FileMinorPart;

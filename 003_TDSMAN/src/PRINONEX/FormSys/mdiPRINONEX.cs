@@ -46,7 +46,7 @@ namespace TDSMAN.FormSys
             {
                 if (TDSMAN.Classes.TDSMAN.T_ClientServerMachine == 1)
                 {
-                    System.Diagnostics.FileVersionInfo _FileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TDSMAN.Classes.J_Var.J_pProjectName + ".EXE"));
+                    System.Diagnostics.FileVersionInfo _FileVersionInfo = FileVersionInfo.GetVersionInfo(Path.Combine(Application.StartupPath, TDSMAN.Classes.J_Var.J_pProjectName + ".exe"));
                     // This gives a "major.minor" number. For example, file version 3.5.x.x gives
                     // 3.5, and that is what is written into the server XML.
                     double dblAssemblyVersion = Convert.ToDouble(_FileVersionInfo.FileMajorPart + "." + _FileVersionInfo.FileMinorPart);
