@@ -1,4 +1,4 @@
-// Part of the stand-in for Crystal Reports: the plain renderer behind export (PDF through
+// Part of the stand-ins for Crystal Reports and the RDLC renderer: the plain renderer behind export (PDF through
 // iTextSharp) and the viewer (text): headings, lines and tables, in the order a report writes them.
 using System;
 using System.Data;

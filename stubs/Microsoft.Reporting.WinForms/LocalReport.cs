@@ -2,6 +2,7 @@
 // takes): keeps the parameters and data sources it is given and renders them plainly (report name,
 // parameters, each data source's rows) to PDF with iTextSharp. No .rdlc layout is read, so no
 // sub-report is known and SubreportProcessing is never raised.
+using CrystalDecisions;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

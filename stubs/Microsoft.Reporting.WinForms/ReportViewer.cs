@@ -1,5 +1,6 @@
 // Stand-in for the RDLC WinForms viewer (Microsoft.Reporting.WinForms.ReportViewer): shows its
 // LocalReport as plain read-only text (report name, parameters, data source rows).
+using CrystalDecisions;
 using System.Drawing;
 using System.Windows.Forms;
 
