@@ -13,7 +13,7 @@ namespace JetEngine
         {
             "FORMAT", "CSTR", "CDBL", "CINT", "CCUR", "CDATE", "VAL", "MID", "LEFT", "RIGHT", "LEN",
             "ISNUMERIC", "ISDATE", "ISNULL", "NZ", "DATEADD", "DATEDIFF", "DATESERIAL", "DAY", "MONTH",
-            "YEAR", "NOW", "DATE", "ROUND", "INT", "DCOUNT"
+            "YEAR", "NOW", "DATE", "ROUND", "INT", "DCOUNT", "UCASE", "LCASE"
         };
 
         static bool registered;
@@ -75,6 +75,12 @@ namespace JetEngine
 
         [SqliteFunction(Name = "JET_CDATE", Arguments = 1, FuncType = FunctionType.Scalar)]
         sealed class FCDate : SqliteFunction { public override object Invoke(object[] a) { return N(a[0]) ? Null : JetValue.ToIso(JetValue.Date(a[0])); } }
+
+        [SqliteFunction(Name = "JET_UCASE", Arguments = 1, FuncType = FunctionType.Scalar)]
+        sealed class FUCase : SqliteFunction { public override object Invoke(object[] a) { return N(a[0]) ? Null : S(a[0]).ToUpperInvariant(); } }
+
+        [SqliteFunction(Name = "JET_LCASE", Arguments = 1, FuncType = FunctionType.Scalar)]
+        sealed class FLCase : SqliteFunction { public override object Invoke(object[] a) { return N(a[0]) ? Null : S(a[0]).ToLowerInvariant(); } }
 
         [SqliteFunction(Name = "JET_VAL", Arguments = 1, FuncType = FunctionType.Scalar)]
         sealed class FVal : SqliteFunction { public override object Invoke(object[] a) { return N(a[0]) ? Null : (object)JetValue.Val(S(a[0])); } }

@@ -118,6 +118,12 @@ namespace JetEngine
                     list.Add(new Tok(TK.Ident, "[" + s.Substring(i + 1, Math.Min(j, n) - i - 1) + "]"));
                     j++;
                 }
+                else if (c == '@' && j < n && (char.IsLetter(s[j]) || s[j] == '_') && (i == 0 || s[i - 1] != '@'))
+                {
+                    // A named parameter (@NAME, not @@NAME) binds by position, as a ? mark does.
+                    while (j < n && (char.IsLetterOrDigit(s[j]) || s[j] == '_')) j++;
+                    list.Add(new Tok(TK.Op, "?"));
+                }
                 else if (char.IsLetter(c) || c == '_')
                 {
                     while (j < n && (char.IsLetterOrDigit(s[j]) || s[j] == '_' || s[j] == '$')) j++;
