@@ -342,6 +342,8 @@ namespace TDSMAN.Classes
         static string J_CaseEnd(string ColumnName, string[,] Cases, J_ElsePart ElsePart)
         {
             int rows = Cases.GetLength(0);
+            // A last row whose condition is the marker "ZALVINOR" is the ELSE part (TrnExcelImport's challan status).
+            if (rows > 0 && Cases[rows - 1, 0] == "ZALVINOR") ElsePart = J_ElsePart.YES;
             int whenRows = ElsePart == J_ElsePart.YES ? rows - 1 : rows;
             string elseValue = ElsePart == J_ElsePart.YES && rows > 0 ? CaseValue(Cases, rows - 1) : "NULL";
             string prefix = ColumnName == "" ? "" : ColumnName + " ";

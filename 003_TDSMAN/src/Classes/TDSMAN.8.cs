@@ -317,14 +317,14 @@ namespace TDSMAN.Classes
             }
         }
 
-        /// <summary>True when the worksheet (table) of the open workbook connection has the column.</summary>
+        /// <summary>True when the worksheet TableName (the table [TableName$]) of the open workbook connection has the column.</summary>
         public bool T_IsExcelDatabaseObjectExist(string TableName, string ColumnName, IDbConnection Connection)
         {
             try
             {
                 using (IDbCommand command = Connection.CreateCommand())
                 {
-                    command.CommandText = "SELECT [" + ColumnName + "] FROM " + TableName + " WHERE 1 = 0";
+                    command.CommandText = "SELECT [" + ColumnName + "] FROM [" + TableName + "$] WHERE 1 = 0";
                     using (IDataReader reader = command.ExecuteReader())
                         return true;
                 }

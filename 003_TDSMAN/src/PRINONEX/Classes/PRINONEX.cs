@@ -84,8 +84,8 @@ namespace TDSMAN.Classes
                 grdDesc.Columns[intCol].DataPropertyName = DS.Tables[0].Columns[i].ColumnName;
                 grdDesc.Columns[intCol].HeaderText = arrColumn[i, 0];
                 // The width must be an integer string, because int.Parse throws on blank or
-                // non-numeric text.
-                grdDesc.Columns[intCol].Width = int.Parse(arrColumn[i, 1]);
+                // non-numeric text. A width of 0 (a hidden column) is raised to the column's minimum.
+                grdDesc.Columns[intCol].Width = Math.Max(grdDesc.Columns[intCol].MinimumWidth, int.Parse(arrColumn[i, 1]));
                 grdDesc.Columns[intCol].ReadOnly = true;
                 if (arrColumn[i, 2].Trim() != "")
                     grdDesc.Columns[intCol].DefaultCellStyle.Format = arrColumn[i, 2];
@@ -138,7 +138,7 @@ namespace TDSMAN.Classes
             {
                 grdDesc.Columns[intCol].DataPropertyName = DS.Tables[0].Columns[i].ColumnName;
                 grdDesc.Columns[intCol].HeaderText = arrColumn[i, 0];
-                grdDesc.Columns[intCol].Width = int.Parse(arrColumn[i, 1]);
+                grdDesc.Columns[intCol].Width = Math.Max(grdDesc.Columns[intCol].MinimumWidth, int.Parse(arrColumn[i, 1]));
                 grdDesc.Columns[intCol].ReadOnly = true;
                 if (arrColumn[i, 2].Trim() != "")
                     grdDesc.Columns[intCol].DefaultCellStyle.Format = arrColumn[i, 2];
