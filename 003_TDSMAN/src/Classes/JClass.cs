@@ -581,7 +581,7 @@ namespace TDSMAN.Classes
         public static void J_ShowChildReportForm(Form ParentForm, J_Reports Report, string Caption)
         {
             J_Var.J_pReportEnumIndex = (int)Report;
-            J_ShowChildForm(new FormRpt.RptDialog(), ParentForm, Caption);
+            J_ShowChildForm(new FormRpt.RptDialog(Report), ParentForm, Caption);
         }
 
         /// <summary>
