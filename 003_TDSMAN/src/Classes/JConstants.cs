@@ -7,12 +7,13 @@ namespace TDSMAN.Classes
     public enum J_Reports
     {
         AllDeductionsSummary = 1,
-        CertForm1624Q,
-        CertForm1624QPartB,
-        CertForm16A26Q,
-        CertForm16A27Q,
-        CertForm27D27EQ,
-        ChallanReport,
+        // The certificates keep the numbers the report dialog's code compares J_pReportEnumIndex with.
+        CertForm1624Q = 10060,
+        CertForm1624QPartB = 10061,
+        CertForm16A26Q = 10050,
+        CertForm16A27Q = 10070,
+        CertForm27D27EQ = 10080,
+        ChallanReport = 7,
         ChallanWiseQueryReport,
         CompanyDetails,
         CompanyList,
