@@ -74,6 +74,7 @@ namespace TDSMAN.FormRpt
 							return;
 					}
 					break;
+				case (int)J_Reports.DeductionsSummary:
 				case (int)J_Reports.DefaultoverSummary:
 					if (rbnSort1.Checked == true)
 					{

@@ -691,6 +691,7 @@ namespace TDSMAN.FormRpt
             this.rbnSort2.CheckedChanged += new System.EventHandler(this.rbnSort12345_CheckedChanged);
             this.rbnSort3.CheckedChanged += new System.EventHandler(this.rbnSort12345_CheckedChanged);
             this.rbnSort4.CheckedChanged += new System.EventHandler(this.rbnSort12345_CheckedChanged);
+            this.rbnSort1_1.CheckedChanged += new System.EventHandler(this.Selection_Changed);
             this.cmbComparisonCombo1.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cmbComparisonCombo1_KeyPress);
             this.cmbComparisonCombo1.Leave += new System.EventHandler(this.cmbComparisonCombo1_Leave);
             this.cmbComparisonCombo1.SelectedIndexChanged += new System.EventHandler(this.cmbComparisonCombo1_SelectedIndexChanged);

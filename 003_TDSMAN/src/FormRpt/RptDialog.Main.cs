@@ -152,6 +152,20 @@ namespace TDSMAN.FormRpt
                     plnDetails.Visible = enmReport == J_Reports.DeducteeEntriesWithoutChallan;
                     break;
                 case J_Reports.DeductionsSummary:
+                    // The summary covers the ticked forms, by month or quarter (From / To, filled by
+                    // rbnSort12345_CheckedChanged) or for the whole year, in the chosen order.
+                    J_SetCombos("Company", "Financial Year", "From", "To");
+                    grpCheckedListBox1.Visible = true;
+                    grpCheckedListBox1.Text = "Form";
+                    clbListBox1.Items.Clear();
+                    clbListBox1.Items.AddRange(strForms);
+                    grpSort1.Visible = rbnSort1_1.Visible = rbnSort1_2.Visible = rbnSort1_3.Visible = true;
+                    rbnSort1_1.Text = "Period";
+                    rbnSort1_2.Text = "Form No.";
+                    rbnSort1_3.Text = "Section";
+                    rbnSort1_1.Checked = true;
+                    J_ShowSort("Month wise", "Quarter wise", "Year wise");
+                    break;
                 case J_Reports.Form24QSDComparisionReport:
                     J_SetCombos("Company", "Financial Year");
                     J_ShowSort("Month wise", "Quarter wise", "Year wise");
@@ -183,6 +197,15 @@ namespace TDSMAN.FormRpt
                 case J_Reports.PartyEmployeeWiseSummary:
                     J_SetCombos("Company", "Financial Year", "From", "To");
                     J_ShowSort("Month wise", "Quarter wise", "Whole year");
+                    // The report and its list are of parties (in the ticked forms) or of employees.
+                    grpSort1.Visible = rbnSort1_1.Visible = rbnSort1_2.Visible = true;
+                    rbnSort1_3.Visible = false;
+                    grpSort1.Text = "Party / Employee";
+                    rbnSort1_1.Text = "Party";
+                    rbnSort1_2.Text = "Employee";
+                    rbnSort1_1.Checked = true;
+                    chkBox1.Visible = chkBox2.Visible = chkBox3.Visible = true;
+                    chkBox1.Checked = chkBox2.Checked = chkBox3.Checked = true;
                     plnDetails.Visible = true;
                     break;
                 case J_Reports.EmailSummaryReport:
@@ -338,9 +361,12 @@ namespace TDSMAN.FormRpt
                 case J_Reports.ChallanWiseQueryReport:
                 case J_Reports.DeducteeWiseQueryReport:
                 case J_Reports.DeducteeEntriesWithoutChallan:
-                case J_Reports.QuarterWiseReport:
                 case J_Reports.EmailDetailReport:
                     LOADgrdvDescription(enmReport);
+                    break;
+                case J_Reports.QuarterWiseReport:
+                    // Only its deductee and salary layouts list rows; rbnSort1_1 is a sort order there.
+                    if ((rbnSort3.Checked || rbnSort4.Checked) && sender != rbnSort1_1) LOADgrdvDescription(enmReport);
                     break;
             }
         }
@@ -414,10 +440,30 @@ namespace TDSMAN.FormRpt
         /// <summary>
         /// Sets strSelectedGridItemsWithSearch to the ids to report on: the rows kept in the
         /// temporary selection table when it holds more than the ticked ids (rows ticked under
-        /// earlier searches), else the ticked ids.
+        /// earlier searches), else the ticked ids. The report grid (grdvDescription) lists every
+        /// row of its report, so the table, which some reports join, is first made to hold just
+        /// its ticked ids; the certificate grid keeps the table up to date itself.
         /// </summary>
         private void SelectedGridItemsWithSearchData(string strSelectedIds)
         {
+            if (grdvDescription.Rows.Count > 0)
+            {
+                dmlService.J_ExecSql("DELETE FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED);
+                foreach (string strId in strSelectedIds.Split(','))
+                {
+                    if (strId == "") continue;
+                    using (IDbCommand cmdInsert = dmlService.J_pCommand.Connection.CreateCommand())
+                    {
+                        cmdInsert.Transaction = dmlService.J_pCommand.Transaction;
+                        cmdInsert.CommandText = "INSERT INTO " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED + " (ITEM_ID) VALUES (" + (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer ? "@ITEM_ID" : "?") + ")";
+                        IDbDataParameter prmItem = cmdInsert.CreateParameter();
+                        prmItem.ParameterName = "@ITEM_ID";
+                        prmItem.Value = cmnService.J_ReturnInt32Value(strId);
+                        cmdInsert.Parameters.Add(prmItem);
+                        cmdInsert.ExecuteNonQuery();
+                    }
+                }
+            }
             strSelectedGridItemsWithSearch = strSelectedIds;
             if (dmlService.J_ReturnNoOfRows("SELECT Count(*) FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED, J_QueryType.DirectQuery) <= strSelectedIds.Split(',').Length) return;
             DataSet dsSelected = dmlService.J_ExecSqlReturnDataSet("SELECT ITEM_ID FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_REPORT_GRID_ITEMS_SELECTED);
