@@ -1,0 +1,394 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Crypto.Operators;
+using Org.BouncyCastle.Math;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
+using Org.BouncyCastle.X509;
+using TDSMAN.Classes;
+using TDSMAN.FormRpt;
+using TDSMAN.FormRptRDLC;
+using TDSMAN.FormSys;
+using Xunit;
+using TdsMan = TDSMAN.Classes.TDSMAN;
+
+namespace TDSMAN.Tests
+{
+    /// <summary>
+    /// The Reports menu behind the licence check: the program is set up as Program.Main does, the
+    /// main window is made and shown, a menu item opens the report dialog, its selections are made
+    /// and Print runs the report through the report stand-ins. The database holds one company, its
+    /// 26Q return for Q1 of 2025-26, two challans (3000 and 1500) and three deductees.
+    /// </summary>
+    public class ReportTests : IDisposable
+    {
+        const string Company = "Asha Traders [MUMA12345B]";
+        readonly string folder;
+        readonly mdiTDSMAN main;
+        readonly MessageBoxes boxes = new MessageBoxes();
+
+        public ReportTests()
+        {
+            folder = TestDatabase.Create();
+            var tdsMan = new TdsMan();
+            tdsMan.GetMachineID();
+            tdsMan.GetSetup();
+            TdsMan.SET_TEMP_TABLES();
+            Seed();
+            main = new mdiTDSMAN();
+            J_Var.frmMain = main;
+            main.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) form.Close();
+            main.Dispose();
+            boxes.Dispose();
+            TDSMAN_DataManipService.Dispose();
+        }
+
+        [Fact]
+        public void EachReportMenuItemOpensTheDialogForItsReport()
+        {
+            var items = new[] { "mnuRCForm16A26Q", "mnuRCForm16A27Q", "mnuRCForm27D27EQ", "mnuRCForm1624Q", "mnuRCForm1624QPartB",
+                "mnuRPDetailed", "mnuRPSummary", "mnuChallanQueryReport", "mnuDeductionsSummary", "mnuRQuarterWiseReport",
+                "mnuDeducteeQueryReport", "mnuAllDeductionSummary", "mnuEmployeeList", "mnuDeducteeList", "mnuCompanyList",
+                "mnuCompanyDetails", "mnuRFileGenerationLog", "mnuRCorrectionStatement", "mnuRCorrectionLog", "mnuCorForm16A26Q",
+                "mnuCorForm16A27Q", "mnuCorForm27DA27EQ", "mnuReturnReportsCorrection", "mnuQuarterlyCorrectionStatement",
+                "mnuReturnReports", "mnuDeducteeEntriesWithoutChallan", "mnuEmailSetupReportList", "mnuEmailFormatReportList",
+                "mnuEmailCertificateReportSummary", "mnuEmailCertificateReportDetailed", "mnuForm24QSDComparisionReport" };
+            foreach (string item in items)
+            {
+                RptDialog other = OpenFromMenu(item);
+                Assert.True(other.Visible, item);
+                other.Close();
+            }
+            Assert.Empty(boxes.Texts);
+
+            RptDialog dialog = OpenFromMenu("mnuRChallanReport");
+            Assert.Equal("Challan Report", dialog.Text);
+            Assert.Equal(J_Reports.ChallanReport, (J_Reports)J_Var.J_pReportEnumIndex);
+            Assert.Contains(Company, Items(dialog, "cmbCombo1"));
+            Assert.Contains("2025-26", Items(dialog, "cmbCombo2"));
+            Assert.Equal(new[] { "Form 24Q (24Q)", "Form 26Q (26Q)", "Form 27Q (27Q)", "Form 27EQ (27EQ)" }, ((CheckedListBox)Field(dialog, "clbListBox1")).Items.Cast<object>().Select(Convert.ToString));
+        }
+
+        [Fact]
+        public void ChallanReportReceivesTheChallansOfTheTickedFormsAndQuarters()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRChallanReport");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "All");
+            Tick(dialog, "clbListBox1", "Form 26Q (26Q)");
+            Tick(dialog, "clbListBox2", "Q2");
+            Print(dialog);
+            Assert.Equal(new[] { "Record not found.\nPreview not available" }, boxes.Texts);
+            Assert.Empty(main.MdiChildren.OfType<RptPreviewRDLC>());
+
+            Tick(dialog, "clbListBox2", "Q1");
+            Print(dialog);
+            DataTable challans = Data(Previewed());
+            Assert.Equal(new[] { "00011", "00012" }, challans.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["CHALLAN_NO"])).OrderBy(n => n));
+            Assert.Equal(4500.0, challans.Rows.Cast<DataRow>().Sum(r => Convert.ToDouble(r["TOT_TAX"])));
+        }
+
+        [Fact]
+        public void QuarterWiseReportReceivesTheTotalsOfTheReturn()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRQuarterWiseReport");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "26Q");
+            Pick(dialog, "cmbCombo4", "Q1");
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            List<string> text = PdfText(Render(Previewed()));
+            Assert.Contains("NO_OF_CHALLAN: 2", text);
+            Assert.Contains("NO_OF_DEDUCTEE_RECORDS: 3", text);
+            Assert.Contains("TOTAL_TDS_TCS: 4500", text);
+            Assert.Contains("TAX_DEPOSITED: 4500", text);
+            Assert.Contains("TOTAL_TAX: 450000", text);   // the program's name for the amounts paid
+        }
+
+        [Fact]
+        public void PartyWiseSummaryReceivesTheTickedPartiesOnly()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRPSummary");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            DataGridView parties = (DataGridView)Field(dialog, "grdvDescription");
+            Assert.Equal(3, parties.Rows.Count);
+            foreach (DataGridViewRow row in parties.Rows) row.Cells[0].Value = Convert.ToString(row.Cells[2].Value) != "Mohan Transport";
+            Print(dialog);
+            DataTable summary = Data(Previewed());
+            Assert.Equal(new[] { "AAAPK1111K 100000 1000 Apr", "AAAPL2222L 200000 2000 Apr" },
+                summary.Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_PAN"] + " " + r["PAYMENT_AMOUNT"] + " " + r["TAX_DEPOSITED_AMOUNT"] + " " + r["PERIOD"]));
+        }
+
+        [Fact]
+        public void DeductionsSummaryTotalsTheTickedFormsByMonth()
+        {
+            RptDialog dialog = OpenFromMenu("mnuDeductionsSummary");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "April");
+            Pick(dialog, "cmbCombo4", "March");
+            Tick(dialog, "clbListBox1", "Form 26Q (26Q)");
+            Print(dialog);
+            Assert.Equal(new[] { "Apr 194C 300000 3000 2", "May 194C 150000 1500 1" },
+                Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["PERIOD"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"] + " " + r["TAX_AMOUNT"] + " " + r["NO_OF_DEDUCTION"]));
+        }
+
+        [Fact]
+        public void PartyWiseDetailPreviewsThroughTheCrystalViewer()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRPDetailed");
+            ((MaskedTextBox)Field(dialog, "mskFromDate")).Text = "01/04/2025";
+            ((MaskedTextBox)Field(dialog, "mskToDate")).Text = "30/06/2025";
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "Party");
+            foreach (DataGridViewRow row in ((DataGridView)Field(dialog, "grdvDescription")).Rows) row.Cells[0].Value = true;
+            Print(dialog);
+            string page = main.MdiChildren.OfType<RptPreview>().Single().Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls[0].Text;
+            foreach (string pan in new[] { "AAAPK1111K", "AAAPL2222L", "AAAPM3333M" })
+                Assert.Contains(pan, page);
+        }
+
+        [Fact]
+        public void Form16ACertificatesAreExportedSignedOnePdfPerDeductee()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Pick(dialog, "cmbCombo2", "Q1");
+            Pick(dialog, "cmbCombo3", Company);
+            ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
+            ((RadioButton)Field(dialog, "rbnExport")).Checked = true;
+            TextBox signaturePath = (TextBox)Field(dialog, "txtSignaturePath"), password = (TextBox)Field(dialog, "txtSignaturePassword");
+            Assert.True(signaturePath.Visible && password.Visible);
+            string output = Path.Combine(folder, "Form16A"), signature = Path.Combine(folder, "signer.pfx");
+            WritePfx(signature, "secret");
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            signaturePath.Text = signature;
+            password.Text = "wrong";
+            Print(dialog);
+            Assert.Equal(new[] { "Wrong digital signature password" }, boxes.Texts);
+            Assert.False(Directory.Exists(output));
+
+            password.Text = "secret";
+            Print(dialog);
+
+            var expected = new Dictionary<string, string> { { "AAAPK1111K", "100000" }, { "AAAPL2222L", "200000" }, { "AAAPM3333M", "150000" } };
+            Assert.Equal(expected.Keys.Select(pan => pan + ".pdf"), Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            foreach (var deductee in expected)
+            {
+                byte[] pdf = File.ReadAllBytes(Path.Combine(output, deductee.Key + ".pdf"));
+                Assert.Single(new iTextSharp.text.pdf.PdfReader(pdf).AcroFields.GetSignatureNames());
+                string text = string.Concat(PdfText(pdf));
+                Assert.Contains(deductee.Key, text);
+                Assert.Contains(deductee.Value, text);
+                Assert.DoesNotContain(expected.Keys.First(pan => pan != deductee.Key), text);
+            }
+        }
+
+        [Fact]
+        public void AReportWithNoMethodInThisSourceSaysSo()
+        {
+            RptDialog dialog = OpenFromMenu("mnuEmployeeList");
+            Pick(dialog, "cmbCombo1", Company);
+            Print(dialog);
+            Assert.Equal(new[] { "This report is not available in this version." }, boxes.Texts);
+            Assert.Single(main.MdiChildren);
+        }
+
+        // ---- driving the screens
+
+        RptDialog OpenFromMenu(string menuItem)
+        {
+            ((ToolStripMenuItem)Field(main, menuItem)).PerformClick();
+            return main.MdiChildren.OfType<RptDialog>().Last();
+        }
+
+        RptPreviewRDLC Previewed()
+        {
+            return main.MdiChildren.OfType<RptPreviewRDLC>().Single();
+        }
+
+        static void Print(RptDialog dialog)
+        {
+            ((Button)Field(dialog, "BtnOK")).PerformClick();
+        }
+
+        static DataTable Data(RptPreviewRDLC preview)
+        {
+            return (DataTable)preview.reportViewer1.LocalReport.DataSources.Single().Value;
+        }
+
+        static IEnumerable<string> Items(Form form, string combo)
+        {
+            return ((ComboBox)Field(form, combo)).Items.Cast<object>().Select(Convert.ToString);
+        }
+
+        static void Tick(Form form, string list, string text)
+        {
+            CheckedListBox box = (CheckedListBox)Field(form, list);
+            for (int i = 0; i < box.Items.Count; i++) box.SetItemChecked(i, Convert.ToString(box.Items[i]) == text);
+        }
+
+        static void Pick(Form form, string combo, string text)
+        {
+            ComboBox box = (ComboBox)Field(form, combo);
+            box.SelectedIndex = box.FindStringExact(text);
+            Assert.NotEqual(-1, box.SelectedIndex);
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+        }
+
+        static byte[] Render(RptPreviewRDLC preview)
+        {
+            string mime, encoding, extension;
+            string[] streams;
+            Warning[] warnings;
+            return preview.reportViewer1.LocalReport.Render("PDF", null, out mime, out encoding, out extension, out streams, out warnings);
+        }
+
+        /// <summary>The text strings of a PDF's pages, in the order they are drawn.</summary>
+        static List<string> PdfText(byte[] pdf)
+        {
+            var texts = new List<string>();
+            var reader = new iTextSharp.text.pdf.PdfReader(pdf);
+            for (int page = 1; page <= reader.NumberOfPages; page++)
+            {
+                var parser = new iTextSharp.text.pdf.PdfContentParser(new iTextSharp.text.pdf.PrTokeniser(reader.GetPageContent(page)));
+                var operands = new List<iTextSharp.text.pdf.PdfObject>();
+                while (parser.Parse(operands).Count > 0)
+                    texts.AddRange(operands.OfType<iTextSharp.text.pdf.PdfString>().Select(s => s.ToUnicodeString()));
+            }
+            return texts;
+        }
+
+        /// <summary>A signer's certificate and key in a PFX file, as a user's digital signature comes.</summary>
+        static void WritePfx(string path, string password)
+        {
+            var generator = new RsaKeyPairGenerator();
+            generator.Init(new KeyGenerationParameters(new SecureRandom(), 1024));
+            AsymmetricCipherKeyPair keys = generator.GenerateKeyPair();
+            var certificate = new X509V3CertificateGenerator();
+            var name = new X509Name("CN=Ravi Shah,E=ravi@example.invalid");
+            certificate.SetSerialNumber(BigInteger.One);
+            certificate.SetIssuerDN(name);
+            certificate.SetSubjectDN(name);
+            certificate.SetNotBefore(DateTime.UtcNow.AddDays(-1));
+            certificate.SetNotAfter(DateTime.UtcNow.AddYears(1));
+            certificate.SetPublicKey(keys.Public);
+            X509Certificate signed = certificate.Generate(new Asn1SignatureFactory("SHA256WITHRSA", keys.Private));
+            Pkcs12Store store = new Pkcs12StoreBuilder().Build();
+            store.SetKeyEntry("signer", new AsymmetricKeyEntry(keys.Private), new[] { new X509CertificateEntry(signed) });
+            using (FileStream file = File.Create(path))
+                store.Save(file, password.ToCharArray(), new SecureRandom());
+        }
+
+        // ---- the database, in the shape the company master and the regular return screen store it
+
+        void Seed()
+        {
+            var dml = new DMLService();
+            long company = Insert(dml, "MST_COMPANY", "COMPANY_ID",
+                "COMPANY_NAME", "Asha Traders", "TAN_NO", "MUMA12345B", "PAN_NO", "AAACA1234F", "ADDRESS1", "12 Market Road",
+                "STATE_ID", 20, "PIN_CODE", "400001", "PERSON_NAME", "Ravi Shah", "DESIGNATION", "Director",
+                "D_CATEGORY_ID", 1, "P_STATE_ID", 20, "INACTIVE_FLAG", 0);
+            long basicInfo = Insert(dml, "TRN_BASIC_INFO", "BASIC_INFO_ID",
+                "ASST_ID", 21, "QTR", "Q1", "COMPANY_ID", company, "FORM_NO", "26Q", "RECEIPT_NO", "123456789012345",
+                "ADDRESS_CHANGE", 0, "P_ADDRESS_CHANGE", 0, "CREATE_DATE", new DateTime(2025, 7, 1));
+            Insert(dml, "TRN_COMPANY_INFO", "COMPANY_INFO_ID",
+                "BASIC_INFO_ID", basicInfo, "COMPANY_ID", company, "ASST_ID", 21, "TAN_NO", "MUMA12345B", "PAN_NO", "AAACA1234F",
+                "COMPANY_NAME", "Asha Traders", "D_CATEGORY_ID", 1, "ADDRESS1", "12 Market Road", "STATE_ID", 20, "PIN_CODE", "400001",
+                "PERSON_NAME", "Ravi Shah", "DESIGNATION", "Director", "P_STATE_ID", 20, "MINISTRY_ID", 0);
+            long challan1 = Challan(dml, basicInfo, 1, new DateTime(2025, 5, 7), "00011", 3000);
+            long challan2 = Challan(dml, basicInfo, 2, new DateTime(2025, 6, 6), "00012", 1500);
+            Deductee(dml, company, basicInfo, challan1, 1, "Kiran Builders", "AAAPK1111K", new DateTime(2025, 4, 10), 100000, 1000);
+            Deductee(dml, company, basicInfo, challan1, 2, "Lata Contractors", "AAAPL2222L", new DateTime(2025, 4, 20), 200000, 2000);
+            Deductee(dml, company, basicInfo, challan2, 1, "Mohan Transport", "AAAPM3333M", new DateTime(2025, 5, 15), 150000, 1500);
+            dml.Dispose();
+        }
+
+        static long Challan(DMLService dml, long basicInfo, int slNo, DateTime deposited, string challanNo, double tax)
+        {
+            return Insert(dml, "TRN_CHALLAN", "CHALLAN_ID",
+                "BASIC_INFO_ID", basicInfo, "SL_NO", slNo, "SECTION_ID", 0, "DEPOSIT_DATE", deposited, "BSR_CODE", "0510032",
+                "CHALLAN_NO", challanNo, "TRANSFER_VOUCHER_NO", "", "CHEQUE_NO", "", "TDS", tax, "SURCHARGE", 0.0, "EDUCATION_CESS", 0.0,
+                "INTEREST", 0.0, "OTHERS", 0.0, "TOT_TAX", tax, "INTEREST_ALLOCATED", 0.0, "OTHERS_ALLOCATED", 0.0, "REMARKS", "",
+                "BOOK_ENTRY", 0, "LATE_FEE", 0.0, "MINOR_HEAD_ID", 1, "CTRL_TOT_TAX", tax);
+        }
+
+        static void Deductee(DMLService dml, long company, long basicInfo, long challan, int slNo, string name, string pan, DateTime paid, double amount, double tax)
+        {
+            long party = Insert(dml, "MST_DEDUCTEE", "DEDUCTEE_ID",
+                "COMPANY_ID", company, "DEDUCTEE_NAME", name, "DEDUCTEE_PAN", pan, "DEDUCTEE_CODE", "02", "ADDRESS1", "Pune", "STATE_ID", 20);
+            Insert(dml, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID",
+                "CHALLAN_ID", challan, "BASIC_INFO_ID", basicInfo, "SL_NO", slNo, "PARTY_ID", party, "PAYMENT_DATE", paid, "DEDUCTED_DATE", paid,
+                "PAYMENT_AMOUNT", amount, "RATE", 1.0, "TAX_AMOUNT", tax, "SURCHARGE_AMOUNT", 0.0, "CESS_AMOUNT", 0.0, "TOTAL_AMOUNT", tax,
+                "TAX_DEPOSITED_AMOUNT", tax, "SECTION_ID", 12, "PARTY_PAN", pan, "PARTY_NAME", name, "DEDUCTEE_CODE", "02");
+        }
+
+        static long Insert(DMLService dml, string table, string idColumn, params object[] namesAndValues)
+        {
+            using (IDbCommand command = dml.J_pCommand.Connection.CreateCommand())
+            {
+                var names = new List<string>();
+                for (int i = 0; i < namesAndValues.Length; i += 2)
+                {
+                    names.Add((string)namesAndValues[i]);
+                    IDbDataParameter parameter = command.CreateParameter();
+                    parameter.ParameterName = "@" + namesAndValues[i];
+                    parameter.Value = namesAndValues[i + 1];
+                    command.Parameters.Add(parameter);
+                }
+                command.CommandText = "INSERT INTO " + table + " (" + string.Join(", ", names) + ") VALUES (" + string.Join(", ", names.Select(n => "?")) + ")";
+                command.ExecuteNonQuery();
+            }
+            return dml.J_ReturnMaxValue(table, idColumn);
+        }
+
+        /// <summary>
+        /// Answers the program's message boxes, which are modal and would block the test, from a
+        /// timer: each box's text is kept and the box is closed with Yes (a yes/no box) or OK. Any
+        /// other modal window (a folder dialog) is cancelled and its title kept.
+        /// </summary>
+        sealed class MessageBoxes : IDisposable
+        {
+            readonly Timer timer = new Timer { Interval = 50 };
+            public readonly List<string> Texts = new List<string>();
+
+            public MessageBoxes()
+            {
+                timer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
+                    {
+                        bool isMessage = box.GetType().Name == "MessageBoxForm";
+                        Texts.Add(isMessage ? (string)Field(box, "msgbox_text") : box.Text);
+                        box.DialogResult = !isMessage ? DialogResult.Cancel : (MessageBoxButtons)Field(box, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
+                    }
+                };
+                timer.Start();
+            }
+
+            public void Dispose() { timer.Dispose(); }
+        }
+    }
+}
