@@ -323,7 +323,7 @@ namespace TDSMAN.Classes
             if (dmlService.J_ReturnNoOfRows("TRN_LAST_WORKED") == 0)
             {
                 strSQL = "INSERT INTO TRN_LAST_WORKED (COMPANY_ID) VALUES (1)";
-                dmlService.J_ExecSql(dmlService.J_pCommand, strSQL);
+                dmlService.J_ExecSql(command, strSQL);
             }
 
             strSQL = "UPDATE TRN_LAST_WORKED SET " +

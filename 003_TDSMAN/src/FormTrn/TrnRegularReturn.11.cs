@@ -142,7 +142,7 @@ namespace TDSMAN.FormTrn
                                 dmlService.J_Rollback();
                                 return;
                             }
-                            TdsMan.T_UpdateLastWorked(Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)), cmbQuarter.Text, strFormNo, Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
+                            TdsMan.T_UpdateLastWorked(dmlService.J_pCommand, Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)), cmbQuarter.Text, strFormNo, Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
                             lngChallanID = dmlService.J_ReturnMaxValue(dmlService.J_pCommand, "TRN_CHALLAN", "CHALLAN_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
                             if (lngChallanID == 0)
                             {
@@ -526,7 +526,7 @@ namespace TDSMAN.FormTrn
                                     return;
                                 }
                             }
-                            TdsMan.T_UpdateLastWorked(Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)), cmbQuarter.Text, strFormNo, Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
+                            TdsMan.T_UpdateLastWorked(dmlService.J_pCommand, Convert.ToInt32(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)), cmbQuarter.Text, strFormNo, Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
 
                             lngDeducteeDetailID = dmlService.J_ReturnMaxValue(dmlService.J_pCommand, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "BASIC_INFO_ID = " + lngBasicInfoID);
                             if (lngDeducteeDetailID == 0)
