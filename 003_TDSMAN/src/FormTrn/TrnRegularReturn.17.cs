@@ -174,10 +174,10 @@ namespace TDSMAN.FormTrn
 					"           TRN_CHALLAN.OTHERS_ALLOCATED    AS OTHERS_ALLOCATED, " +
 					"           TRN_CHALLAN.REMARKS             AS REMARKS, " +
 					"           TRN_CHALLAN.BOOK_ENTRY          AS BOOK_ENTRY " +
-					"    FROM   TRN_CHALLAN, " +
+					"    FROM   TRN_CHALLAN LEFT JOIN " +
 					"           MST_SECTION " +
-					"    WHERE  TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID " +
-					"    AND    BASIC_INFO_ID          = " + lngBasicInfoID + "  " +
+					"    ON     TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID " +
+					"    WHERE  BASIC_INFO_ID          = " + lngBasicInfoID + "  " +
 					"    ORDER BY SL_NO";
 				objIDataReaderChallans = dmlService.J_ExecSqlReturnReader(strSQL);
 								

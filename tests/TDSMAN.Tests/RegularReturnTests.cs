@@ -1,0 +1,330 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TDSMAN.Classes;
+using TDSMAN.FormTrn;
+using Xunit;
+
+namespace TDSMAN.Tests
+{
+    /// <summary>
+    /// The regular return screen driven as a user drives it: year, quarter and company chosen, then
+    /// challans and deductee rows entered through its own buttons and grids.
+    /// </summary>
+    public class RegularReturnTests
+    {
+        [Fact]
+        public void AChallanIsSavedEditedAndDeleted()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                Assert.Equal(1L, screen.Scalar("SELECT COUNT(*) FROM TRN_BASIC_INFO WHERE FORM_NO = '26Q' AND QTR = 'Q1' AND ASST_ID = 20"));
+
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                Assert.Equal(1000.0, screen.Scalar("SELECT TOT_TAX FROM TRN_CHALLAN WHERE CHALLAN_NO = '12345'"));
+                Assert.Equal(1, screen.Grid("dgcViewChallan").Rows.Count);
+
+                screen.EditChallan(0, "1500");
+                Assert.Equal(1500.0, screen.Scalar("SELECT TOT_TAX FROM TRN_CHALLAN WHERE CHALLAN_NO = '12345'"));
+
+                screen.SelectRow("dgcViewChallan", 0);
+                screen.Form.BtnDelete.PerformClick();
+                Assert.Equal(0L, screen.Scalar("SELECT COUNT(*) FROM TRN_CHALLAN"));
+                Assert.Contains("Proceed Deletion?", screen.Boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void ADeducteeRowIsSavedWithANewMasterEditedAndDeleted()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+
+                DataRow row = screen.Row("SELECT D.DEDUCTEE_ID, D.DEDUCTEE_NAME, D.DEDUCTEE_CODE, T.PAYMENT_AMOUNT, T.TAX_DEPOSITED_AMOUNT, C.CTRL_TOT_TAX FROM (TRN_DEDUCTEE_DETAILS T INNER JOIN MST_DEDUCTEE D ON T.PARTY_ID = D.DEDUCTEE_ID) INNER JOIN TRN_CHALLAN C ON T.CHALLAN_ID = C.CHALLAN_ID");
+                Assert.Equal("Ravi Kumar", row["DEDUCTEE_NAME"]);
+                Assert.Equal("02", row["DEDUCTEE_CODE"]);
+                Assert.Equal(500.0, Convert.ToDouble(row["TAX_DEPOSITED_AMOUNT"]));
+                Assert.Equal(500.0, Convert.ToDouble(row["CTRL_TOT_TAX"]));
+
+                screen.EditDeductee(0, "60000");
+                Assert.Equal(600.0, screen.Scalar("SELECT CTRL_TOT_TAX FROM TRN_CHALLAN"));
+                Assert.Equal(60000.0, screen.Scalar("SELECT PAYMENT_AMOUNT FROM TRN_DEDUCTEE_DETAILS"));
+
+                screen.SelectRow("dgcViewDeductee", 0);
+                screen.Form.BtnDelete.PerformClick();
+                Assert.Equal(0L, screen.Scalar("SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS"));
+                Assert.Equal(0.0, screen.Scalar("SELECT CTRL_TOT_TAX FROM TRN_CHALLAN"));
+                Assert.Equal(1L, screen.Scalar("SELECT COUNT(*) FROM MST_DEDUCTEE"));
+            }
+        }
+
+        [Fact]
+        public void AChallanTotalMayNotFallBelowItsDeducteesTotal()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.BackToChallans();
+
+                screen.EditChallan(0, "400");
+                Assert.Contains("Challan total can not be less than Deductee total", screen.Boxes.Texts);
+                Assert.Equal(1000.0, screen.Scalar("SELECT TOT_TAX FROM TRN_CHALLAN"));
+            }
+        }
+
+        [Fact]
+        public void TheTextFileOfA26QReturnHoldsItsChallansAndDeductees()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.AddChallan("14/06/2024", "0510308", "12346", "700");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.AddDeductee("Sita Traders", "ABCFS1234K", "194C", "12/05/2024", "25000", "2");
+                screen.BackToChallans();
+                screen.EnterDeductees(1);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/06/2024", "70000", "1");
+                screen.BackToChallans();
+
+                screen.GenerateReturn();
+                string file = screen.Get<Control>("txtTextFilePath").Text;
+                Assert.True(File.Exists(file), string.Join(" | ", screen.Boxes.Texts));
+                Assert.Contains("Text File is successfully generated", screen.Boxes.Texts);
+                string[][] lines = File.ReadAllLines(file).Select(l => l.Split('^')).ToArray();
+
+                // Line numbers run through the file; each challan is followed by its deductees.
+                Assert.Equal(new[] { "FH", "BH", "CD", "DD", "DD", "CD", "DD" }, lines.Select(l => l[1]).ToArray());
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, lines.Select(l => l[0]).ToArray());
+                // File header: TAN and one batch. Batch header: two challans of Form 26Q for the
+                // TAN, the quarter and the challans' total.
+                Assert.Equal(new[] { "MUMF12345A", "1" }, new[] { lines[0][7], lines[0][8] });
+                Assert.Equal(new[] { "2", "26Q", "MUMF12345A", "Q1", "1700.00" }, new[] { lines[1][3], lines[1][4], lines[1][12], lines[1][17], lines[1][46] });
+                // Challans: serial, number of deductee rows, challan number, BSR code, tax.
+                Assert.Equal(new[] { "1", "2", "12345", "0510308", "1000.00" }, new[] { lines[2][3], lines[2][4], lines[2][11], lines[2][15], lines[2][21] });
+                Assert.Equal(new[] { "2", "1", "12346", "0510308", "700.00" }, new[] { lines[5][3], lines[5][4], lines[5][11], lines[5][15], lines[5][21] });
+                // Deductee rows: challan serial, row serial, PAN, name, tax deposited, amount paid.
+                Assert.Equal(new[] { "1", "1", "ABCPK1234F", "Ravi Kumar", "500.00", "50000.00" }, new[] { lines[3][3], lines[3][4], lines[3][9], lines[3][12], lines[3][18], lines[3][21] });
+                Assert.Equal(new[] { "1", "2", "ABCFS1234K", "Sita Traders", "500.00", "25000.00" }, new[] { lines[4][3], lines[4][4], lines[4][9], lines[4][12], lines[4][18], lines[4][21] });
+                Assert.Equal(new[] { "2", "1", "ABCPK1234F", "Ravi Kumar", "700.00", "70000.00" }, new[] { lines[6][3], lines[6][4], lines[6][9], lines[6][12], lines[6][18], lines[6][21] });
+                Assert.Equal(1L, screen.Scalar("SELECT COUNT(*) FROM MST_DEDUCTEE WHERE DEDUCTEE_NAME = 'Ravi Kumar'"));
+            }
+        }
+
+        [Fact]
+        public void AReturnWithoutDeducteeRowsIsNotGenerated()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.GoHome();
+                screen.Form.BtnCancel.PerformClick();
+                Assert.Contains(screen.Boxes.Texts, t => t.StartsWith("At least one deductee/colletee record is required"));
+                Assert.False(screen.Get<Control>("grpGenerateReturns").Visible);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A Form 26Q return screen for Q1 of 2024-25 of one company, on a fresh database, with the
+    /// program's message boxes answered.
+    /// </summary>
+    sealed class ReturnScreen : IDisposable
+    {
+        public readonly TrnRegularReturn Form;
+        public readonly MessageBoxes Boxes = new MessageBoxes();
+        readonly DMLService dml;
+
+        public ReturnScreen()
+        {
+            string folder = TestDatabase.Create();
+            TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = folder;
+            // The company as the company master stores it (that screen is not in this source).
+            var company = new Dictionary<string, object>
+            {
+                { "COMPANY_NAME", "First Traders" }, { "TAN_NO", "MUMF12345A" }, { "PAN_NO", "AAACF1234A" },
+                { "D_CATEGORY_ID", 9 }, { "ADDRESS1", "1 Marine Lines" }, { "STATE_ID", 19 }, { "PIN_CODE", "400002" },
+                { "EMAIL", "accounts@example.invalid" }, { "PERSON_NAME", "Asha Mehta" }, { "DESIGNATION", "Director" },
+                { "P_ADDRESS1", "1 Marine Lines" }, { "P_STATE_ID", 19 }, { "P_PIN_CODE", "400002" },
+                { "P_EMAIL", "asha@example.invalid" }, { "P_MOBILE", "9820000000" }, { "P_PAN", "ABCPM1234C" },
+                { "INACTIVE_FLAG", 0 }, { "SECTION_194P_FLAG", 0 }
+            };
+            dml = new DMLService();
+            IDbCommand command = dml.J_pCommand;
+            foreach (object value in company.Values)
+            {
+                IDbDataParameter parameter = command.CreateParameter();
+                parameter.Value = value;
+                command.Parameters.Add(parameter);
+            }
+            Assert.True(dml.J_ExecSql(command, "INSERT INTO MST_COMPANY (" + string.Join(", ", company.Keys) + ") VALUES (" + string.Join(", ", company.Keys.Select(k => "?")) + ")"));
+            command.Parameters.Clear();
+
+            TDSMAN.Classes.TDSMAN.T_pTabFormCaption = "26Q";
+            Form = new TrnRegularReturn(0);
+            Form.Show();
+            Application.DoEvents();
+            Get<ComboBox>("cmbFinancialYear").Text = "2024-25";
+            Get<ComboBox>("cmbQuarter").Text = "Q1";
+            Get<ComboBox>("cmbCompany").SelectedIndex = 1;
+            Application.DoEvents();
+        }
+
+        public T Get<T>(string name)
+        {
+            return (T)typeof(TrnRegularReturn).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
+        }
+
+        public DataGridView Grid(string name) { return Get<DataGridView>(name); }
+
+        void Set(string name, string text) { Get<Control>(name).Text = text; }
+
+        public void Call(string handler)
+        {
+            typeof(TrnRegularReturn).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
+                .Invoke(Form, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        void Save()
+        {
+            Form.BtnSave.PerformClick();
+            Application.DoEvents();
+        }
+
+        /// <summary>The "Challan &amp; Deductee Entry" button of the basic information screen.</summary>
+        public void EnterChallans() { Call("btnChallanDeducteeEntry_Click"); }
+
+        public void AddChallan(string date, string bsrCode, string challanNo, string tds)
+        {
+            Set("mskDateOfPayment", date);
+            Set("txtBSRCode", bsrCode);
+            Set("txtChallanNo", challanNo);
+            Set("txtTDS", tds);
+            Get<ComboBox>("cmbMinorHead").SelectedIndex = 1;
+            Save();
+        }
+
+        public void SelectRow(string grid, int row)
+        {
+            DataGridView view = Grid(grid);
+            view.CurrentCell = view.Rows[row].Cells[1];
+            Call(grid + "_Click");
+        }
+
+        public void EditChallan(int row, string tds)
+        {
+            SelectRow("dgcViewChallan", row);
+            Form.BtnEdit.PerformClick();
+            Set("txtTDS", tds);
+            Save();
+        }
+
+        /// <summary>The deductee screen of the challan in the given grid row.</summary>
+        public void EnterDeductees(int challanRow)
+        {
+            SelectRow("dgcViewChallan", challanRow);
+            Call("btnChallanDeducteeEntry_Click");
+        }
+
+        public void BackToChallans() { Call("btnChallanDeducteeEntry_Click"); }
+
+        public void AddDeductee(string name, string pan, string section, string date, string amount, string rate)
+        {
+            Set("txtDeducteeName", name);
+            Set("txtDeducteePAN", pan);
+            Get<ComboBox>("cmbDeducteeCode").Text = pan[3] == 'C' ? "01-Company" : "02-NonCompany";
+            Get<ComboBox>("cmbDDSection").Text = section;
+            Set("mskDeducteeDate", date);
+            Set("txtDeducteeAmountOfPayment", amount);
+            Set("txtDeducteeRate", rate);
+            Set("mskDeductedDate", date);
+            Save();
+        }
+
+        public void EditDeductee(int row, string amount)
+        {
+            SelectRow("dgcViewDeductee", row);
+            Form.BtnEdit.PerformClick();
+            Set("txtDeducteeAmountOfPayment", amount);
+            Save();
+        }
+
+        /// <summary>"Back to Home Screen".</summary>
+        public void GoHome() { Form.BtnCancel.PerformClick(); }
+
+        /// <summary>
+        /// "Generate Returns" on the home screen, answering that no regular statement was filed
+        /// before, then "Generate Text File".
+        /// </summary>
+        public void GenerateReturn()
+        {
+            GoHome();
+            Get<ComboBox>("cmbRegularStatement").Text = "No";
+            Form.BtnCancel.PerformClick();
+            Get<Button>("btnGenerateTextFile").PerformClick();
+        }
+
+        public object Scalar(string sql)
+        {
+            object value = dml.J_ExecSqlReturnScalar(sql);
+            return value is int ? Convert.ToInt64(value) : value;
+        }
+
+        public DataRow Row(string sql) { return dml.J_ExecSqlReturnDataTable(sql).Rows[0]; }
+
+        public void Dispose()
+        {
+            Form.Close();
+            Form.Dispose();
+            Boxes.Dispose();
+            dml.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Answers the message boxes the program shows, from a timer on the test's own thread, and keeps
+    /// their texts. A question is answered Yes, except the offer to predict defaults before
+    /// generating, which is answered No so that generation goes on.
+    /// </summary>
+    sealed class MessageBoxes : IDisposable
+    {
+        public readonly List<string> Texts = new List<string>();
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public MessageBoxes()
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.GetType().Name != "MessageBoxForm") continue;
+                    string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                    Texts.Add(text);
+                    string answer = text.Contains("potential defaults") ? "No" : "Yes";
+                    Button[] buttons = (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
+                    Button button = buttons.FirstOrDefault(b => b != null && b.Text.Replace("&", "") == answer) ?? buttons.First(b => b != null);
+                    button.PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+}
