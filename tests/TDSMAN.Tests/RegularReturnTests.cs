@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TDSMAN.Classes;
+using TDSMAN.FormSys;
 using TDSMAN.FormTrn;
 using Xunit;
 
@@ -145,6 +146,7 @@ namespace TDSMAN.Tests
     /// </summary>
     sealed class ReturnScreen : IDisposable
     {
+        public readonly mdiTDSMAN Main;
         public readonly TrnRegularReturn Form;
         public readonly MessageBoxes Boxes = new MessageBoxes();
         readonly DMLService dml;
@@ -174,10 +176,17 @@ namespace TDSMAN.Tests
             Assert.True(dml.J_ExecSql(command, "INSERT INTO MST_COMPANY (" + string.Join(", ", company.Keys) + ") VALUES (" + string.Join(", ", company.Keys.Select(k => "?")) + ")"));
             command.Parameters.Clear();
 
-            TDSMAN.Classes.TDSMAN.T_pTabFormCaption = "26Q";
-            Form = new TrnRegularReturn(0);
-            Form.Show();
+            // Behind the licence check, as the start code would: the main window, its Form 26Q menu
+            // item (which opens the 2026-27 screen) and that screen's link to the earlier years.
+            Main = new mdiTDSMAN();
+            J_Var.frmMain = Main;
+            Main.Show();
+            ((ToolStripMenuItem)typeof(mdiTDSMAN).GetField("mnuTForm26Q", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).PerformClick();
             Application.DoEvents();
+            typeof(TrnRegularReturn_26_27).GetMethod("LnkPre2627_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(Main.MdiChildren.OfType<TrnRegularReturn_26_27>().Single(), new object[] { null, null });
+            Application.DoEvents();
+            Form = Main.MdiChildren.OfType<TrnRegularReturn>().Single();
             Get<ComboBox>("cmbFinancialYear").Text = "2024-25";
             Get<ComboBox>("cmbQuarter").Text = "Q1";
             Get<ComboBox>("cmbCompany").SelectedIndex = 1;
@@ -289,8 +298,11 @@ namespace TDSMAN.Tests
 
         public void Dispose()
         {
-            Form.Close();
-            Form.Dispose();
+            foreach (Form child in Main.MdiChildren)
+                child.Close();
+            Main.Close();
+            Main.Dispose();
+            J_Var.frmMain = null;
             Boxes.Dispose();
             dml.Dispose();
         }
