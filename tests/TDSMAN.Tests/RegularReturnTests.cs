@@ -36,7 +36,8 @@ namespace TDSMAN.Tests
                 screen.SelectRow("dgcViewChallan", 0);
                 screen.Form.BtnDelete.PerformClick();
                 Assert.Equal(0L, screen.Scalar("SELECT COUNT(*) FROM TRN_CHALLAN"));
-                Assert.Contains("Proceed Deletion?", screen.Boxes.Texts);
+                // Only the questions are asked: no error is shown on the way.
+                Assert.Equal(new[] { ReturnScreen.SaveQuestion, ReturnScreen.SaveQuestion, "Proceed Deletion?" }, screen.Boxes.Texts);
             }
         }
 
@@ -65,6 +66,7 @@ namespace TDSMAN.Tests
                 Assert.Equal(0L, screen.Scalar("SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS"));
                 Assert.Equal(0.0, screen.Scalar("SELECT CTRL_TOT_TAX FROM TRN_CHALLAN"));
                 Assert.Equal(1L, screen.Scalar("SELECT COUNT(*) FROM MST_DEDUCTEE"));
+                Assert.Equal(new[] { ReturnScreen.SaveQuestion, ReturnScreen.SaveQuestion, ReturnScreen.SaveQuestion, "Proceed Deletion?" }, screen.Boxes.Texts);
             }
         }
 
@@ -80,7 +82,7 @@ namespace TDSMAN.Tests
                 screen.BackToChallans();
 
                 screen.EditChallan(0, "400");
-                Assert.Contains("Challan total can not be less than Deductee total", screen.Boxes.Texts);
+                Assert.Equal(new[] { ReturnScreen.SaveQuestion, ReturnScreen.SaveQuestion, ReturnScreen.SaveQuestion, "Challan total can not be less than Deductee total" }, screen.Boxes.Texts);
                 Assert.Equal(1000.0, screen.Scalar("SELECT TOT_TAX FROM TRN_CHALLAN"));
             }
         }
@@ -104,7 +106,9 @@ namespace TDSMAN.Tests
                 screen.GenerateReturn();
                 string file = screen.Get<Control>("txtTextFilePath").Text;
                 Assert.True(File.Exists(file), string.Join(" | ", screen.Boxes.Texts));
-                Assert.Contains("Text File is successfully generated", screen.Boxes.Texts);
+                // Besides the questions on the way (save, no earlier statement, go on despite the late
+                // filing), only the success is reported.
+                Assert.Equal(new[] { "Text File is successfully generated" }, screen.Boxes.Texts.Where(t => t != ReturnScreen.SaveQuestion && !t.StartsWith("Kindly confirm that there is no statement filed") && !t.StartsWith("This return is having potential defaults")));
                 string[][] lines = File.ReadAllLines(file).Select(l => l.Split('^')).ToArray();
 
                 // Line numbers run through the file; each challan is followed by its deductees.
@@ -146,6 +150,7 @@ namespace TDSMAN.Tests
     /// </summary>
     sealed class ReturnScreen : IDisposable
     {
+        public const string SaveQuestion = "Do you want to save the data for First Traders [MUMF12345A]?";
         public readonly mdiTDSMAN Main;
         public readonly TrnRegularReturn Form;
         public readonly MessageBoxes Boxes = new MessageBoxes();
@@ -202,7 +207,7 @@ namespace TDSMAN.Tests
 
         void Set(string name, string text) { Get<Control>(name).Text = text; }
 
-        public void Call(string handler)
+        void Call(string handler)
         {
             typeof(TrnRegularReturn).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
                 .Invoke(Form, new object[] { null, EventArgs.Empty });
@@ -215,8 +220,17 @@ namespace TDSMAN.Tests
             Application.DoEvents();
         }
 
-        /// <summary>The "Challan &amp; Deductee Entry" button of the basic information screen.</summary>
-        public void EnterChallans() { Call("btnChallanDeducteeEntry_Click"); }
+        /// <summary>
+        /// The entry button: "Challan &amp; Deductee Entry" on the basic information screen,
+        /// "Deductee Details" on the challan screen, "Back to Challan Screen" on the deductee screen.
+        /// </summary>
+        void Entry()
+        {
+            Get<Button>("btnChallanDeducteeEntry").PerformClick();
+            Application.DoEvents();
+        }
+
+        public void EnterChallans() { Entry(); }
 
         public void AddChallan(string date, string bsrCode, string challanNo, string tds)
         {
@@ -247,10 +261,10 @@ namespace TDSMAN.Tests
         public void EnterDeductees(int challanRow)
         {
             SelectRow("dgcViewChallan", challanRow);
-            Call("btnChallanDeducteeEntry_Click");
+            Entry();
         }
 
-        public void BackToChallans() { Call("btnChallanDeducteeEntry_Click"); }
+        public void BackToChallans() { Entry(); }
 
         public void AddDeductee(string name, string pan, string section, string date, string amount, string rate)
         {

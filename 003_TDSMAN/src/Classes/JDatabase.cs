@@ -601,7 +601,7 @@ namespace TDSMAN.Classes
         {
             if (DataSet == null) return null;
             Grid.DataSource = DataSet.Tables[0];
-            for (int i = 0; i < Grid.Columns.Count && i <= Columns.GetUpperBound(0); i++)
+            for (int i = 0; Columns != null && i < Grid.Columns.Count && i <= Columns.GetUpperBound(0); i++)
             {
                 DataGridViewColumn column = Grid.Columns[i];
                 column.HeaderText = Columns[i, 0];
