@@ -143,6 +143,54 @@ namespace TDSMAN.Classes
             return Command;
         }
 
+        #region Statements with parameters
+
+        /// <summary>
+        /// The service's command with Values as its parameters, in order: "?" markers for the
+        /// Access/ODBC providers; on SQL Server each "?" of SqlText becomes "@p0", "@p1"..
+        /// </summary>
+        public IDbCommand J_ParameterCommand(ref string SqlText, params object[] Values)
+        {
+            IDbCommand parameterCommand = J_pCommand;
+            parameterCommand.Parameters.Clear();
+            for (int i = 0; i < Values.Length; i++)
+            {
+                IDbDataParameter parameter = parameterCommand.CreateParameter();
+                parameter.ParameterName = "@p" + i;
+                parameter.Value = Values[i] ?? DBNull.Value;
+                parameterCommand.Parameters.Add(parameter);
+                if (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer)
+                {
+                    int intAt = SqlText.IndexOf('?');
+                    SqlText = SqlText.Substring(0, intAt) + "@p" + i + SqlText.Substring(intAt + 1);
+                }
+            }
+            return parameterCommand;
+        }
+
+        public bool J_ExecSqlWithParameters(string SqlText, params object[] Values)
+        {
+            IDbCommand parameterCommand = J_ParameterCommand(ref SqlText, Values);
+            try { return J_ExecSql(parameterCommand, SqlText); }
+            finally { parameterCommand.Parameters.Clear(); }
+        }
+
+        public object J_ExecSqlReturnScalarWithParameters(string SqlText, params object[] Values)
+        {
+            IDbCommand parameterCommand = J_ParameterCommand(ref SqlText, Values);
+            try { return J_ExecSqlReturnScalar(parameterCommand, SqlText); }
+            finally { parameterCommand.Parameters.Clear(); }
+        }
+
+        public IDataReader J_ExecSqlReturnReaderWithParameters(string SqlText, params object[] Values)
+        {
+            IDbCommand parameterCommand = J_ParameterCommand(ref SqlText, Values);
+            try { return J_ExecSqlReturnReader(parameterCommand, SqlText); }
+            finally { parameterCommand.Parameters.Clear(); }
+        }
+
+        #endregion
+
         /// <summary>True when the database named by the connection file can be opened.</summary>
         public bool J_ValidateConnection()
         {

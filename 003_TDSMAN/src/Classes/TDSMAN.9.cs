@@ -68,7 +68,7 @@ namespace TDSMAN.Classes
         public bool IsCompanyAccessible(long CompanyId, long MachineId)
         {
             strSQL = "SELECT COUNT(*) FROM TRN_TAN_USER WHERE COMPANY_ID = ? AND SETUP_ID = ?";
-            return cmnService.J_NullToZero(ExecScalarWithParameters(strSQL, CompanyId, MachineId)) > 0;
+            return cmnService.J_NullToZero(dmlService.J_ExecSqlReturnScalarWithParameters(strSQL, CompanyId, MachineId)) > 0;
         }
 
         #endregion
@@ -115,7 +115,7 @@ namespace TDSMAN.Classes
                      "  AND    " + strTable + "." + strCode + "PAN = 'PANNOTAVBL'" +
                      "  AND    (" + strTable + "." + strCode + "REF = '' OR " + strTable + "." + strCode + "REF IS NULL)" +
                      "  AND    TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = ?";
-            IDbCommand command = ParameterCommand(ref strSQL, new object[] { T_pBasicInfoId });
+            IDbCommand command = dmlService.J_ParameterCommand(ref strSQL, T_pBasicInfoId);
             try
             {
                 reader = dmlService.J_ExecSqlReturnReader(command, strSQL);
@@ -129,7 +129,7 @@ namespace TDSMAN.Classes
             foreach (long lngPartyId in lstPartyId)
             {
                 lngLastRefNo++;
-                if (!ExecWithParameters("UPDATE " + strTable + " SET " + strCode + "REF = ? WHERE " + strCode + "ID = ?", lngLastRefNo.ToString(), lngPartyId))
+                if (!dmlService.J_ExecSqlWithParameters("UPDATE " + strTable + " SET " + strCode + "REF = ? WHERE " + strCode + "ID = ?", lngLastRefNo.ToString(), lngPartyId))
                     return;
             }
         }
@@ -145,7 +145,7 @@ namespace TDSMAN.Classes
                      "  FROM   MST_COMPANY, MST_CATEGORY" +
                      "  WHERE  MST_COMPANY.D_CATEGORY_ID = MST_CATEGORY.CATEGORY_ID" +
                      "  AND    MST_COMPANY.COMPANY_ID    = ?";
-            return cmnService.J_NullToText(ExecScalarWithParameters(strSQL, CompanyId)).Trim();
+            return cmnService.J_NullToText(dmlService.J_ExecSqlReturnScalarWithParameters(strSQL, CompanyId)).Trim();
         }
 
         /// <summary>
@@ -174,7 +174,7 @@ namespace TDSMAN.Classes
         /// </summary>
         public void SaveLastTokenNumber(long BasicInfoId, int RegularStatement, string TokenNo)
         {
-            ExecWithParameters("UPDATE TRN_BASIC_INFO SET PREV_TOKEN_NO = ?, REGULAR_STATEMENT = ? WHERE BASIC_INFO_ID = ?",
+            dmlService.J_ExecSqlWithParameters("UPDATE TRN_BASIC_INFO SET PREV_TOKEN_NO = ?, REGULAR_STATEMENT = ? WHERE BASIC_INFO_ID = ?",
                                TokenNo ?? "", RegularStatement, BasicInfoId);
         }
 
@@ -230,45 +230,6 @@ namespace TDSMAN.Classes
         public bool T_CheckDatabaseCompatibility()
         {
             return dmlService.J_IsDatabaseObjectExist("MST_SETUP") && dmlService.J_IsDatabaseObjectExist("MST_ASSESSMENT");
-        }
-
-        #endregion
-
-        #region Statements with parameters
-
-        // Values go in as parameters: "?" for the Access/ODBC providers, named "@p0", "@p1".. for
-        // SQL Server.
-        private IDbCommand ParameterCommand(ref string Statement, object[] Values)
-        {
-            IDbCommand command = dmlService.J_pCommand;
-            command.Parameters.Clear();
-            for (int i = 0; i < Values.Length; i++)
-            {
-                IDbDataParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "@p" + i;
-                parameter.Value = Values[i] ?? DBNull.Value;
-                command.Parameters.Add(parameter);
-                if (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer)
-                {
-                    int intAt = Statement.IndexOf('?');
-                    Statement = Statement.Substring(0, intAt) + "@p" + i + Statement.Substring(intAt + 1);
-                }
-            }
-            return command;
-        }
-
-        private object ExecScalarWithParameters(string Statement, params object[] Values)
-        {
-            IDbCommand command = ParameterCommand(ref Statement, Values);
-            try { return dmlService.J_ExecSqlReturnScalar(command, Statement); }
-            finally { command.Parameters.Clear(); }
-        }
-
-        private bool ExecWithParameters(string Statement, params object[] Values)
-        {
-            IDbCommand command = ParameterCommand(ref Statement, Values);
-            try { return dmlService.J_ExecSql(command, Statement); }
-            finally { command.Parameters.Clear(); }
         }
 
         #endregion

@@ -56,42 +56,7 @@ namespace TDSMAN.FormTrn
 
         #endregion
 
-        #region New statements with parameters
-
-        // Values of the statements written here go in as parameters: "?" for the Access/ODBC
-        // providers, named "@p0", "@p1".. for SQL Server.
-        private IDbCommand ParameterCommand(ref string strStatement, object[] values)
-        {
-            IDbCommand command = dmlService.J_pCommand;
-            command.Parameters.Clear();
-            for (int i = 0; i < values.Length; i++)
-            {
-                IDbDataParameter parameter = command.CreateParameter();
-                parameter.ParameterName = "@p" + i;
-                parameter.Value = values[i] ?? DBNull.Value;
-                command.Parameters.Add(parameter);
-                if (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer)
-                {
-                    int intAt = strStatement.IndexOf('?');
-                    strStatement = strStatement.Substring(0, intAt) + "@p" + i + strStatement.Substring(intAt + 1);
-                }
-            }
-            return command;
-        }
-
-        private object ExecScalarWithParameters(string strStatement, params object[] values)
-        {
-            IDbCommand command = ParameterCommand(ref strStatement, values);
-            try { return dmlService.J_ExecSqlReturnScalar(command, strStatement); }
-            finally { command.Parameters.Clear(); }
-        }
-
-        private IDataReader ExecReaderWithParameters(string strStatement, params object[] values)
-        {
-            IDbCommand command = ParameterCommand(ref strStatement, values);
-            try { return dmlService.J_ExecSqlReturnReader(command, strStatement); }
-            finally { command.Parameters.Clear(); }
-        }
+        #region Combo entries
 
         // Selects the combo entry whose item data is Id; no entry is selected when none matches.
         private void SelectItemData(ComboBox combobox, long Id)
@@ -137,7 +102,7 @@ namespace TDSMAN.FormTrn
         private void EnabilityNILReturn(long BasicInfoID)
         {
             blnChkChanged = false;
-            chkNILReturn.Checked = BasicInfoID > 0 && Convert.ToString(ExecScalarWithParameters("SELECT NIL_RETURN FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
+            chkNILReturn.Checked = BasicInfoID > 0 && Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT NIL_RETURN FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
             blnChkChanged = true;
             if (chkNILReturn.Checked)
             {
@@ -154,8 +119,8 @@ namespace TDSMAN.FormTrn
             chkRPAddressChange.Checked = false;
             if (BasicInfoID > 0)
             {
-                chkAddressChange.Checked = Convert.ToString(ExecScalarWithParameters("SELECT ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
-                chkRPAddressChange.Checked = Convert.ToString(ExecScalarWithParameters("SELECT P_ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
+                chkAddressChange.Checked = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
+                chkRPAddressChange.Checked = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT P_ADDRESS_CHANGE FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)) == "1";
             }
             blnChkChanged = true;
         }
@@ -169,9 +134,9 @@ namespace TDSMAN.FormTrn
             txtDateofFiling.Text = "";
             if (BasicInfoID > 0)
             {
-                txtReceiptNo.Text = Convert.ToString(ExecScalarWithParameters("SELECT RECEIPT_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)).Trim();
-                txtTokenNo.Text = Convert.ToString(ExecScalarWithParameters("SELECT PRN_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)).Trim();
-                object objDate = ExecScalarWithParameters("SELECT DATE_OF_FILING FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID);
+                txtReceiptNo.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT RECEIPT_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)).Trim();
+                txtTokenNo.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT PRN_NO FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID)).Trim();
+                object objDate = dmlService.J_ExecSqlReturnScalarWithParameters("SELECT DATE_OF_FILING FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", BasicInfoID);
                 if (objDate != null && objDate != DBNull.Value)
                     txtDateofFiling.Text = Convert.ToDateTime(objDate).ToString("dd/MM/yyyy");
             }
@@ -202,7 +167,7 @@ namespace TDSMAN.FormTrn
                 string strCreated = "", strInputPath = "", strOutputPath = "";
                 if (BasicInfoID > 0)
                 {
-                    drdLog = ExecReaderWithParameters("SELECT DATE_TIME_OF_CREATION, INPUT_FILE_PATH, OUTPUT_FILE_PATH, INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC", BasicInfoID);
+                    drdLog = dmlService.J_ExecSqlReturnReaderWithParameters("SELECT DATE_TIME_OF_CREATION, INPUT_FILE_PATH, OUTPUT_FILE_PATH, INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ? ORDER BY FG_LOG_ID DESC", BasicInfoID);
                     if (drdLog != null && drdLog.Read())
                     {
                         strCreated = Convert.ToString(drdLog["DATE_TIME_OF_CREATION"]);
@@ -272,7 +237,7 @@ namespace TDSMAN.FormTrn
             try
             {
                 strSQL = "SELECT TRN_CHALLAN.CHALLAN_ID          AS CHALLAN_ID," + "       TRN_CHALLAN.SL_NO               AS SL_NO," + "       TRN_CHALLAN.SECTION_ID          AS SECTION_ID," + "       MST_SECTION.SECTION_NO          AS SECTION_NO," + "       MST_SECTION.SECTION_DESCRIPTION AS SECTION_DESCRIPTION," + "       " + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DEPOSIT_DATE," + "       TRN_CHALLAN.BSR_CODE            AS BSR_CODE," + "       TRN_CHALLAN.CHALLAN_NO          AS CHALLAN_NO," + "       TRN_CHALLAN.TRANSFER_VOUCHER_NO AS TRANSFER_VOUCHER_NO," + "       TRN_CHALLAN.CHEQUE_NO           AS CHEQUE_NO," + "       TRN_CHALLAN.TDS                 AS TDS," + "       TRN_CHALLAN.SURCHARGE           AS SURCHARGE," + "       TRN_CHALLAN.EDUCATION_CESS      AS EDUCATION_CESS," + "       TRN_CHALLAN.INTEREST            AS INTEREST," + "       TRN_CHALLAN.OTHERS              AS OTHERS," + "       TRN_CHALLAN.TOT_TAX             AS TOT_TAX," + "       TRN_CHALLAN.INTEREST_ALLOCATED  AS INTEREST_ALLOCATED," + "       TRN_CHALLAN.OTHERS_ALLOCATED    AS OTHERS_ALLOCATED," + "       TRN_CHALLAN.REMARKS             AS REMARKS," + "       TRN_CHALLAN.BOOK_ENTRY          AS BOOK_ENTRY," + "       TRN_CHALLAN.LATE_FEE            AS LATE_FEE," + "       TRN_CHALLAN.MINOR_HEAD_ID       AS MINOR_HEAD_ID" + "  FROM   TRN_CHALLAN LEFT JOIN MST_SECTION ON TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID" + "  WHERE  TRN_CHALLAN.CHALLAN_ID = ? ";
-                idrdShowChallan = ExecReaderWithParameters(strSQL, Id);
+                idrdShowChallan = dmlService.J_ExecSqlReturnReaderWithParameters(strSQL, Id);
                 if (idrdShowChallan == null)
                 {
                     return false;
@@ -344,7 +309,7 @@ namespace TDSMAN.FormTrn
             try
             {
                 strSQL = "SELECT TRN_CHALLAN.CHALLAN_ID          AS CHALLAN_ID," + "       TRN_CHALLAN.SL_NO               AS SL_NO," + "       TRN_CHALLAN.SECTION_ID          AS SECTION_ID," + "       MST_SECTION.SECTION_NO          AS SECTION_NO," + "       " + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " AS DEPOSIT_DATE," + "       " + cmnService.J_SQLDBFormat(strMatrix1, J_SQLColFormat.Case_End) + " AS CHALLAN_NO," + "       TRN_CHALLAN.TOT_TAX -            " + "       TRN_CHALLAN.INTEREST_ALLOCATED -            " + "       TRN_CHALLAN.OTHERS_ALLOCATED    AS TOT_TAX," + "       TRN_CHALLAN.CTRL_TOT_TAX        AS CTRL_TOT_TAX," + "       TRN_CHALLAN.BOOK_ENTRY          AS BOOK_ENTRY," + "       TRN_CHALLAN.MINOR_HEAD_ID       AS MINOR_HEAD_ID" + "  FROM   TRN_CHALLAN LEFT JOIN MST_SECTION ON TRN_CHALLAN.SECTION_ID = MST_SECTION.SECTION_ID" + "  WHERE  TRN_CHALLAN.CHALLAN_ID = ? ";
-                idrdShowChallanDetails = ExecReaderWithParameters(strSQL, Id);
+                idrdShowChallanDetails = dmlService.J_ExecSqlReturnReaderWithParameters(strSQL, Id);
                 if (idrdShowChallanDetails == null)
                 {
                     return false;
@@ -405,7 +370,7 @@ namespace TDSMAN.FormTrn
                          "   FROM TRN_DEDUCTEE_DETAILS " +
                          "  WHERE TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID = ? ";
 
-                dr1 = ExecReaderWithParameters(strSQL, Id);
+                dr1 = dmlService.J_ExecSqlReturnReaderWithParameters(strSQL, Id);
                 if (dr1 == null)
                 {
                     return false;
@@ -450,7 +415,7 @@ namespace TDSMAN.FormTrn
 
                     SelectItemData(cmbRemarks, cmnService.J_NullToZero(dr1["REASON_ID"]));
                     SelectItemData(cmbDDSection, cmnService.J_NullToZero(dr1["SECTION_ID"]));
-                    lblDDSectionDisplay.Text = cmbDDSection.SelectedIndex > 0 ? Convert.ToString(ExecScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", cmnService.J_NullToZero(dr1["SECTION_ID"]))).Replace("&", "&&") : "";
+                    lblDDSectionDisplay.Text = cmbDDSection.SelectedIndex > 0 ? Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", cmnService.J_NullToZero(dr1["SECTION_ID"]))).Replace("&", "&&") : "";
                     txtCertificateNo.Text = Convert.ToString(dr1["CERTIFICATE_NO"]);
                     txtRefernceNo.Text = Convert.ToString(dr1["REFERENCE_NO"]);
                     txtUniqueAckn.Text = Convert.ToString(dr1["UNIQUE_ACKN"]);

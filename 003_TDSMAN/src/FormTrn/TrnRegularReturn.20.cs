@@ -381,7 +381,7 @@ namespace TDSMAN.FormTrn
             if (cmbSection.SelectedIndex > 0)
             {
                 lblSectionDisplay.Visible = true;
-                lblSectionDisplay.Text = Convert.ToString(ExecScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", Support.GetItemData(cmbSection, cmbSection.SelectedIndex))).Replace("&", "&&");
+                lblSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", Support.GetItemData(cmbSection, cmbSection.SelectedIndex))).Replace("&", "&&");
             }
             else
             {
@@ -559,7 +559,7 @@ namespace TDSMAN.FormTrn
             {
                 long lngSectionID = Support.GetItemData(cmbDDSection, cmbDDSection.SelectedIndex);
                 lblDDSectionDisplay.Visible = true;
-                lblDDSectionDisplay.Text = Convert.ToString(ExecScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", lngSectionID)).Replace("&", "&&");
+                lblDDSectionDisplay.Text = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT SECTION_DESCRIPTION FROM MST_SECTION WHERE SECTION_ID = ?", lngSectionID)).Replace("&", "&&");
                 if (strFormNo == T_FormNo.F26Q)
                     NO_VALUE_26Q(lngSectionID);
                 ShowRate();
@@ -642,11 +642,11 @@ namespace TDSMAN.FormTrn
 
                 bool blnCompanyWise = strFormNo != T_FormNo.F24Q && TDSMAN.Classes.TDSMAN.T_ShowCompanyWiseDeductee;
                 if (strFormNo == T_FormNo.F24Q)
-                    drdHelp = ExecReaderWithParameters("SELECT EMPLOYEE_NAME AS HELP_NAME, EMPLOYEE_PAN AS HELP_PAN, '' AS HELP_CODE FROM MST_EMPLOYEE WHERE COMPANY_ID = ? AND " + strColumn.Replace("DEDUCTEE_", "EMPLOYEE_") + " LIKE ? ORDER BY EMPLOYEE_NAME", Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex), strText.Trim() + "%");
+                    drdHelp = dmlService.J_ExecSqlReturnReaderWithParameters("SELECT EMPLOYEE_NAME AS HELP_NAME, EMPLOYEE_PAN AS HELP_PAN, '' AS HELP_CODE FROM MST_EMPLOYEE WHERE COMPANY_ID = ? AND " + strColumn.Replace("DEDUCTEE_", "EMPLOYEE_") + " LIKE ? ORDER BY EMPLOYEE_NAME", Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex), strText.Trim() + "%");
                 else if (blnCompanyWise)
-                    drdHelp = ExecReaderWithParameters("SELECT DEDUCTEE_NAME AS HELP_NAME, DEDUCTEE_PAN AS HELP_PAN, DEDUCTEE_CODE AS HELP_CODE FROM MST_DEDUCTEE WHERE COMPANY_ID = ? AND " + strColumn + " LIKE ? ORDER BY DEDUCTEE_NAME", Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex), strText.Trim() + "%");
+                    drdHelp = dmlService.J_ExecSqlReturnReaderWithParameters("SELECT DEDUCTEE_NAME AS HELP_NAME, DEDUCTEE_PAN AS HELP_PAN, DEDUCTEE_CODE AS HELP_CODE FROM MST_DEDUCTEE WHERE COMPANY_ID = ? AND " + strColumn + " LIKE ? ORDER BY DEDUCTEE_NAME", Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex), strText.Trim() + "%");
                 else
-                    drdHelp = ExecReaderWithParameters("SELECT DEDUCTEE_NAME AS HELP_NAME, DEDUCTEE_PAN AS HELP_PAN, DEDUCTEE_CODE AS HELP_CODE FROM MST_DEDUCTEE WHERE " + strColumn + " LIKE ? ORDER BY DEDUCTEE_NAME", strText.Trim() + "%");
+                    drdHelp = dmlService.J_ExecSqlReturnReaderWithParameters("SELECT DEDUCTEE_NAME AS HELP_NAME, DEDUCTEE_PAN AS HELP_PAN, DEDUCTEE_CODE AS HELP_CODE FROM MST_DEDUCTEE WHERE " + strColumn + " LIKE ? ORDER BY DEDUCTEE_NAME", strText.Trim() + "%");
 
                 if (drdHelp == null)
                 {
