@@ -156,7 +156,7 @@ namespace TDSMAN.Tests
         public readonly MessageBoxes Boxes = new MessageBoxes();
         readonly DMLService dml;
 
-        public ReturnScreen()
+        public ReturnScreen(string menuItem = "mnuTForm26Q")
         {
             string folder = TestDatabase.Create();
             TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = folder;
@@ -186,7 +186,7 @@ namespace TDSMAN.Tests
             Main = new mdiTDSMAN();
             J_Var.frmMain = Main;
             Main.Show();
-            ((ToolStripMenuItem)typeof(mdiTDSMAN).GetField("mnuTForm26Q", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).PerformClick();
+            ((ToolStripMenuItem)typeof(mdiTDSMAN).GetField(menuItem, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Main)).PerformClick();
             Application.DoEvents();
             typeof(TrnRegularReturn_26_27).GetMethod("LnkPre2627_LinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                 .Invoke(Main.MdiChildren.OfType<TrnRegularReturn_26_27>().Single(), new object[] { null, null });
