@@ -53,5 +53,99 @@ namespace TDSMAN.Tests
                 Assert.Equal(new[] { "1", "1", "ABCPS1234K", "John Smith", "4000.00", "20000.00", "20.0000" }, new[] { lines[3][3], lines[3][4], lines[3][9], lines[3][12], lines[3][18], lines[3][21], lines[3][25] });
             }
         }
+
+        [Fact]
+        public void AnErrorFileIsViewedAnalysedAndExportedToCsv()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                // The scratch tables' names, as the start sets them for machine 1.
+                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+                // The file creation path as the registration stores it (the main window reads it).
+                TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = Path.Combine(Path.GetTempPath(), "tdsman-" + Guid.NewGuid().ToString("N"));
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.BackToChallans();
+                screen.GenerateReturn();
+
+                // What the validation run leaves (the department's utility is not here): the output
+                // folder in the generation log, and the utility's error file named after the first
+                // seven characters of the input file (at the path as the screen joins it), one line
+                // holding its table: the header row, then a row per error whose last cell is the
+                // error code (ten characters), a space and the description, as the screen splits it.
+                string output = Path.Combine(Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text), "output");
+                Directory.CreateDirectory(output);
+                using (var dml = new DMLService())
+                {
+                    IDbCommand command = dml.J_pCommand;
+                    IDbDataParameter parameter = command.CreateParameter();
+                    parameter.Value = output;
+                    command.Parameters.Add(parameter);
+                    Assert.True(dml.J_ExecSql(command, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
+                    command.Parameters.Clear();
+                }
+                string name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+                string[][] errors =
+                {
+                    new[] { "Line No", "Record Type", "Statement Type", "Field Name", "Challan Details Record No", "Deductee Details Record No", "Error Code and Description" },
+                    new[] { "3", "Challan", "Regular", "Bank Challan No", "1", "", "E-00000001 Challan No, not found" },
+                    new[] { "4", "Deductee", "Regular", "Deductee PAN", "1", "1", "E-00000002 PAN not valid" },
+                };
+                File.WriteAllText(output + "\\" + name + "err.html", "<HTML><BODY><TABLE>" + string.Concat(errors.Select((r, i) => "<TR>" + string.Concat(r.Select(c => i == 0 ? "<TH>" + c + "</TH>" : "<TD>" + c + "</TD>")) + "</TR>")) + "</TABLE></BODY></HTML>");
+
+                // View: the error file is shown on the generation tab in place of the entry buttons.
+                screen.Call("mnuViewStatusErr_Click");
+                Assert.True(screen.Get<Control>("grpViewErrors").Visible);
+                Assert.False(screen.Get<Control>("btnChallanDeducteeEntry").Visible);
+                screen.Call("btnErrorViewClose_Click");
+
+                // Analyse: one grid row per error, with its record type, record numbers and description.
+                screen.Call("mnuAnalyzeErr_Click");
+                DataGridView grid = screen.Grid("dgvShowErrFile");
+                Assert.Same(screen.Get<TabPage>("tbpAnalyzeError"), screen.Get<TabControl>("tbcCompany").SelectedTab);
+                Assert.Equal(new[] { "3|CHALLAN|BANK CHALLAN NO|1||CHALLAN NO, NOT FOUND", "4|DEDUCTEE|DEDUCTEE PAN|1|1|PAN NOT VALID" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { 1, 2, 4, 5, 6, 8 }.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray());
+
+                // Export: into the folder chosen in the folder dialog, a CSV file of the errors.
+                string csvFolder = Path.Combine(output, "csv");
+                Directory.CreateDirectory(csvFolder);
+                using (new FolderDialogAnswer(csvFolder))
+                    screen.Call("mnuExport_Click");
+                Assert.Contains("Export completed", screen.Boxes.Texts);
+                string[] csv = File.ReadAllLines(Directory.GetFiles(csvFolder, "*.csv").Single());
+                Assert.Equal(new[] { "SERIAL NO,LINE NO,RECORD TYPE,STATEMENT TYPE,FIELD NAME,CD NO,DD/SD NO,ERROR DESCRIPTION,", "3,CHALLAN,REGULAR,BANK CHALLAN NO,1,,\"CHALLAN NO, NOT FOUND\",", "4,DEDUCTEE,REGULAR,DEDUCTEE PAN,1,1,PAN NOT VALID," },
+                    new[] { csv[0], csv[1].Substring(csv[1].IndexOf(',') + 1), csv[2].Substring(csv[2].IndexOf(',') + 1) });
+            }
+        }
+    }
+
+    /// <summary>
+    /// Chooses the given folder in the folder dialog the program opens, from a timer on the test's
+    /// own thread, and presses its OK button.
+    /// </summary>
+    sealed class FolderDialogAnswer : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public FolderDialogAnswer(string folder)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    FolderBrowserDialog dialog = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as FolderBrowserDialog;
+                    if (dialog == null) continue;
+                    typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, folder);
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
     }
 }

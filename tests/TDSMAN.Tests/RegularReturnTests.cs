@@ -207,7 +207,7 @@ namespace TDSMAN.Tests
 
         void Set(string name, string text) { Get<Control>(name).Text = text; }
 
-        void Call(string handler)
+        public void Call(string handler)
         {
             typeof(TrnRegularReturn).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(object), typeof(EventArgs) }, null)
                 .Invoke(Form, new object[] { null, EventArgs.Empty });

@@ -40,7 +40,7 @@ namespace TDSMAN.FormTrn
         {
             try
             {
-                string strFolder = Path.Combine(TDSMAN.Classes.TDSMAN.T_TempFileCreationPath, "Text Files\\" + TAN + "\\" + FinancialYear + "\\" + FormNo + "\\" + Quarter);
+                string strFolder = Path.Combine(TDSMAN.Classes.TDSMAN.T_TempFileCreationPath, "Text Files", TAN, FinancialYear, FormNo, Quarter);
                 if (!Directory.Exists(strFolder))
                     Directory.CreateDirectory(strFolder);
 
