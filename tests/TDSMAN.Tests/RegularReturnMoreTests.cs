@@ -1,0 +1,151 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using TDSMAN.Classes;
+using TDSMAN.FormTrn;
+using Xunit;
+
+namespace TDSMAN.Tests
+{
+    /// <summary>
+    /// The regular return screen's Form 27Q deductee rows and its error-file jobs (view, analyse,
+    /// export to CSV), on the set-up of <see cref="RegularReturnTests"/>.
+    /// </summary>
+    public class RegularReturnMoreTests
+    {
+        [Fact]
+        public void A27QRowOfANonResidentIsSavedAndWrittenToTheTextFile()
+        {
+            using (var screen = new ReturnScreen("mnuTForm27Q"))
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "22345", "4000");
+                screen.EnterDeductees(0);
+                screen.Get<Control>("txtDeducteeName").Text = "John Smith";
+                screen.Get<Control>("txtDeducteePAN").Text = "ABCPS1234K";
+                screen.Get<ComboBox>("cmbDeducteeCode").Text = "02-NonCompany";
+                screen.Get<ComboBox>("cmbDDSection").Text = "195";
+                screen.Get<Control>("mskDeducteeDate").Text = "10/05/2024";
+                screen.Get<Control>("txtDeducteeAmountOfPayment").Text = "20000";
+                screen.Get<Control>("txtDeducteeRate").Text = "20";
+                screen.Get<Control>("mskDeductedDate").Text = "10/05/2024";
+                screen.Get<ComboBox>("cmbCountry").Text = "UNITED KINGDOM 44";
+                screen.Get<ComboBox>("cmbRemittance").Text = "INTEREST PAYMENT 16";
+                screen.Get<ComboBox>("cmbOptingOutOf115BAC").Text = "No";
+                screen.Form.BtnSave.PerformClick();
+                Application.DoEvents();
+
+                DataRow row = screen.Row("SELECT T.COUNTRY_ID, T.REMITTANCE_ID, T.TAX_DEPOSITED_AMOUNT, B.FORM_NO FROM TRN_DEDUCTEE_DETAILS T INNER JOIN TRN_BASIC_INFO B ON T.BASIC_INFO_ID = B.BASIC_INFO_ID");
+                Assert.Equal(new object[] { 44L, 16L, 4000.0, "27Q" }, new object[] { Convert.ToInt64(row["COUNTRY_ID"]), Convert.ToInt64(row["REMITTANCE_ID"]), Convert.ToDouble(row["TAX_DEPOSITED_AMOUNT"]), row["FORM_NO"] });
+                screen.BackToChallans();
+
+                screen.GenerateReturn();
+                string file = screen.Get<Control>("txtTextFilePath").Text;
+                Assert.True(File.Exists(file), string.Join(" | ", screen.Boxes.Texts));
+                string[][] lines = File.ReadAllLines(file).Select(l => l.Split('^')).ToArray();
+                Assert.Equal(new[] { "FH", "BH", "CD", "DD" }, lines.Select(l => l[1]).ToArray());
+                Assert.Equal(new[] { "1", "27Q", "4000.00" }, new[] { lines[1][3], lines[1][4], lines[1][46] });
+                Assert.Equal(new[] { "1", "22345", "4000.00" }, new[] { lines[2][4], lines[2][11], lines[2][21] });
+                // The row: challan serial, row serial, PAN, name, tax deposited, amount paid, rate.
+                Assert.Equal(new[] { "1", "1", "ABCPS1234K", "John Smith", "4000.00", "20000.00", "20.0000" }, new[] { lines[3][3], lines[3][4], lines[3][9], lines[3][12], lines[3][18], lines[3][21], lines[3][25] });
+            }
+        }
+
+        [Fact]
+        public void AnErrorFileIsViewedAnalysedAndExportedToCsv()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                // The scratch tables' names, as the start sets them for machine 1.
+                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+                // The file creation path as the registration stores it (the main window reads it).
+                TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = Path.Combine(Path.GetTempPath(), "tdsman-" + Guid.NewGuid().ToString("N"));
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.BackToChallans();
+                screen.GenerateReturn();
+
+                // What the validation run leaves (the department's utility is not here): the output
+                // folder in the generation log, and the utility's error file named after the first
+                // seven characters of the input file (at the path as the screen joins it), one line
+                // holding its table: the header row, then a row per error whose last cell is the
+                // error code (ten characters), a space and the description, as the screen splits it.
+                string output = Path.Combine(Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text), "output");
+                Directory.CreateDirectory(output);
+                using (var dml = new DMLService())
+                {
+                    IDbCommand command = dml.J_pCommand;
+                    IDbDataParameter parameter = command.CreateParameter();
+                    parameter.Value = output;
+                    command.Parameters.Add(parameter);
+                    Assert.True(dml.J_ExecSql(command, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
+                    command.Parameters.Clear();
+                }
+                string name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+                string[][] errors =
+                {
+                    new[] { "Line No", "Record Type", "Statement Type", "Field Name", "Challan Details Record No", "Deductee Details Record No", "Error Code and Description" },
+                    new[] { "3", "Challan", "Regular", "Bank Challan No", "1", "", "E-00000001 Challan No, not found" },
+                    new[] { "4", "Deductee", "Regular", "Deductee PAN", "1", "1", "E-00000002 PAN not valid" },
+                };
+                File.WriteAllText(output + "\\" + name + "err.html", "<HTML><BODY><TABLE>" + string.Concat(errors.Select((r, i) => "<TR>" + string.Concat(r.Select(c => i == 0 ? "<TH>" + c + "</TH>" : "<TD>" + c + "</TD>")) + "</TR>")) + "</TABLE></BODY></HTML>");
+
+                // View: the error file is shown on the generation tab in place of the entry buttons.
+                screen.Call("mnuViewStatusErr_Click");
+                Assert.True(screen.Get<Control>("grpViewErrors").Visible);
+                Assert.False(screen.Get<Control>("btnChallanDeducteeEntry").Visible);
+                screen.Call("btnErrorViewClose_Click");
+
+                // Analyse: one grid row per error, with its record type, record numbers and description.
+                screen.Call("mnuAnalyzeErr_Click");
+                DataGridView grid = screen.Grid("dgvShowErrFile");
+                Assert.Same(screen.Get<TabPage>("tbpAnalyzeError"), screen.Get<TabControl>("tbcCompany").SelectedTab);
+                Assert.Equal(new[] { "3|CHALLAN|BANK CHALLAN NO|1||CHALLAN NO, NOT FOUND", "4|DEDUCTEE|DEDUCTEE PAN|1|1|PAN NOT VALID" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => string.Join("|", new[] { 1, 2, 4, 5, 6, 8 }.Select(c => Convert.ToString(r.Cells[c].Value)))).ToArray());
+
+                // Export: into the folder chosen in the folder dialog, a CSV file of the errors.
+                string csvFolder = Path.Combine(output, "csv");
+                Directory.CreateDirectory(csvFolder);
+                using (new FolderDialogAnswer(csvFolder))
+                    screen.Call("mnuExport_Click");
+                Assert.Contains("Export completed", screen.Boxes.Texts);
+                string[] csv = File.ReadAllLines(Directory.GetFiles(csvFolder, "*.csv").Single());
+                Assert.Equal(new[] { "SERIAL NO,LINE NO,RECORD TYPE,STATEMENT TYPE,FIELD NAME,CD NO,DD/SD NO,ERROR DESCRIPTION,", "3,CHALLAN,REGULAR,BANK CHALLAN NO,1,,\"CHALLAN NO, NOT FOUND\",", "4,DEDUCTEE,REGULAR,DEDUCTEE PAN,1,1,PAN NOT VALID," },
+                    new[] { csv[0], csv[1].Substring(csv[1].IndexOf(',') + 1), csv[2].Substring(csv[2].IndexOf(',') + 1) });
+            }
+        }
+    }
+
+    /// <summary>
+    /// Chooses the given folder in the folder dialog the program opens, from a timer on the test's
+    /// own thread, and presses its OK button.
+    /// </summary>
+    sealed class FolderDialogAnswer : IDisposable
+    {
+        readonly Timer timer = new Timer { Interval = 50 };
+
+        public FolderDialogAnswer(string folder)
+        {
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    FolderBrowserDialog dialog = open.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance)?.GetValue(open) as FolderBrowserDialog;
+                    if (dialog == null) continue;
+                    typeof(FolderBrowserDialog).GetField("selectedPath", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, folder);
+                    ((Button)typeof(FolderBrowserDialog).GetField("okButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+                    return;
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose() { timer.Dispose(); }
+    }
+}
