@@ -93,32 +93,6 @@ namespace TDSMAN.Tests
             return Convert.ToInt32(Scalar("SELECT MAX(COMPANY_ID) FROM MST_COMPANY"));
         }
 
-        /// <summary>
-        /// Answers the program's message boxes while it waits on them (Yes to a question, OK to
-        /// the rest) and keeps their texts.
-        /// </summary>
-        sealed class MessageBoxes : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            public readonly List<string> Texts = new List<string>();
-
-            public MessageBoxes()
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm" && f.Visible).ToList())
-                    {
-                        Texts.Add(Convert.ToString(box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)));
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                };
-                timer.Start();
-            }
-
-            public string All { get { return string.Join(" | ", Texts); } }
-
-            public void Dispose() { timer.Dispose(); }
-        }
 
         static ISheet Sheet(string workbook, string name)
         {

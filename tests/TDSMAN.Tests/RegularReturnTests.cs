@@ -153,7 +153,8 @@ namespace TDSMAN.Tests
         public const string SaveQuestion = "Do you want to save the data for First Traders [MUMF12345A]?";
         public readonly mdiTDSMAN Main;
         public readonly TrnRegularReturn Form;
-        public readonly MessageBoxes Boxes = new MessageBoxes();
+        // The offer to predict defaults before generating is answered No, so that generation goes on.
+        public readonly MessageBoxes Boxes = new MessageBoxes(text => text.Contains("potential defaults") ? DialogResult.No : DialogResult.Yes);
         readonly DMLService dml;
 
         public ReturnScreen(string menuItem = "mnuTForm26Q")
@@ -320,37 +321,5 @@ namespace TDSMAN.Tests
             Boxes.Dispose();
             dml.Dispose();
         }
-    }
-
-    /// <summary>
-    /// Answers the message boxes the program shows, from a timer on the test's own thread, and keeps
-    /// their texts. A question is answered Yes, except the offer to predict defaults before
-    /// generating, which is answered No so that generation goes on.
-    /// </summary>
-    sealed class MessageBoxes : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-        readonly Timer timer = new Timer { Interval = 50 };
-
-        public MessageBoxes()
-        {
-            timer.Tick += (s, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open.GetType().Name != "MessageBoxForm") continue;
-                    string text = (string)open.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
-                    Texts.Add(text);
-                    string answer = text.Contains("potential defaults") ? "No" : "Yes";
-                    Button[] buttons = (Button[])open.GetType().GetField("buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(open);
-                    Button button = buttons.FirstOrDefault(b => b != null && b.Text.Replace("&", "") == answer) ?? buttons.First(b => b != null);
-                    button.PerformClick();
-                    return;
-                }
-            };
-            timer.Start();
-        }
-
-        public void Dispose() { timer.Dispose(); }
     }
 }

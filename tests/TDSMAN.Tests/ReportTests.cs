@@ -34,7 +34,7 @@ namespace TDSMAN.Tests
         const string Company = "Asha Traders [MUMA12345B]";
         readonly string folder;
         readonly mdiTDSMAN main;
-        readonly MessageBoxes boxes = new MessageBoxes();
+        readonly MessageBoxes boxes = new MessageBoxes(CancelOtherWindows: true);
 
         public ReportTests()
         {
@@ -364,31 +364,5 @@ namespace TDSMAN.Tests
             return dml.J_ReturnMaxValue(table, idColumn);
         }
 
-        /// <summary>
-        /// Answers the program's message boxes, which are modal and would block the test, from a
-        /// timer: each box's text is kept and the box is closed with Yes (a yes/no box) or OK. Any
-        /// other modal window (a folder dialog) is cancelled and its title kept.
-        /// </summary>
-        sealed class MessageBoxes : IDisposable
-        {
-            readonly Timer timer = new Timer { Interval = 50 };
-            public readonly List<string> Texts = new List<string>();
-
-            public MessageBoxes()
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        bool isMessage = box.GetType().Name == "MessageBoxForm";
-                        Texts.Add(isMessage ? (string)Field(box, "msgbox_text") : box.Text);
-                        box.DialogResult = !isMessage ? DialogResult.Cancel : (MessageBoxButtons)Field(box, "msgbox_buttons") == MessageBoxButtons.YesNo ? DialogResult.Yes : DialogResult.OK;
-                    }
-                };
-                timer.Start();
-            }
-
-            public void Dispose() { timer.Dispose(); }
-        }
     }
 }
