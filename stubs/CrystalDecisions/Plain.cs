@@ -19,6 +19,9 @@ namespace CrystalDecisions
 
     internal sealed class PlainPdf : IPlainWriter
     {
+        /// <summary>About five figures of the tables' 7-point font beside the cells' padding.</summary>
+        private const float MinColumnWidth = 24;
+
         private readonly Document document;
 
         private PlainPdf(Document document) { this.document = document; }
@@ -49,6 +52,15 @@ namespace CrystalDecisions
         public void Table(DataTable table)
         {
             if (table.Columns.Count == 0) return;
+            // A table whose columns get less than MinColumnWidth of the page can't show its values
+            // in cells: each row is written as one "column: value" line per field instead.
+            if ((document.PageSize.Width - document.LeftMargin - document.RightMargin) / table.Columns.Count < MinColumnWidth)
+            {
+                foreach (DataRow row in table.Rows)
+                    foreach (DataColumn column in table.Columns)
+                        document.Add(new Paragraph(column.ColumnName + ": " + Convert.ToString(row[column]), FontFactory.GetFont(FontFactory.HELVETICA, 9)) { SpacingBefore = column.Ordinal == 0 ? 6 : 0 });
+                return;
+            }
             PdfPTable grid = new PdfPTable(table.Columns.Count) { WidthPercentage = 100, HeaderRows = 1, SpacingBefore = 4 };
             Font bold = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, 7), plain = FontFactory.GetFont(FontFactory.HELVETICA, 7);
             foreach (DataColumn column in table.Columns) grid.AddCell(new Phrase(column.ColumnName, bold));
