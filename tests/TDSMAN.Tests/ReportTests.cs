@@ -167,7 +167,7 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
-        public void Form16ACertificatesAreExportedSignedOnePdfPerDeductee()
+        public void Form16AAndForm16PartBCertificatesAreWrittenOnePdfPerPan()
         {
             RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");
             Pick(dialog, "cmbCombo1", "2025-26");
@@ -200,6 +200,53 @@ namespace TDSMAN.Tests
                 Assert.Contains(deductee.Value, text);
                 Assert.DoesNotContain(expected.Keys.First(pan => pan != deductee.Key), text);
             }
+
+            // Part B of Form 16 from the Q4 24Q return, one PDF per employee, each with its own salary row
+            var employees = new Dictionary<string, double> { { "ABCPE1111E", 1800000 }, { "ABCPF2222F", 1650000 } };
+            SeedSalaries(employees);
+            dialog = OpenFromMenu("mnuRCForm1624QPartB");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Pick(dialog, "cmbCombo2", Company);
+            ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
+            ((RadioButton)Field(dialog, "rbnPrinter")).Checked = true;
+            output = Path.Combine(folder, "Form16PartB");
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            Print(dialog);
+            Assert.Equal(employees.Keys.Select(pan => pan + ".pdf"), Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            foreach (var employee in employees)
+            {
+                List<string> text = PdfText(File.ReadAllBytes(Path.Combine(output, employee.Key + ".pdf")));
+                Assert.Contains("TS_GS_TOTAL: " + employee.Value, text.SkipWhile(line => line != "crSubRptSalaryDetails"));
+                Assert.DoesNotContain("TS_GS_TOTAL: " + employees.Values.First(gross => gross != employee.Value), text);
+            }
+        }
+
+        /// <summary>A Q4 24Q return whose employees (PAN, gross salary) each have a salary row and a deductee row.</summary>
+        void SeedSalaries(Dictionary<string, double> employees)
+        {
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
+            long basicInfo = Insert(dml, "TRN_BASIC_INFO", "BASIC_INFO_ID",
+                "ASST_ID", 21, "QTR", "Q4", "COMPANY_ID", company, "FORM_NO", "24Q", "RECEIPT_NO", "223456789012345",
+                "ADDRESS_CHANGE", 0, "P_ADDRESS_CHANGE", 0, "CREATE_DATE", new DateTime(2026, 4, 20));
+            long challan = Challan(dml, basicInfo, 1, new DateTime(2026, 3, 7), "00031", employees.Values.Sum(gross => Math.Round((gross - 75000) * 0.1)));
+            int slNo = 0;
+            foreach (var employee in employees)
+            {
+                long id = Insert(dml, "MST_EMPLOYEE", "EMPLOYEE_ID",
+                    "COMPANY_ID", company, "EMPLOYEE_NAME", "Employee " + employee.Key.Substring(4, 1), "EMPLOYEE_PAN", employee.Key, "DESIGNATION", "Manager");
+                double taxable = employee.Value - 75000, tax = Math.Round(taxable * 0.1);
+                Insert(dml, "TRN_SALARY_DETAILS", "SALARY_DETAILS_ID",
+                    "BASIC_INFO_ID", basicInfo, "EMPLOYEE_ID", id, "SL_NO", ++slNo, "FROM_DATE", new DateTime(2025, 4, 1), "TO_DATE", new DateTime(2026, 3, 31),
+                    "TS_GS_SEC_17_1", employee.Value, "TS_GS_TOTAL", employee.Value, "TS_BALANCE", employee.Value, "US_16_IA", 75000.0,
+                    "US_16_AGGREGATE", 75000.0, "INCOME_CHARGEABLE", taxable, "GROSS_TOTAL_INCOME", taxable, "TOTAL_INCOME", taxable,
+                    "TAX_TOTAL_INCOME", tax, "TAX_PAYABLE", tax, "TOTAL_TDS_DEDUCTED", tax, "SHORTFALL_TAX", 0.0, "ENTRY_MODE", 1);
+                Insert(dml, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID",
+                    "CHALLAN_ID", challan, "BASIC_INFO_ID", basicInfo, "SL_NO", slNo, "PARTY_ID", id, "PAYMENT_DATE", new DateTime(2026, 3, 1),
+                    "DEDUCTED_DATE", new DateTime(2026, 3, 1), "PAYMENT_AMOUNT", employee.Value, "TAX_AMOUNT", tax, "TOTAL_AMOUNT", tax,
+                    "TAX_DEPOSITED_AMOUNT", tax, "SECTION_ID", 2, "PARTY_PAN", employee.Key, "DEDUCTEE_CODE", "01");
+            }
+            dml.Dispose();
         }
 
         [Fact]
