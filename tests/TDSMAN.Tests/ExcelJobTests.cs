@@ -137,7 +137,7 @@ namespace TDSMAN.Tests
 
                 ((TextBox)Field(screen, "txtExcelPath")).Text = folder;
                 Click(screen, "btnGoPrint_Click");
-                string workbook = folder + "\\" + "MUMS12345B_2025-26_3CD.XLSX";
+                string workbook = Path.Combine(folder, "MUMS12345B_2025-26_3CD.XLSX");
                 Assert.True(File.Exists(workbook), boxes.All);
                 ISheet details = Sheet(workbook, "DETAILS");
                 Assert.Equal(new[] { "12345", "17655" }, Column(details, "PAYMENT_AMOUNT"));
@@ -148,7 +148,7 @@ namespace TDSMAN.Tests
                 ((RadioButton)Field(screen, "rbnCSV")).Checked = true;
                 ((TextBox)Field(screen, "txtExcelPath")).Text = folder;
                 Click(screen, "btnGoPrint_Click");
-                string csv = folder + "\\" + "MUMS12345B_2025-26_3CD";
+                string csv = Path.Combine(folder, "MUMS12345B_2025-26_3CD");
                 Assert.True(Directory.Exists(csv), boxes.All);
                 Assert.Equal(6, Directory.GetFiles(csv, "*.csv").Length);
                 string[] lines = File.ReadAllLines(Path.Combine(csv, "DETAILS.csv")).Where(l => l != "").ToArray();

@@ -53,14 +53,14 @@ namespace TDSMAN.FormTrn
                     if (rbnExcel.Checked == true)
                     {
                         strExcelFileName = strTAN + "_" + cmbFinancialYear.Text.Trim() + "_3CD.XLSX";                      
-                        strExcelFilePath = strExcelFilePath + "\\" + strExcelFileName;
+                        strExcelFilePath = Path.Combine(strExcelFilePath, strExcelFileName);
                     }
                     else if (rbnCSV.Checked == true)
                     {
                         // For CSV the name has no extension. This path becomes a folder, created
                         // further down if missing, that receives one CSV file per section.
                         strExcelFileName = strTAN + "_" + cmbFinancialYear.Text.Trim() + "_3CD";                        
-                        strExcelFilePath = strExcelFilePath + "\\" + strExcelFileName;
+                        strExcelFilePath = Path.Combine(strExcelFilePath, strExcelFileName);
                     }
 
                     // File.Exists is false for a folder, so an existing CSV output folder brings
@@ -332,7 +332,7 @@ namespace TDSMAN.FormTrn
                     {
                         string strTAN = cmnService.J_Mid(cmbCompany.Text.Trim(), cmbCompany.Text.Length - 11, 10);
                         strExcelFileName = strTAN + "_" + cmbFinancialYear.Text.Trim() + "_3CD.XLSX";                        
-                        strExcelFilePath = strExcelFilePath + "\\" + strExcelFileName;
+                        strExcelFilePath = Path.Combine(strExcelFilePath, strExcelFileName);
 
                         if (File.Exists(strExcelFilePath) == true)
                         {
