@@ -210,6 +210,8 @@ namespace JetEngine
                 Tok t = toks[sig[k]], next = toks[sig[k + 1]];
                 bool qualified = k > 0 && toks[sig[k - 1]].K == TK.Dot;
                 if (t.K == TK.Word && next.K == TK.Group && !qualified && Functions.Contains(t.T)) t.T = "JET_" + t.Up;
+                // Access SQL's IIF may leave out the false part (Null); SQLite's iif takes all three.
+                if (t.Is("IIF") && next.K == TK.Group && !qualified && next.Kids.Count(x => x.K == TK.Comma) == 1) next.Kids.Add(new Tok(TK.Raw, ", NULL"));
             }
             // SELECT TOP n ... -> SELECT ... LIMIT n
             if (sig.Count > 2 && toks[sig[0]].Is("SELECT") && toks[sig[1]].Is("TOP") && toks[sig[2]].K == TK.Num)

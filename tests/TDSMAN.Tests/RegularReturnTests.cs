@@ -130,6 +130,23 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void A24QReturnShowsOnlyThatItsTextFileIsNotAvailable()
+        {
+            using (var screen = new ReturnScreen("mnuTForm24Q"))
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "192B", "10/05/2024", "50000", "1");
+                screen.BackToChallans();
+
+                // The checks before generation (24Q's short-deduction count among them) raise no error.
+                screen.GenerateReturn();
+                Assert.Equal(new[] { "Text file generation for Form 24Q is not available in this version.", "Generation of Text File failed" }, screen.Boxes.Texts.Where(t => t != ReturnScreen.SaveQuestion && !t.StartsWith("Kindly confirm that there is no statement filed") && !t.StartsWith("This return is having potential defaults")));
+            }
+        }
+
+        [Fact]
         public void AReturnWithoutDeducteeRowsIsNotGenerated()
         {
             using (var screen = new ReturnScreen())
