@@ -31,7 +31,7 @@ namespace TDSMAN.Tests
     /// </summary>
     public class ReportTests : IDisposable
     {
-        const string Company = "Asha Traders [MUMA12345B]";
+        const string Company = "Asha Traders[MUMA12345B]";
         readonly string folder;
         readonly mdiTDSMAN main;
         readonly MessageBoxes boxes = new MessageBoxes(CancelOtherWindows: true);
@@ -205,11 +205,15 @@ namespace TDSMAN.Tests
         [Fact]
         public void AReportWithNoMethodInThisSourceSaysSo()
         {
-            RptDialog dialog = OpenFromMenu("mnuEmployeeList");
-            Pick(dialog, "cmbCombo1", Company);
-            Print(dialog);
-            Assert.Equal(new[] { "This report is not available in this version." }, boxes.Texts);
-            Assert.Single(main.MdiChildren);
+            foreach (string item in new[] { "mnuEmployeeList", "mnuDeducteeList" })
+            {
+                RptDialog dialog = OpenFromMenu(item);
+                Pick(dialog, "cmbCombo1", Company);
+                Print(dialog);
+                dialog.Close();
+            }
+            Assert.Equal(Enumerable.Repeat("This report is not available in this version.", 2), boxes.Texts);
+            Assert.Empty(main.MdiChildren);
         }
 
         // ---- driving the screens

@@ -261,7 +261,7 @@ namespace TDSMAN.FormRpt
                     dmlService.J_PopulateComboBox(strSQL, ref cmbCombo, 1, J_ComboBoxSelectedIndex.YES);
                     break;
                 case "Company":
-                    strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + ' [' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
+                    strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + '[' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
                     dmlService.J_PopulateComboBox(strSQL, ref cmbCombo);
                     break;
                 case "Quarter":
