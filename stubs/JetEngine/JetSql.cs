@@ -1,6 +1,7 @@
 // Stands in for the Access database engine (Jet/ACE OLE DB): turns the Access SQL the program sends
 // into SQLite SQL (TOP, #dates#, "strings", &, + on text, Access functions, Access column types,
-// UPDATE ... INNER JOIN ... SET, SELECT ... INTO and the [Text;DATABASE=...] source).
+// UPDATE ... INNER JOIN ... SET, SELECT ... INTO, ORDER BY a select-list column's name and the
+// [Text;DATABASE=...] source).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -63,6 +64,7 @@ namespace JetEngine
                 return res;
             }
             TextSources(toks, res);
+            if (first.Is("SELECT")) OrderByOutputNames(toks);
             Transform(toks);
             if (first.Is("UPDATE")) UpdateJoin(toks);
             if (first.Is("SELECT")) SelectInto(toks, res);
@@ -327,6 +329,30 @@ namespace JetEngine
             string sql = "UPDATE " + target + " SET " + Render(assign).Trim() + " FROM " + source + " WHERE (" + cond + ")" + w;
             toks.Clear();
             toks.Add(new Tok(TK.Raw, sql));
+        }
+
+        /// <summary>ORDER BY NAME sorts by the one column T.NAME of the select list, as Access and SQL
+        /// Server take it; SQLite finds NAME ambiguous when another table of the FROM has it too.</summary>
+        static void OrderByOutputNames(List<Tok> toks)
+        {
+            List<int> sig = Significant(toks);
+            int from = sig.FindIndex(i => toks[i].Is("FROM"));
+            int order = sig.FindIndex(i => toks[i].Is("ORDER"));
+            if (from < 0 || order < 0 || sig.Any(i => toks[i].Is("UNION"))) return;
+            for (int k = order + 2; k < sig.Count; k++)
+            {
+                Tok name = toks[sig[k]];
+                if (name.K != TK.Word || name.Is("ASC") || name.Is("DESC") || toks[sig[k - 1]].K == TK.Dot || (k + 1 < sig.Count && toks[sig[k + 1]].K == TK.Dot)) continue;
+                var columns = new List<string>();
+                for (int c = 1; c + 2 < from; c++)
+                {
+                    Tok before = toks[sig[c - 1]], after = toks[sig[c + 3]];
+                    bool whole = (before.K == TK.Comma || before.Is("SELECT") || before.Is("DISTINCT")) && (after.K == TK.Comma || after.Is("FROM"));
+                    if (whole && toks[sig[c]].K == TK.Word && toks[sig[c + 1]].K == TK.Dot && string.Equals(toks[sig[c + 2]].T, name.T, StringComparison.OrdinalIgnoreCase))
+                        columns.Add(toks[sig[c]].T + "." + toks[sig[c + 2]].T);
+                }
+                if (columns.Count == 1) name.T = columns[0];
+            }
         }
 
         /// <summary>SELECT ... INTO t FROM ... : the INTO is taken out and the target remembered.</summary>

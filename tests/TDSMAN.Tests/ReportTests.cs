@@ -212,8 +212,17 @@ namespace TDSMAN.Tests
                 Print(dialog);
                 dialog.Close();
             }
-            Assert.Equal(Enumerable.Repeat("This report is not available in this version.", 2), boxes.Texts);
-            Assert.Empty(main.MdiChildren);
+
+            RptDialog log = OpenFromMenu("mnuRFileGenerationLog");
+            Tick(log, "clbListBox1", "Form 26Q (26Q)");
+            Tick(log, "clbListBox2", "Q1");
+            ((CheckedListBox)Field(log, "clbListBox2")).SelectedIndex = 0;   // the click that ticks it reloads the companies
+            DataGridView companies = (DataGridView)Field(log, "grdvDescription");
+            Assert.Equal("Asha Traders", Convert.ToString(companies.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value));
+            companies.Rows[0].Cells[0].Value = true;
+            Print(log);
+            Assert.Equal(Enumerable.Repeat("This report is not available in this version.", 3), boxes.Texts);
+            Assert.Single(main.MdiChildren);
         }
 
         // ---- driving the screens

@@ -135,6 +135,18 @@ namespace TDSMAN.FormRpt
                     // list) and by total amount.
                     if (enmReport == J_Reports.ChallanWiseQueryReport) J_ShowComparisons("BSR Code / Amount", 2);
                     break;
+                case J_Reports.FileGenerationLog:
+                    // The log's grid lists the companies with a return in the ticked forms and
+                    // quarters; the first list only has to hold a choice.
+                    J_SetCombos("Financial Year");
+                    grpCheckedListBox1.Visible = clbListBox2.Visible = true;
+                    grpCheckedListBox1.Text = "Form";
+                    clbListBox1.Items.Clear();
+                    clbListBox1.Items.AddRange(strForms);
+                    clbListBox2.Items.Clear();
+                    clbListBox2.Items.AddRange(strQuarters);
+                    plnDetails.Visible = true;
+                    break;
                 case J_Reports.QuarterWiseChallanReport:
                     J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
                     J_ShowSort("Date", "Section", "As Entered");
