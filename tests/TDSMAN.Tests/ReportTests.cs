@@ -173,6 +173,10 @@ namespace TDSMAN.Tests
             Pick(dialog, "cmbCombo1", "2025-26");
             Pick(dialog, "cmbCombo2", "Q1");
             Pick(dialog, "cmbCombo3", Company);
+            DataGridView deductees = (DataGridView)Field(dialog, "grdvNewDescription");
+            MdiClient childArea = main.Controls.OfType<MdiClient>().Single();
+            Assert.Equal(3, deductees.DisplayedRowCount(false));
+            Assert.True(childArea.ClientRectangle.Contains(childArea.RectangleToClient(deductees.RectangleToScreen(deductees.ClientRectangle))));
             ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
             ((RadioButton)Field(dialog, "rbnExport")).Checked = true;
             TextBox signaturePath = (TextBox)Field(dialog, "txtSignaturePath"), password = (TextBox)Field(dialog, "txtSignaturePassword");

@@ -549,6 +549,7 @@ namespace TDSMAN.FormRpt
             this.plnDetails.Name = "plnDetails";
             this.plnDetails.Size = new System.Drawing.Size(970, 200);
             this.plnDetails.TabIndex = 28;
+            this.plnDetails.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
             this.Controls.Add(this.plnDetails);
             this.lblGridViewTitle.Location = new System.Drawing.Point(0, 4);
             this.lblGridViewTitle.Name = "lblGridViewTitle";
@@ -596,6 +597,7 @@ namespace TDSMAN.FormRpt
             this.lblSelected.Name = "lblSelected";
             this.lblSelected.Size = new System.Drawing.Size(170, 20);
             this.lblSelected.TabIndex = 7;
+            this.lblSelected.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.lblSelected.Text = "";
             this.lblSelected.Visible = false;
             this.plnDetails.Controls.Add(this.lblSelected);
@@ -603,12 +605,14 @@ namespace TDSMAN.FormRpt
             this.grdvDescription.Name = "grdvDescription";
             this.grdvDescription.Size = new System.Drawing.Size(970, 152);
             this.grdvDescription.TabIndex = 8;
+            this.grdvDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
             this.grdvDescription.AllowUserToAddRows = false;
             this.plnDetails.Controls.Add(this.grdvDescription);
             this.pnlNewDescription.Location = new System.Drawing.Point(10, 488);
             this.pnlNewDescription.Name = "pnlNewDescription";
             this.pnlNewDescription.Size = new System.Drawing.Size(970, 200);
             this.pnlNewDescription.TabIndex = 29;
+            this.pnlNewDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
             this.pnlNewDescription.Visible = false;
             this.Controls.Add(this.pnlNewDescription);
             this.lblNewSearch.Location = new System.Drawing.Point(0, 4);
@@ -639,12 +643,14 @@ namespace TDSMAN.FormRpt
             this.grdvNewDescription.Name = "grdvNewDescription";
             this.grdvNewDescription.Size = new System.Drawing.Size(970, 172);
             this.grdvNewDescription.TabIndex = 4;
+            this.grdvNewDescription.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left));
             this.grdvNewDescription.AllowUserToAddRows = false;
             this.pnlNewDescription.Controls.Add(this.grdvNewDescription);
             this.lblCSVOutputMessage.Location = new System.Drawing.Point(10, 694);
             this.lblCSVOutputMessage.Name = "lblCSVOutputMessage";
             this.lblCSVOutputMessage.Size = new System.Drawing.Size(560, 20);
             this.lblCSVOutputMessage.TabIndex = 30;
+            this.lblCSVOutputMessage.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.lblCSVOutputMessage.Text = "CSV files are written beside the report.";
             this.lblCSVOutputMessage.Visible = false;
             this.Controls.Add(this.lblCSVOutputMessage);
@@ -652,6 +658,7 @@ namespace TDSMAN.FormRpt
             this.lblExportPDFStatus.Name = "lblExportPDFStatus";
             this.lblExportPDFStatus.Size = new System.Drawing.Size(560, 20);
             this.lblExportPDFStatus.TabIndex = 31;
+            this.lblExportPDFStatus.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.lblExportPDFStatus.Text = "";
             this.lblExportPDFStatus.Visible = false;
             this.Controls.Add(this.lblExportPDFStatus);
@@ -659,12 +666,14 @@ namespace TDSMAN.FormRpt
             this.BtnOK.Name = "BtnOK";
             this.BtnOK.Size = new System.Drawing.Size(90, 28);
             this.BtnOK.TabIndex = 32;
+            this.BtnOK.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.BtnOK.Text = "Print";
             this.Controls.Add(this.BtnOK);
             this.BtnCancel.Location = new System.Drawing.Point(890, 700);
             this.BtnCancel.Name = "BtnCancel";
             this.BtnCancel.Size = new System.Drawing.Size(90, 28);
             this.BtnCancel.TabIndex = 33;
+            this.BtnCancel.Anchor = ((System.Windows.Forms.AnchorStyles)(System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left));
             this.BtnCancel.Text = "Close";
             this.Controls.Add(this.BtnCancel);
             // 

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using TDSMAN.Classes;
 using ZALVINOR.VB;
@@ -74,6 +75,14 @@ namespace TDSMAN.FormRpt
                 blnSetup = true;
                 J_SetupControls();
                 blnSetup = false;
+                // The dialog is fitted into the main window's child area; the lists at its foot
+                // are anchored, so they shrink and their rows and the buttons stay in reach.
+                MdiClient mdiClient = MdiParent == null ? null : MdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
+                if (mdiClient != null && Bottom > mdiClient.ClientSize.Height)
+                {
+                    Height = Math.Min(Height, mdiClient.ClientSize.Height);
+                    Top = mdiClient.ClientSize.Height - Height;
+                }
                 _form_resize._get_initial_size();
             }
             catch (Exception ex)
