@@ -31,7 +31,7 @@ namespace TDSMAN.Tests
     /// </summary>
     public class ReportTests : IDisposable
     {
-        const string Company = "Asha Traders [MUMA12345B]";
+        const string Company = "Asha Traders[MUMA12345B]";
         readonly string folder;
         readonly mdiTDSMAN main;
         readonly MessageBoxes boxes = new MessageBoxes(CancelOtherWindows: true);
@@ -173,6 +173,10 @@ namespace TDSMAN.Tests
             Pick(dialog, "cmbCombo1", "2025-26");
             Pick(dialog, "cmbCombo2", "Q1");
             Pick(dialog, "cmbCombo3", Company);
+            DataGridView deductees = (DataGridView)Field(dialog, "grdvNewDescription");
+            MdiClient childArea = main.Controls.OfType<MdiClient>().Single();
+            Assert.Equal(3, deductees.DisplayedRowCount(false));
+            Assert.True(childArea.ClientRectangle.Contains(childArea.RectangleToClient(deductees.RectangleToScreen(deductees.ClientRectangle))));
             ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
             ((RadioButton)Field(dialog, "rbnExport")).Checked = true;
             TextBox signaturePath = (TextBox)Field(dialog, "txtSignaturePath"), password = (TextBox)Field(dialog, "txtSignaturePassword");
@@ -252,10 +256,23 @@ namespace TDSMAN.Tests
         [Fact]
         public void AReportWithNoMethodInThisSourceSaysSo()
         {
-            RptDialog dialog = OpenFromMenu("mnuEmployeeList");
-            Pick(dialog, "cmbCombo1", Company);
-            Print(dialog);
-            Assert.Equal(new[] { "This report is not available in this version." }, boxes.Texts);
+            foreach (string item in new[] { "mnuEmployeeList", "mnuDeducteeList" })
+            {
+                RptDialog dialog = OpenFromMenu(item);
+                Pick(dialog, "cmbCombo1", Company);
+                Print(dialog);
+                dialog.Close();
+            }
+
+            RptDialog log = OpenFromMenu("mnuRFileGenerationLog");
+            Tick(log, "clbListBox1", "Form 26Q (26Q)");
+            Tick(log, "clbListBox2", "Q1");
+            ((CheckedListBox)Field(log, "clbListBox2")).SelectedIndex = 0;   // the click that ticks it reloads the companies
+            DataGridView companies = (DataGridView)Field(log, "grdvDescription");
+            Assert.Equal("Asha Traders", Convert.ToString(companies.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value));
+            companies.Rows[0].Cells[0].Value = true;
+            Print(log);
+            Assert.Equal(Enumerable.Repeat("This report is not available in this version.", 3), boxes.Texts);
             Assert.Single(main.MdiChildren);
         }
 

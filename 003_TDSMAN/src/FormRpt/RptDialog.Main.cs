@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 using TDSMAN.Classes;
 using ZALVINOR.VB;
@@ -74,6 +75,14 @@ namespace TDSMAN.FormRpt
                 blnSetup = true;
                 J_SetupControls();
                 blnSetup = false;
+                // The dialog is fitted into the main window's child area; the lists at its foot
+                // are anchored, so they shrink and their rows and the buttons stay in reach.
+                MdiClient mdiClient = MdiParent == null ? null : MdiParent.Controls.OfType<MdiClient>().FirstOrDefault();
+                if (mdiClient != null && Bottom > mdiClient.ClientSize.Height)
+                {
+                    Height = Math.Min(Height, mdiClient.ClientSize.Height);
+                    Top = mdiClient.ClientSize.Height - Height;
+                }
                 _form_resize._get_initial_size();
             }
             catch (Exception ex)
@@ -134,6 +143,18 @@ namespace TDSMAN.FormRpt
                     // The challan query report filters by BSR code (filled with the section
                     // list) and by total amount.
                     if (enmReport == J_Reports.ChallanWiseQueryReport) J_ShowComparisons("BSR Code / Amount", 2);
+                    break;
+                case J_Reports.FileGenerationLog:
+                    // The log's grid lists the companies with a return in the ticked forms and
+                    // quarters; the first list only has to hold a choice.
+                    J_SetCombos("Financial Year");
+                    grpCheckedListBox1.Visible = clbListBox2.Visible = true;
+                    grpCheckedListBox1.Text = "Form";
+                    clbListBox1.Items.Clear();
+                    clbListBox1.Items.AddRange(strForms);
+                    clbListBox2.Items.Clear();
+                    clbListBox2.Items.AddRange(strQuarters);
+                    plnDetails.Visible = true;
                     break;
                 case J_Reports.QuarterWiseChallanReport:
                     J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
@@ -261,7 +282,7 @@ namespace TDSMAN.FormRpt
                     dmlService.J_PopulateComboBox(strSQL, ref cmbCombo, 1, J_ComboBoxSelectedIndex.YES);
                     break;
                 case "Company":
-                    strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + ' [' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
+                    strSQL = " SELECT COMPANY_ID,             COMPANY_NAME + '[' + TAN_NO + ']'      FROM   MST_COMPANY       WHERE  INACTIVE_FLAG = 0       ORDER BY COMPANY_NAME";
                     dmlService.J_PopulateComboBox(strSQL, ref cmbCombo);
                     break;
                 case "Quarter":
