@@ -132,14 +132,8 @@ namespace TDSMAN.FormRpt
                 case J_Reports.ChallanReport:
                 case J_Reports.ChallanWiseQueryReport:
                     J_SetCombos("Company", "Financial Year", "Challan Type");
-                    grpCheckedListBox1.Visible = clbListBox2.Visible = true;
-                    grpCheckedListBox1.Text = "Form";
-                    clbListBox1.Items.Clear();
-                    clbListBox1.Items.AddRange(strForms);
-                    clbListBox2.Items.Clear();
-                    clbListBox2.Items.AddRange(strQuarters);
+                    J_ShowFormsAndQuarters(strForms, strQuarters);
                     J_ShowSort("Date", "Form No.", "Quarter", "Section");
-                    plnDetails.Visible = true;
                     // The challan query report filters by BSR code (filled with the section
                     // list) and by total amount.
                     if (enmReport == J_Reports.ChallanWiseQueryReport) J_ShowComparisons("BSR Code / Amount", 2);
@@ -148,13 +142,7 @@ namespace TDSMAN.FormRpt
                     // The log's grid lists the companies with a return in the ticked forms and
                     // quarters; the first list only has to hold a choice.
                     J_SetCombos("Financial Year");
-                    grpCheckedListBox1.Visible = clbListBox2.Visible = true;
-                    grpCheckedListBox1.Text = "Form";
-                    clbListBox1.Items.Clear();
-                    clbListBox1.Items.AddRange(strForms);
-                    clbListBox2.Items.Clear();
-                    clbListBox2.Items.AddRange(strQuarters);
-                    plnDetails.Visible = true;
+                    J_ShowFormsAndQuarters(strForms, strQuarters);
                     break;
                 case J_Reports.QuarterWiseChallanReport:
                     J_SetCombos("Financial Year", "Company", "Form No.", "Quarter");
@@ -339,6 +327,18 @@ namespace TDSMAN.FormRpt
             grpPrint.Visible = true;
             rbnScreen.Checked = true;
             lblTextBox1.Visible = lblTextBox2.Visible = txtTextBox1.Visible = txtTextBox2.Visible = true;
+        }
+
+        /// <summary>The form and quarter lists and the selection grid they fill.</summary>
+        private void J_ShowFormsAndQuarters(string[] strForms, string[] strQuarters)
+        {
+            grpCheckedListBox1.Visible = clbListBox2.Visible = true;
+            grpCheckedListBox1.Text = "Form";
+            clbListBox1.Items.Clear();
+            clbListBox1.Items.AddRange(strForms);
+            clbListBox2.Items.Clear();
+            clbListBox2.Items.AddRange(strQuarters);
+            plnDetails.Visible = true;
         }
 
         private void J_ShowDates()
