@@ -167,6 +167,47 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void DeducteeWiseQueryReportOffersTheSectionsOfTheTickedPartiesAndReceivesTheirRowsOnly()
+        {
+            SeedCommissionAgent();
+            RptDialog dialog = OpenFromMenu("mnuDeducteeQueryReport");
+            ((MaskedTextBox)Field(dialog, "mskFromDate")).Text = "01/04/2025";
+            ((MaskedTextBox)Field(dialog, "mskToDate")).Text = "31/03/2026";
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "Party");
+            DataGridView parties = (DataGridView)Field(dialog, "grdvDescription");
+            Assert.Equal(4, parties.Rows.Count);
+            foreach (DataGridViewRow row in parties.Rows) row.Cells[0].Value = new[] { "Kiran Builders", "Lata Contractors" }.Contains(Convert.ToString(row.Cells[2].Value));
+            Assert.True(((GroupBox)Field(dialog, "grpCheckedListBox1")).Visible);
+            Assert.Equal(new[] { "194C" }, ((CheckedListBox)Field(dialog, "clbListBox1")).CheckedItems.Cast<object>().Select(Convert.ToString));
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "AAAPK1111K 194C 100000", "AAAPL2222L 194C 200000" },
+                Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_PAN"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"]).OrderBy(s => s));
+        }
+
+        /// <summary>
+        /// A fourth party, paid commission (194H) in June on the second challan, with two more rows
+        /// of the return left without a challan (CHALLAN_ID 0): 194C in May and 194H in June.
+        /// </summary>
+        void SeedCommissionAgent()
+        {
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID"), basicInfo = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            long party = Insert(dml, "MST_DEDUCTEE", "DEDUCTEE_ID",
+                "COMPANY_ID", company, "DEDUCTEE_NAME", "Nila Agencies", "DEDUCTEE_PAN", "AAAPN4444N", "DEDUCTEE_CODE", "02", "ADDRESS1", "Pune", "STATE_ID", 20);
+            var rows = new[] { new { Challan = dml.J_ReturnMaxValue("TRN_CHALLAN", "CHALLAN_ID"), Paid = new DateTime(2025, 6, 5), Section = 18, Amount = 50000.0 },
+                new { Challan = 0L, Paid = new DateTime(2025, 5, 12), Section = 12, Amount = 30000.0 },
+                new { Challan = 0L, Paid = new DateTime(2025, 6, 18), Section = 18, Amount = 40000.0 } };
+            foreach (var row in rows)
+                Insert(dml, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID",
+                    "CHALLAN_ID", row.Challan, "BASIC_INFO_ID", basicInfo, "SL_NO", 2, "PARTY_ID", party, "PAYMENT_DATE", row.Paid, "DEDUCTED_DATE", row.Paid,
+                    "PAYMENT_AMOUNT", row.Amount, "RATE", 2.0, "TAX_AMOUNT", row.Amount / 50, "TOTAL_AMOUNT", row.Amount / 50,
+                    "TAX_DEPOSITED_AMOUNT", row.Amount / 50, "SECTION_ID", row.Section, "PARTY_PAN", "AAAPN4444N", "PARTY_NAME", "Nila Agencies", "DEDUCTEE_CODE", "02");
+            dml.Dispose();
+        }
+
+        [Fact]
         public void Form16AAndForm16PartBCertificatesAreWrittenOnePdfPerPan()
         {
             RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");

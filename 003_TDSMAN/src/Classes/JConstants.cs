@@ -7,7 +7,8 @@ namespace TDSMAN.Classes
     public enum J_Reports
     {
         AllDeductionsSummary = 1,
-        // The certificates keep the numbers the report dialog's code compares J_pReportEnumIndex with.
+        // The certificates and the two deductee reports below keep the numbers the report dialog's
+        // code compares J_pReportEnumIndex with.
         CertForm1624Q = 10060,
         CertForm1624QPartB = 10061,
         CertForm16A26Q = 10050,
@@ -24,10 +25,10 @@ namespace TDSMAN.Classes
         CorrectionLog,
         CorrectionStatement,
         CorrectionStatementQuarterly,
-        DeducteeEntriesWithoutChallan,
-        DeducteeList,
-        DeducteeWiseQueryReport,
-        DeductionsSummary,
+        DeducteeEntriesWithoutChallan = 20200,
+        DeducteeList = 19,
+        DeducteeWiseQueryReport = 20090,
+        DeductionsSummary = 21,
         DefaultoverSummary,
         DownloadChallan,
         EmailDetailReport,

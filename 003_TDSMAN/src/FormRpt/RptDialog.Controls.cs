@@ -731,6 +731,7 @@ namespace TDSMAN.FormRpt
             this.grdvNewDescription.KeyDown += new System.Windows.Forms.KeyEventHandler(this.grdvNewDescription_KeyDown);
             this.grdvNewDescription.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdvNewDescription_CellValueChanged);
             this.grdvNewDescription.CurrentCellDirtyStateChanged += new System.EventHandler(this.grdvNewDescription_CurrentCellDirtyStateChanged);
+            this.grdvDescription.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdvNewDescription_CellValueChanged);
             this.Load += new System.EventHandler(this.RptDialog_Load);
             this.Activated += new System.EventHandler(this.RptDialog_Activated);
             // 

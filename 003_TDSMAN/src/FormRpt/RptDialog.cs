@@ -616,7 +616,7 @@ namespace TDSMAN.FormRpt
                                         + "      AND    TRN_BASIC_INFO.COMPANY_ID          = " + Convert.ToInt32(VB6.Support.GetItemData(cmbCombo1, cmbCombo1.SelectedIndex)) + " ";
                         // The IN list is built from the ticked grid rows. The empty case was
                         // already caught above, so the list is never empty here.
-                        strSQL = strSQL + "     AND    TRN_DEDUCTEE_DETAILS.PARTY_ID IN (" + cmnService.J_GenerateDataGridViewSelectedId(grdvNewDescription) + ") ";
+                        strSQL = strSQL + "     AND    TRN_DEDUCTEE_DETAILS.PARTY_ID IN (" + cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) + ") ";
                         // If the list box cannot be filled, the method stops before the group is
                         // shown.
                         if (TdsMan.T_PopulateListBox(dmlService.J_pCommand, strSQL, ref clbListBox1) == false) return;
@@ -652,7 +652,7 @@ namespace TDSMAN.FormRpt
 
                     else
                     {
-                        if (cmnService.J_GenerateDataGridViewSelectedId(grdvNewDescription) == "")
+                        if (cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) == "")
                         {
                             grpCheckedListBox1.Visible = false;
                         }
@@ -666,7 +666,7 @@ namespace TDSMAN.FormRpt
                                           + "      FROM   TRN_DEDUCTEE_DETAILS"
                                           + "             INNER JOIN MST_SECTION"
                                           + "             ON TRN_DEDUCTEE_DETAILS.SECTION_ID  = MST_SECTION.SECTION_ID"
-                                          + "      WHERE  " + cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.PAYMENT_DATE", J_ColumnType.Date, J_SQLColFormat.DateFormatMMYYYY) + " IN (" + cmnService.J_GenerateDataGridViewSelectedId(grdvNewDescription) + ")"
+                                          + "      WHERE  " + cmnService.J_SQLDBFormat("TRN_DEDUCTEE_DETAILS.PAYMENT_DATE", J_ColumnType.Date, J_SQLColFormat.DateFormatMMYYYY) + " IN (" + cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) + ")"
                                           + "      AND    TRN_DEDUCTEE_DETAILS.CHALLAN_ID = 0"
                                           + "     ORDER BY MST_SECTION.SECTION_ID ";
                             if (TdsMan.T_PopulateListBox(dmlService.J_pCommand, strSQL, ref clbListBox1) == false) return;
