@@ -186,6 +186,26 @@ namespace TDSMAN.Tests
                 Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_PAN"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"]).OrderBy(s => s));
         }
 
+        [Fact]
+        public void DeducteeEntriesWithoutChallanOffersTheSectionsOfTheTickedMonthsAndReceivesTheirRowsOnly()
+        {
+            SeedCommissionAgent();
+            RptDialog dialog = OpenFromMenu("mnuDeducteeEntriesWithoutChallan");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "26Q");
+            Pick(dialog, "cmbCombo4", "Q1");
+            DataGridView months = (DataGridView)Field(dialog, "grdvDescription");
+            Assert.Equal(new[] { "May  2025", "Jun  2025" }, months.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["MON_YYYY"].Value)));
+            foreach (DataGridViewRow row in months.Rows) row.Cells[0].Value = Convert.ToString(row.Cells["MON_YYYY"].Value) == "Jun  2025";
+            Assert.True(((GroupBox)Field(dialog, "grpCheckedListBox1")).Visible);
+            Assert.Equal(new[] { "194H" }, ((CheckedListBox)Field(dialog, "clbListBox1")).CheckedItems.Cast<object>().Select(Convert.ToString));
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "Nila Agencies 194H 40000 Jun 2025" },
+                Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_NAME"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"] + " " + r["PAYMENT_DATE_MONYYYY"]));
+        }
+
         /// <summary>
         /// A fourth party, paid commission (194H) in June on the second challan, with two more rows
         /// of the return left without a challan (CHALLAN_ID 0): 194C in May and 194H in June.

@@ -290,7 +290,9 @@ namespace TDSMAN.Classes
                 case J_SQLColFormat.DateFormatYYYYMMDD:
                     return access ? "FORMAT(" + ColumnName + ", 'yyyymmdd')" : "CONVERT(VARCHAR(8), " + ColumnName + ", 112)";
                 case J_SQLColFormat.DateFormatMMYYYY:
-                    return access ? "FORMAT(" + ColumnName + ", 'mm/yyyy')" : "RIGHT(CONVERT(VARCHAR(10), " + ColumnName + ", 103), 7)";
+                    // The MMYYYY digits as a number (August 2025 gives 82025): the reports put this
+                    // key unquoted into IN (...). It sorts as the MMYYYY text does.
+                    return access ? "VAL(FORMAT(" + ColumnName + ", 'mmyyyy'))" : "CONVERT(INT, REPLACE(RIGHT(CONVERT(VARCHAR(10), " + ColumnName + ", 103), 7), '/', ''))";
                 case J_SQLColFormat.DateFormatMMM:
                     return access ? "FORMAT(" + ColumnName + ", 'mmm')" : "LEFT(DATENAME(MONTH, " + ColumnName + "), 3)";
                 case J_SQLColFormat.DateFormatYYYY:

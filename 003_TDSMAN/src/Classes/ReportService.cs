@@ -124,10 +124,11 @@ namespace TDSMAN.Classes
             J_PopulateGridView(grdView, strSQL, strHeader, ref cmbSearch, blnCheckBox);
         }
 
+        /// <summary>With no search box, and with the tick column the rows are picked in.</summary>
         public void J_PopulateGridView(DataGridView grdView, string strSQL, string[,] strHeader)
         {
             ComboBox cmbSearch = null;
-            J_PopulateGridView(grdView, strSQL, strHeader, ref cmbSearch, false);
+            J_PopulateGridView(grdView, strSQL, strHeader, ref cmbSearch, true);
         }
 
         public void J_PopulateGridView(DataGridView grdView, string strSQL, string[,] strHeader, ref ComboBox cmbSearch, bool blnCheckBox)
