@@ -189,6 +189,13 @@ namespace TDSMAN.Classes
             finally { parameterCommand.Parameters.Clear(); }
         }
 
+        public DataSet J_ExecSqlReturnDataSetWithParameters(string SqlText, params object[] Values)
+        {
+            IDbCommand parameterCommand = J_ParameterCommand(ref SqlText, Values);
+            try { return J_ExecSqlReturnDataSet(parameterCommand, SqlText); }
+            finally { parameterCommand.Parameters.Clear(); }
+        }
+
         #endregion
 
         /// <summary>True when the database named by the connection file can be opened.</summary>

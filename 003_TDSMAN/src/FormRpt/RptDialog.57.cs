@@ -650,16 +650,17 @@ namespace TDSMAN.FormRpt
         /// Previews an RDLC report from the program folder inside the same MDI parent. ReportPath
         /// must start with a backslash, because it is appended directly to the startup path. Only
         /// the first table of the query result is bound. An empty result shows a message and
-        /// returns false, and no window opens.
+        /// returns false, and no window opens. Values are the query's parameters, in the order of
+        /// its "?" markers.
         /// </summary>
-        public bool J_PreviewReportRDLC(string ReportPath, string DataSetName, string SQLQueryString, string[,] ReportParameterNameANDValue)
+        public bool J_PreviewReportRDLC(string ReportPath, string DataSetName, string SQLQueryString, string[,] ReportParameterNameANDValue, params object[] Values)
         {
             RptPreviewRDLC objPreviewRDLC = new RptPreviewRDLC();
             objPreviewRDLC.reportViewer1.ProcessingMode = ProcessingMode.Local;
             objPreviewRDLC.reportViewer1.LocalReport.ReportPath = Application.StartupPath + ReportPath;
 
             DataSet ds = new DataSet();
-            ds = dmlService.J_ExecSqlReturnDataSet(SQLQueryString);
+            ds = dmlService.J_ExecSqlReturnDataSetWithParameters(SQLQueryString, Values);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
