@@ -254,26 +254,72 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
-        public void AReportWithNoMethodInThisSourceSaysSo()
+        public void TheMasterListsYearSummariesFileLogAndSalaryTdsSummaryPrintTheirRows()
         {
-            foreach (string item in new[] { "mnuEmployeeList", "mnuDeducteeList" })
-            {
-                RptDialog dialog = OpenFromMenu(item);
-                Pick(dialog, "cmbCombo1", Company);
-                Print(dialog);
-                dialog.Close();
-            }
+            // Beside the 26Q return: the Q4 24Q return of employees E and F, E also paid in a Q1 24Q
+            // return, an employee G in no return, a second company with one deductee and no return,
+            // and the 26Q return's text file generated twice after the Q4 24Q return's.
+            SeedSalaries(new Dictionary<string, double> { { "ABCPE1111E", 1800000 }, { "ABCPF2222F", 1650000 } });
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID"), return24Q4 = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            long return26Q = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID", "FORM_NO = '26Q'");
+            long return24Q1 = Insert(dml, "TRN_BASIC_INFO", "BASIC_INFO_ID", "ASST_ID", 21, "QTR", "Q1", "COMPANY_ID", company, "FORM_NO", "24Q", "CREATE_DATE", new DateTime(2025, 7, 2));
+            Insert(dml, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "CHALLAN_ID", Challan(dml, return24Q1, 1, new DateTime(2025, 6, 7), "00041", 15000),
+                "BASIC_INFO_ID", return24Q1, "SL_NO", 1, "PARTY_ID", dml.J_ExecSqlReturnScalar("SELECT EMPLOYEE_ID FROM MST_EMPLOYEE WHERE EMPLOYEE_PAN = 'ABCPE1111E'"),
+                "PAYMENT_DATE", new DateTime(2025, 5, 31), "PAYMENT_AMOUNT", 150000.0, "TAX_AMOUNT", 15000.0, "TOTAL_AMOUNT", 15000.0, "SECTION_ID", 2, "PARTY_PAN", "ABCPE1111E");
+            Insert(dml, "MST_EMPLOYEE", "EMPLOYEE_ID", "COMPANY_ID", company, "EMPLOYEE_NAME", "Employee G", "EMPLOYEE_PAN", "ABCPG3333G", "DESIGNATION", "Clerk");
+            long other = Insert(dml, "MST_COMPANY", "COMPANY_ID", "COMPANY_NAME", "Bina Exports", "TAN_NO", "PNEB54321C", "STATE_ID", 19, "D_CATEGORY_ID", 2, "INACTIVE_FLAG", 0);
+            Insert(dml, "MST_DEDUCTEE", "DEDUCTEE_ID", "COMPANY_ID", other, "DEDUCTEE_NAME", "Arun Agencies", "DEDUCTEE_PAN", "AAAPA4444A", "DEDUCTEE_CODE", "02");
+            dml.Dispose();
+            var tdsMan = new TdsMan();
+            tdsMan.T_InsertFileGenerationData(return24Q4, Path.Combine(folder, "24Q_Q4.txt"), Convert.ToString(DateTime.Now), 1, 2, 3450000, 330000);
+            tdsMan.T_InsertFileGenerationData(return26Q, Path.Combine(folder, "26Q_Q1.txt"), Convert.ToString(DateTime.Now), 2, 3, 450000, 4500);
+            tdsMan.T_InsertFileGenerationData(return26Q, Path.Combine(folder, "26Q_Q1_revised.txt"), Convert.ToString(DateTime.Now), 2, 3, 450000, 4500);
 
-            RptDialog log = OpenFromMenu("mnuRFileGenerationLog");
-            Tick(log, "clbListBox1", "Form 26Q (26Q)");
-            Tick(log, "clbListBox2", "Q1");
-            ((CheckedListBox)Field(log, "clbListBox2")).SelectedIndex = 0;   // the click that ticks it reloads the companies
-            DataGridView companies = (DataGridView)Field(log, "grdvDescription");
-            Assert.Equal("Asha Traders", Convert.ToString(companies.Rows.Cast<DataGridViewRow>().Single().Cells[3].Value));
-            companies.Rows[0].Cells[0].Value = true;
-            Print(log);
-            Assert.Equal(Enumerable.Repeat("This report is not available in this version.", 3), boxes.Texts);
-            Assert.Single(main.MdiChildren);
+            RptDialog dialog = OpenFromMenu("mnuAllDeductionSummary");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Assert.Equal(new[] { "Asha Traders MUMA12345B 24Q Q1 1 15000 1 150000 15000", "Asha Traders MUMA12345B 24Q Q4 1 330000 2 3450000 330000",
+                                 "Asha Traders MUMA12345B 26Q Q1 2 4500 3 450000 4500" },
+                PrintedRows(dialog, "COMPANY_NAME", "TAN_NO", "FORM_NO", "QTR", "NO_OF_CHALLAN", "TOT_TAX", "NO_OF_DEDUCTEE_RECORDS", "PAYMENT_AMOUNT", "TOTAL_AMOUNT"));
+
+            dialog = OpenFromMenu("mnuEmployeeList");
+            Pick(dialog, "cmbCombo1", Company);
+            Assert.Equal(new[] { "Employee E ABCPE1111E", "Employee F ABCPF2222F", "Employee G ABCPG3333G" }, PrintedRows(dialog, "EMPLOYEE_NAME", "EMPLOYEE_PAN"));
+
+            // The Deductee List's company may be left empty for the deductees of every company.
+            dialog = OpenFromMenu("mnuDeducteeList");
+            Pick(dialog, "cmbCombo1", Company);
+            Assert.Equal(new[] { "Kiran Builders AAAPK1111K", "Lata Contractors AAAPL2222L", "Mohan Transport AAAPM3333M" }, PrintedRows(dialog, "DEDUCTEE_NAME", "DEDUCTEE_PAN"));
+            Pick(dialog, "cmbCombo1", "");
+            Assert.Equal(new[] { "Arun Agencies Bina Exports", "Kiran Builders Asha Traders", "Lata Contractors Asha Traders", "Mohan Transport Asha Traders" },
+                PrintedRows(dialog, "DEDUCTEE_NAME", "COMPANY_NAME"));
+
+            dialog = OpenFromMenu("mnuCompanyDetails");
+            Pick(dialog, "cmbCombo1", Company);
+            Assert.Equal(new[] { "Asha Traders MUMA12345B 12 Market Road MANIPUR Central Government Ravi Shah Director MANIPUR" },
+                PrintedRows(dialog, "COMPANY_NAME", "TAN_NO", "ADDRESS1", "STATE_NAME", "CATEGORY_DESCRIPTION", "PERSON_NAME", "DESIGNATION", "P_STATE_NAME"));
+
+            // The log lists the files of the ticked forms and quarters of the ticked companies, newest first.
+            dialog = OpenFromMenu("mnuRFileGenerationLog");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Tick(dialog, "clbListBox1", "Form 26Q (26Q)");
+            Tick(dialog, "clbListBox2", "Q1");
+            ((CheckedListBox)Field(dialog, "clbListBox2")).SelectedIndex = 0;   // the click that ticks it reloads the companies
+            ((DataGridView)Field(dialog, "grdvDescription")).Rows[0].Cells[0].Value = true;
+            Assert.Equal(new[] { "Asha Traders 26Q Q1 26Q_Q1_revised.txt 2 3 450000 4500", "Asha Traders 26Q Q1 26Q_Q1.txt 2 3 450000 4500" },
+                PrintedRows(dialog, "COMPANY_NAME", "FORM_NO", "QTR", "INPUT_FILE_NAME", "NO_OF_CHALLAN", "NO_OF_DEDUCTEES", "TOT_AMT_PAID", "TOT_TDS"));
+
+            // Salary & TDS Summary: the employees' deductee rows of the year, by the chosen period, beside their salary details' TDS.
+            dialog = OpenFromMenu("mnuForm24QSDComparisionReport");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            string[] columns = { "EMPLOYEE_NAME", "PERIOD", "PAYMENT_AMOUNT", "TOTAL_AMOUNT", "TOTAL_TDS_DEDUCTED" };
+            Assert.Equal(new[] { "Employee E 2025-26 1950000 187500 172500", "Employee F 2025-26 1650000 157500 157500" }, PrintedRows(dialog, columns));
+            ((RadioButton)Field(dialog, "rbnSort2")).Checked = true;
+            Assert.Equal(new[] { "Employee E Q1 150000 15000 172500", "Employee E Q4 1800000 172500 172500", "Employee F Q4 1650000 157500 157500" }, PrintedRows(dialog, columns));
+            ((RadioButton)Field(dialog, "rbnSort1")).Checked = true;
+            Assert.Equal(new[] { "Employee E May 150000 15000 172500", "Employee E Mar 1800000 172500 172500", "Employee F Mar 1650000 157500 157500" }, PrintedRows(dialog, columns));
+            Assert.Empty(boxes.Texts);
         }
 
         // ---- driving the screens
@@ -292,6 +338,16 @@ namespace TDSMAN.Tests
         static void Print(RptDialog dialog)
         {
             ((Button)Field(dialog, "BtnOK")).PerformClick();
+        }
+
+        /// <summary>Prints the dialog's report and gives its rows, each the values of the columns joined by spaces; the preview is closed.</summary>
+        string[] PrintedRows(RptDialog dialog, params string[] columns)
+        {
+            Print(dialog);
+            RptPreviewRDLC preview = Previewed();
+            string[] rows = Data(preview).Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => Convert.ToString(r[c])))).ToArray();
+            preview.Close();
+            return rows;
         }
 
         static DataTable Data(RptPreviewRDLC preview)

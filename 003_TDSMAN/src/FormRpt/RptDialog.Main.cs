@@ -443,9 +443,12 @@ namespace TDSMAN.FormRpt
                     case J_Reports.EmailFormatReport: PrintEmailFormatReport_RDLC(); break;
                     case J_Reports.EmailSummaryReport: PrintEmailSummaryReport_RDLC(); break;
                     case J_Reports.EmailDetailReport: PrintEmailDetailReport_RDLC(); break;
-                    default:
-                        cmnService.J_UserMessage("This report is not available in this version.", MessageBoxIcon.Information);
-                        break;
+                    case J_Reports.AllDeductionsSummary: PrintAllDeductionsSummary_RDLC(); break;
+                    case J_Reports.EmloyeeList: PrintEmployeeList_RDLC(); break;
+                    case J_Reports.DeducteeList: PrintDeducteeList_RDLC(); break;
+                    case J_Reports.CompanyDetails: PrintCompanyDetails_RDLC(); break;
+                    case J_Reports.FileGenerationLog: PrintFileGenerationLog_RDLC(); break;
+                    case J_Reports.Form24QSDComparisionReport: PrintForm24QSDComparisionReport_RDLC(); break;
                 }
             }
             catch (Exception ex)
