@@ -130,19 +130,93 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
-        public void A24QReturnShowsOnlyThatItsTextFileIsNotAvailable()
+        public void TheTextFileOfA24QReturnHoldsItsChallanAndEmployees()
         {
             using (var screen = new ReturnScreen("mnuTForm24Q"))
             {
+                screen.ChooseReturn("2025-26", "Q1");
                 screen.EnterChallans();
-                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.AddChallan("07/06/2025", "0510308", "22345", "9000");
                 screen.EnterDeductees(0);
-                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "192B", "10/05/2024", "50000", "1");
+                screen.AddDeductee("Meena Rao", "ABCPR1234E", "192B", "31/05/2025", "300000", "2");
+                screen.AddDeductee("Arjun Das", "ABCPD5678F", "192B", "31/05/2025", "150000", "2");
                 screen.BackToChallans();
 
-                // The checks before generation (24Q's short-deduction count among them) raise no error.
+                // The checks before generation (24Q's short-deduction count among them) raise no
+                // error, and the file is written.
                 screen.GenerateReturn();
-                Assert.Equal(new[] { "Text file generation for Form 24Q is not available in this version.", "Generation of Text File failed" }, screen.Boxes.Texts.Where(t => t != ReturnScreen.SaveQuestion && !t.StartsWith("Kindly confirm that there is no statement filed") && !t.StartsWith("This return is having potential defaults")));
+                string file = screen.Get<Control>("txtTextFilePath").Text;
+                Assert.True(File.Exists(file), screen.Boxes.All);
+                Assert.Equal(new[] { "Text File is successfully generated" }, screen.Boxes.Texts.Where(t => t != ReturnScreen.SaveQuestion && !t.StartsWith("Kindly confirm that there is no statement filed") && !t.StartsWith("This return is having potential defaults")));
+                string[][] lines = File.ReadAllLines(file).Select(l => l.Split('^')).ToArray();
+
+                // Q1 has no salary details: the challan and its employees only, and the batch
+                // header's salary detail count and gross income total stay blank.
+                Assert.Equal(new[] { "FH", "BH", "CD", "DD", "DD" }, lines.Select(l => l[1]).ToArray());
+                Assert.Equal(new[] { "1", "2", "3", "4", "5" }, lines.Select(l => l[0]).ToArray());
+                Assert.Equal(new[] { "1", "24Q", "MUMF12345A", "202627", "202526", "Q1", "9000.00", "", "" }, new[] { lines[1][3], lines[1][4], lines[1][12], lines[1][15], lines[1][16], lines[1][17], lines[1][46], lines[1][48], lines[1][49] });
+                // The challan: serial, number of employee rows, challan number, BSR code, date, tax,
+                // tax deposited as per its employees.
+                Assert.Equal(new[] { "1", "2", "N", "22345", "0510308", "07062025", "9000.00", "9000.00" }, new[] { lines[2][3], lines[2][4], lines[2][5], lines[2][11], lines[2][15], lines[2][17], lines[2][26], lines[2][28] });
+                // The employees: challan serial, row serial, PAN, name, tax deposited, amount paid,
+                // date paid, no rate, section code.
+                Assert.Equal(new[] { "1", "1", "ABCPR1234E", "Meena Rao", "6000.00", "300000.00", "31052025", "", "92B" }, new[] { lines[3][3], lines[3][4], lines[3][9], lines[3][12], lines[3][18], lines[3][21], lines[3][22], lines[3][25], lines[3][32] });
+                Assert.Equal(new[] { "1", "2", "ABCPD5678F", "Arjun Das", "3000.00", "150000.00", "31052025", "", "92B" }, new[] { lines[4][3], lines[4][4], lines[4][9], lines[4][12], lines[4][18], lines[4][21], lines[4][22], lines[4][25], lines[4][32] });
+            }
+        }
+
+        [Fact]
+        public void AQ4TextFileOf24QHoldsEachEmployeesSalaryDetails()
+        {
+            using (var screen = new ReturnScreen("mnuTForm24Q"))
+            {
+                // The scratch tables' names, as the start sets them for machine 1 (Q4's salary
+                // short-deduction check fills one).
+                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+                screen.ChooseReturn("2025-26", "Q4");
+                screen.EnterChallans();
+                screen.AddChallan("07/03/2026", "0510308", "32345", "9000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Meena Rao", "ABCPR1234E", "192B", "28/02/2026", "300000", "2");
+                screen.AddDeductee("Arjun Das", "ABCPD5678F", "192B", "28/02/2026", "150000", "2");
+                screen.BackToChallans();
+
+                // The salary details as the salary screen stores them (that screen is not in this
+                // source), one row for each employee of the return.
+                var salaries = new[]
+                {
+                    new { Pan = "ABCPR1234E", Gross = 1800000.0, Tax = 172500.0 },
+                    new { Pan = "ABCPD5678F", Gross = 900000.0, Tax = 32500.0 },
+                };
+                using (var dml = new DMLService())
+                {
+                    int slNo = 0;
+                    foreach (var salary in salaries)
+                        ReportTests.Insert(dml, "TRN_SALARY_DETAILS", "SALARY_DETAILS_ID",
+                            "BASIC_INFO_ID", screen.Scalar("SELECT BASIC_INFO_ID FROM TRN_BASIC_INFO"), "EMPLOYEE_ID", screen.Scalar("SELECT EMPLOYEE_ID FROM MST_EMPLOYEE WHERE EMPLOYEE_PAN = '" + salary.Pan + "'"),
+                            "SL_NO", ++slNo, "FROM_DATE", new DateTime(2025, 4, 1), "TO_DATE", new DateTime(2026, 3, 31),
+                            "TS_GS_SEC_17_1", salary.Gross, "TS_GS_TOTAL", salary.Gross, "TS_BALANCE", salary.Gross, "US_16_IA", 75000.0, "US_16_AGGREGATE", 75000.0,
+                            "INCOME_CHARGEABLE", salary.Gross - 75000, "GROSS_TOTAL_INCOME", salary.Gross - 75000, "TOTAL_INCOME", salary.Gross - 75000,
+                            "TAX_TOTAL_INCOME", salary.Tax, "TAX_PAYABLE", salary.Tax, "TOTAL_TAX_DEDUCTED_AMOUNT", salary.Tax, "TOTAL_TDS_DEDUCTED", salary.Tax,
+                            "SHORTFALL_TAX", 0.0, "SECTION_115BAC_FLAG", 1.0, "FORM16B_NEW_FORMAT_18_19", 1.0, "ENTRY_MODE", 1);
+                }
+
+                screen.GenerateReturn();
+                string file = screen.Get<Control>("txtTextFilePath").Text;
+                Assert.True(File.Exists(file), screen.Boxes.All);
+                string[][] lines = File.ReadAllLines(file).Select(l => l.Split('^')).ToArray();
+
+                // After the challan and its employees, one salary detail line per salary row; the
+                // batch header counts them and totals their gross income.
+                Assert.Equal(new[] { "FH", "BH", "CD", "DD", "DD", "SD", "SD" }, lines.Select(l => l[1]).ToArray());
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7" }, lines.Select(l => l[0]).ToArray());
+                Assert.Equal(new[] { "Q4", "9000.00", "2", "2550000.00" }, new[] { lines[1][17], lines[1][46], lines[1][48], lines[1][49] });
+                // Each salary line: its serial, the employee's PAN and name, the period employed, not
+                // opting out of the new regime, and that employee's own gross salary, gross total
+                // income and tax deducted for the year.
+                Assert.Equal(new[] { "1", "ABCPR1234E", "Meena Rao", "01042025", "31032026", "N", "1800000.00", "1725000.00", "172500.00" }, new[] { lines[5][3], lines[5][6], lines[5][8], lines[5][10], lines[5][11], lines[5][12], lines[5][16], lines[5][32], lines[5][54] });
+                Assert.Equal(new[] { "2", "ABCPD5678F", "Arjun Das", "01042025", "31032026", "N", "900000.00", "825000.00", "32500.00" }, new[] { lines[6][3], lines[6][6], lines[6][8], lines[6][10], lines[6][11], lines[6][12], lines[6][16], lines[6][32], lines[6][54] });
             }
         }
 
@@ -213,6 +287,14 @@ namespace TDSMAN.Tests
             Get<ComboBox>("cmbFinancialYear").Text = "2024-25";
             Get<ComboBox>("cmbQuarter").Text = "Q1";
             Get<ComboBox>("cmbCompany").SelectedIndex = 1;
+            Application.DoEvents();
+        }
+
+        /// <summary>Another year and quarter of the same company, as the user picks them.</summary>
+        public void ChooseReturn(string year, string quarter)
+        {
+            Get<ComboBox>("cmbFinancialYear").Text = year;
+            Get<ComboBox>("cmbQuarter").Text = quarter;
             Application.DoEvents();
         }
 

@@ -409,7 +409,7 @@ namespace TDSMAN.Tests
                 "TAX_DEPOSITED_AMOUNT", tax, "SECTION_ID", 12, "PARTY_PAN", pan, "PARTY_NAME", name, "DEDUCTEE_CODE", "02");
         }
 
-        static long Insert(DMLService dml, string table, string idColumn, params object[] namesAndValues)
+        internal static long Insert(DMLService dml, string table, string idColumn, params object[] namesAndValues)
         {
             using (IDbCommand command = dml.J_pCommand.Connection.CreateCommand())
             {

@@ -16,11 +16,11 @@ namespace TDSMAN.FormTrn
         #region Generate Text File
 
         /// <summary>
-        /// Writes the return text file with the writer of the open form. No writer for Form 24Q is
-        /// in this source, so for 24Q the user is told and nothing is written.
+        /// Writes the return text file with the writer of the open form.
         /// </summary>
         private bool GenerateTextFile(string strInputFilePath)
         {
+            if (strFormNo == T_FormNo.F24Q) return GenerateTextFile24Q(strInputFilePath);
             if (strFormNo == T_FormNo.F26Q) return GenerateTextFile26Q(strInputFilePath);
             if (strFormNo == T_FormNo.F27Q) return GenerateTextFile27Q(strInputFilePath);
             if (strFormNo == T_FormNo.F27EQ) return GenerateTextFile27EQ(strInputFilePath);
