@@ -787,10 +787,64 @@ namespace TDSMAN.FormTrn
 
         #endregion
 
+        #region Predict defaults
+
+        /// <summary>
+        /// Shows this return's defaults as the generation checks look for them (short deduction,
+        /// late payment, late deduction, late filing), each in its report, through a report dialog
+        /// shown as the main window's child as the report menus show it. The filters are empty (all
+        /// deductees, section 0 for all sections); a report that finds no row says so.
+        /// </summary>
+        private void btnPredictDefaults_Click(Object sender, EventArgs e)
+        {
+            try
+            {
+                string strFAYear = cmbFinancialYear.Text;
+                string strQuarter = cmbQuarter.Text;
+                string strCompanyTAN = cmbCompany.Text;
+                // The late fine's preview takes its parent from the current form.
+                TDSMAN.Classes.TDSMAN.T_pCurrentForm = this;
+                TDSMAN.FormRpt.RptDialog rptDialog = new TDSMAN.FormRpt.RptDialog();
+                cmnService.J_ShowChildForm(rptDialog, J_Var.frmMain, "Predict Defaults");
+
+                // Short deduction as the checks count it: the salary shortfalls they leave in the
+                // prediction table for 24Q Q4 (from assessment id 10), the deductee rows for the
+                // other returns but 27Q, which has no such check.
+                if (Convert.ToInt32(Support.GetItemData(cmbFinancialYear, cmbFinancialYear.SelectedIndex)) >= 10 && strFormNo == T_FormNo.F24Q && strQuarter == QUARTER.Q4)
+                    rptDialog.PrintShortDeductionRegularSD_RDLC(lngBasicInfoID, strFormNo, strQuarter, strFAYear, strCompanyTAN);
+                else if (strFormNo != T_FormNo.F27Q)
+                    rptDialog.PrintShortDeductionRegular_RDLC(lngBasicInfoID, strFormNo, strQuarter, strFAYear, 0, "", "", strCompanyTAN, "");
+                rptDialog.PrintLatePaymentRegular_RDLC(lngBasicInfoID, strFormNo, strQuarter, strFAYear, "", "", strCompanyTAN, "");
+                rptDialog.PrintLateDeductionRegular_RDLC(lngBasicInfoID, strFormNo, strQuarter, strFAYear, "", "", strCompanyTAN, "");
+
+                // Late filing, from the last date the check stored to the filing date (the server
+                // date it compares): a fee of 200 a day of delay, at most the tax deducted (section
+                // 234E), less the fee already paid in the return's challans.
+                string strLastDate = Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT " + cmnService.J_SQLDBFormat("RETURN_LAST_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + " FROM TRN_BASIC_INFO WHERE BASIC_INFO_ID = ?", lngBasicInfoID));
+                string strDateofFiling = J_ReturnServerDate();
+                int intDelayDays = (DateTime.ParseExact(strDateofFiling, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) - DateTime.ParseExact(strLastDate, "dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)).Days;
+                if (intDelayDays > 0)
+                {
+                    double dblTaxDeducted = cmnService.J_ReturnDoubleValue(Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT SUM(TOTAL_AMOUNT) FROM TRN_DEDUCTEE_DETAILS WHERE BASIC_INFO_ID = ?", lngBasicInfoID)));
+                    double dblLateFee = Math.Min(200.0 * intDelayDays, dblTaxDeducted);
+                    double dblFeeAlreadyPaid = cmnService.J_ReturnDoubleValue(Convert.ToString(dmlService.J_ExecSqlReturnScalarWithParameters("SELECT SUM(LATE_FEE) FROM TRN_CHALLAN WHERE BASIC_INFO_ID = ?", lngBasicInfoID)));
+                    rptDialog.PrintLateFineRegularReturn(strFormNo, strQuarter, strFAYear, strCompanyTAN, strLastDate, intDelayDays.ToString(), dblLateFee.ToString("0.00"), dblFeeAlreadyPaid.ToString("0.00"), Math.Max(dblLateFee - dblFeeAlreadyPaid, 0).ToString("0.00"), strDateofFiling);
+                }
+                // The previews stay in the main window; the dialog has no selections to offer.
+                rptDialog.Close();
+            }
+            catch (Exception exc)
+            {
+                cmnService.J_UserMessage(exc.Message);
+            }
+        }
+
+        #endregion
+
         #region Handlers nothing in this source gives a body
 
-        // lstPANHelp is never filled, the PAN verification and default prediction they start are
-        // not in this source, and the other fields need nothing on these events.
+        // lstPANHelp is never filled, the PAN verification it starts is not in this source, and
+        // the other fields need nothing on these events.
         private void lstPANHelp_Click(Object sender, EventArgs e)
         {
         }
@@ -806,10 +860,6 @@ namespace TDSMAN.FormTrn
         private void btnVerifyPAN_MouseMove(Object sender, MouseEventArgs e)
         {
             tllTip.SetToolTip(btnVerifyPAN, "Verify the PAN");
-        }
-
-        private void btnPredictDefaults_Click(Object sender, EventArgs e)
-        {
         }
 
         private void txtDeducteeTotal_TextChanged(Object sender, EventArgs e)
