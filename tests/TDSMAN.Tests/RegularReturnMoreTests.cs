@@ -5,6 +5,8 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using TDSMAN.Classes;
+using TDSMAN.FormRpt;
+using TDSMAN.FormRptRDLC;
 using TDSMAN.FormTrn;
 using Xunit;
 
@@ -51,6 +53,53 @@ namespace TDSMAN.Tests
                 Assert.Equal(new[] { "1", "22345", "4000.00" }, new[] { lines[2][4], lines[2][11], lines[2][21] });
                 // The row: challan serial, row serial, PAN, name, tax deposited, amount paid, rate.
                 Assert.Equal(new[] { "1", "1", "ABCPS1234K", "John Smith", "4000.00", "20000.00", "20.0000" }, new[] { lines[3][3], lines[3][4], lines[3][9], lines[3][12], lines[3][18], lines[3][21], lines[3][25] });
+            }
+        }
+
+        [Fact]
+        public void YesToPredictDefaultsPreviewsTheLateDeductionAndLatePaymentOfTheReturn()
+        {
+            // These boxes answer every question Yes, the offer to predict defaults among them, in
+            // place of the screen's own, up to the end (closing the main window asks too).
+            using (var boxes = new MessageBoxes())
+            using (var screen = new ReturnScreen())
+            {
+                screen.Boxes.Dispose();
+                screen.Get<ComboBox>("cmbFinancialYear").Text = "2025-26";
+                screen.Get<ComboBox>("cmbQuarter").Text = "Q2";
+                Application.DoEvents();
+                screen.EnterChallans();
+                screen.AddChallan("20/09/2025", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                // Paid on 10/07/2025 and deducted on 10/08/2025 (late deduction); the tax was due by
+                // 07/09/2025 and deposited on 20/09/2025 (late payment).
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/07/2025", "50000", "1");
+                screen.SelectRow("dgcViewDeductee", 0);
+                screen.Form.BtnEdit.PerformClick();
+                screen.Get<Control>("mskDeductedDate").Text = "10/08/2025";
+                screen.Form.BtnSave.PerformClick();
+                Application.DoEvents();
+                screen.BackToChallans();
+
+                screen.GenerateReturn();
+                Assert.Equal("", screen.Get<Control>("txtTextFilePath").Text);
+                // Only the short deduction report, which finds no row, says so.
+                Assert.Equal(new[] { "Record not found.\nPreview not available" }, boxes.Texts.SkipWhile(t => !t.StartsWith("This return is having potential defaults")).Skip(1));
+
+                RptPreviewRDLC[] previews = screen.Main.MdiChildren.OfType<RptPreviewRDLC>().ToArray();
+                Assert.Equal(2, previews.Length);
+                Func<string, DataRow> row = report => ((DataTable)previews.Single(p => p.reportViewer1.LocalReport.ReportPath.EndsWith(report)).reportViewer1.LocalReport.DataSources.Single().Value).Rows.Cast<DataRow>().Single();
+                DataRow late = row("crLateDeduction.rdlc");
+                Assert.Equal(new object[] { "ABCPK1234F", new DateTime(2025, 7, 10), new DateTime(2025, 8, 10) }, new[] { late["DEDUCTEE_PAN"], late["PAYMENT_DATE"], late["DEDUCTED_DATE"] });
+                DataRow payment = row("crLatePayment.rdlc");
+                Assert.Equal(new object[] { "ABCPK1234F", new DateTime(2025, 8, 10), new DateTime(2025, 9, 20) }, new[] { payment["DEDUCTEE_PAN"], payment["DEDUCTED_DATE"], payment["CHALLAN_DEPOSIT_DATE"] });
+
+                // The late fine's text objects: the last date, the days of delay, the fee (200 a day,
+                // at most the 500 deducted), the fee paid, the fee payable and the filing date.
+                int days = (DateTime.Today - new DateTime(2025, 10, 31)).Days;
+                string fee = Math.Min(200.0 * days, 500).ToString("0.00");
+                string[] fine = screen.Main.MdiChildren.OfType<RptPreview>().Single().Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls[0].Text.Split('\n').Select(l => l.Trim()).ToArray();
+                Assert.Equal(new[] { "31/10/2025", days.ToString(), fee, "0.00", fee, DateTime.Today.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) }, fine.SkipWhile(l => l != "31/10/2025").Take(6));
             }
         }
 
