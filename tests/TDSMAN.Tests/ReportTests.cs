@@ -206,6 +206,40 @@ namespace TDSMAN.Tests
                 Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_NAME"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"] + " " + r["PAYMENT_DATE_MONYYYY"]));
         }
 
+        [Fact]
+        public void DeducteeEntriesWithoutChallanRunsForA24QReturnAndABlankFormNoIsStillRefused()
+        {
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
+            long return24Q = Insert(dml, "TRN_BASIC_INFO", "BASIC_INFO_ID", "ASST_ID", 21, "QTR", "Q2", "COMPANY_ID", company, "FORM_NO", "24Q", "CREATE_DATE", new DateTime(2025, 10, 2));
+            long employee = Insert(dml, "MST_EMPLOYEE", "EMPLOYEE_ID", "COMPANY_ID", company, "EMPLOYEE_NAME", "Employee H", "EMPLOYEE_PAN", "ABCPH4444H", "DESIGNATION", "Clerk");
+            foreach (int month in new[] { 8, 9 })
+                Insert(dml, "TRN_DEDUCTEE_DETAILS", "DEDUCTEE_DETAIL_ID", "CHALLAN_ID", 0, "BASIC_INFO_ID", return24Q, "SL_NO", month - 7, "PARTY_ID", employee,
+                    "PAYMENT_DATE", new DateTime(2025, month, 30), "DEDUCTED_DATE", new DateTime(2025, month, 30), "PAYMENT_AMOUNT", month * 10000.0,
+                    "TAX_AMOUNT", month * 1000.0, "TOTAL_AMOUNT", month * 1000.0, "SECTION_ID", 2, "PARTY_PAN", "ABCPH4444H", "DEDUCTEE_CODE", "01");
+            dml.Dispose();
+            RptDialog dialog = OpenFromMenu("mnuDeducteeEntriesWithoutChallan");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "24Q");
+            Pick(dialog, "cmbCombo4", "Q2");
+            DataGridView months = (DataGridView)Field(dialog, "grdvDescription");
+            Assert.Equal(new[] { "Aug  2025", "Sep  2025" }, months.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["MON_YYYY"].Value)));
+            foreach (DataGridViewRow row in months.Rows) row.Cells[0].Value = Convert.ToString(row.Cells["MON_YYYY"].Value) == "Sep  2025";
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "Employee H 192B 90000 Sep 2025" },
+                Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_NAME"] + " " + r["SECTION_NO"] + " " + r["PAYMENT_AMOUNT"] + " " + r["PAYMENT_DATE_MONYYYY"]));
+
+            dialog = OpenFromMenu("mnuRQuarterWiseReport");
+            Pick(dialog, "cmbCombo1", Company);
+            Pick(dialog, "cmbCombo2", "2025-26");
+            Pick(dialog, "cmbCombo3", "");
+            Pick(dialog, "cmbCombo4", "Q1");
+            Print(dialog);
+            Assert.Equal(new[] { "Form No. - Cannot be Blank" }, boxes.Texts);
+        }
+
         /// <summary>
         /// A fourth party, paid commission (194H) in June on the second challan, with two more rows
         /// of the return left without a challan (CHALLAN_ID 0): 194C in May and 194H in June.

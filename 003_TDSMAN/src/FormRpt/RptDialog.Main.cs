@@ -280,10 +280,11 @@ namespace TDSMAN.FormRpt
                     break;
                 case "Form No.":
                 case "Form":
-                    // The reports read the form number from the selected item's Value; "Form"
-                    // (the e-mail reports) starts with an item for all forms.
+                    // The reports read the form number from the selected item's Value; "Form No."
+                    // starts with an empty item, as the other lists do, and "Form" (the e-mail
+                    // reports) with an item for all forms.
                     cmbCombo.Items.Clear();
-                    if (strCaption == "Form") cmbCombo.Items.Add(new ComboBoxItem("All", ""));
+                    cmbCombo.Items.Add(new ComboBoxItem(strCaption == "Form" ? "All" : "", ""));
                     foreach (string strForm in new[] { "24Q", "26Q", "27Q", "27EQ" })
                         cmbCombo.Items.Add(new ComboBoxItem(strForm, strForm));
                     if (strCaption == "Form") cmbCombo.SelectedIndex = 0;
