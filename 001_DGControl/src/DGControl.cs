@@ -24,6 +24,8 @@ namespace DGControl
         // Handle the Up and Down arrows
         int RowIndex;
         
+        if (this.DataSource == null)
+            return;
         RowIndex = this.CurrentRowIndex;
         if (e.KeyCode == Keys.Down)
         {
