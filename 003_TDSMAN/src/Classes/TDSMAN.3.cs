@@ -528,8 +528,7 @@ namespace TDSMAN.Classes
                                 surchargeatoto = fourtoxiand3millon;
                                 surcharge2 = 0.37;
                                 // Under Section115BAC the top surcharge band uses 0.25 instead of
-                                // 0.37. crate3 below is set the same way, so the relief ceiling
-                                // matches the rate actually charged.
+                                // 0.37. crate3 below is set the same way.
                                 if (iSection115BAC == 1)
                                     surcharge2 = 0.25;
                             }
@@ -582,9 +581,9 @@ namespace TDSMAN.Classes
                             {
                                 // Marginal relief above 5 crore: tax plus surcharge may exceed the
                                 // tax at exactly 5 crore only by the income above 5 crore.
-                                // Compare3 plus Compare3 * crate3 stands for that
+                                // Compare3 plus Compare3 * crate2 stands for that
                                 // tax-plus-surcharge at the threshold.
-                                double firstslab = Math.Round(Compare3 * crate3, 0, MidpointRounding.AwayFromZero);
+                                double firstslab = Math.Round(Compare3 * crate2, 0, MidpointRounding.AwayFromZero);
                                 double x_minus_y = TaxableAmount - fourtoxiand3millon;
                                 double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
                                 double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
@@ -616,9 +615,9 @@ namespace TDSMAN.Classes
                             else if (TaxableAmount > slabtax)
                             {
                                 // The relief base for the 1-2 crore band multiplies Compare1 by
-                                // crate1 (0.15), which is the same rate as surcharge2 for this
-                                // band.
-                                double firstslab = Math.Round(Compare1 * crate1, 0, MidpointRounding.AwayFromZero);
+                                // crate (0.1), which is the surcharge rate at the 1 crore
+                                // threshold.
+                                double firstslab = Math.Round(Compare1 * crate, 0, MidpointRounding.AwayFromZero);
                                 double x_minus_y = TaxableAmount - slabtax;
                                 double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
                                 double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
