@@ -141,8 +141,8 @@ namespace TDSMAN.Classes
                                      TRN_CHALLAN.SL_NO                                      AS CHALLAN_SL_NO,
                                      TRN_DEDUCTEE_DETAILS.DEDUCTEE_DETAIL_ID, 
                                      TRN_DEDUCTEE_DETAILS.SL_NO                             AS DEDUCTEE_SL_NO,  
-                                     MST_DEDUCTEE.DEDUCTEE_NAME,  
-                                     MST_DEDUCTEE.DEDUCTEE_PAN,   
+                                     " + s1 + @",  
+                                     " + s2 + @",   
                                      TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT,
                                      TRN_DEDUCTEE_DETAILS.TAX_AMOUNT,
                                      TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT,
@@ -150,10 +150,10 @@ namespace TDSMAN.Classes
                                      TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE, " + s4 + @"              AS LAST_DATE,  TRN_CHALLAN.DEPOSIT_DATE                               AS CHALLAN_DEPOSIT_DATE,  DATEDIFF(""M""," + s4 + @"," + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @")         AS  MONTHS_DELAY,  IIF(DAY(" + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @" ) > DAY(" + s4 + @"),1,0)AS DATE_AFTER_DUE_DATE,  1+  DATEDIFF(""M""," + s4 + @"," + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @") +  IIF(DAY(" + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @" ) >      DAY(" + s4 + @"),1,0) AS  TOTAL_DELAY,  TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT * (  1+  DATEDIFF(""M""," + s4 + @"," + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @") +  IIF(DAY(" + cmnService.J_SQLDBFormat("TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateFormatDDMMYYYY) + @" ) >      DAY(" + s4 + @"),1,0)) AS  LATE_FEE FROM      TRN_DEDUCTEE_DETAILS,                         
                                      TRN_CHALLAN, 
                                      TRN_BASIC_INFO, 
-                                     MST_DEDUCTEE,
+                                     " + (FormNo == "24Q" ? "MST_EMPLOYEE" : "MST_DEDUCTEE") + @",
                                      MST_COMPANY, 
                                      MST_ASSESSMENT 
-                          WHERE      TRN_DEDUCTEE_DETAILS.PARTY_ID      = MST_DEDUCTEE.DEDUCTEE_ID  
+                          WHERE      TRN_DEDUCTEE_DETAILS.PARTY_ID      = " + s3 + @"  
                           AND        TRN_DEDUCTEE_DETAILS.CHALLAN_ID    = TRN_CHALLAN.CHALLAN_ID 
                           AND        TRN_CHALLAN.BASIC_INFO_ID          = TRN_BASIC_INFO.BASIC_INFO_ID  
                           AND        TRN_BASIC_INFO.ASST_ID             = MST_ASSESSMENT.ASST_ID
@@ -168,7 +168,7 @@ namespace TDSMAN.Classes
                 if (FormNo != "") strSQL += " AND TRN_BASIC_INFO.FORM_NO = '" + cmnService.J_ReplaceQuote(FormNo) + "' ";
                 // The ORDER BY has to stay last because the optional filters are appended before
                 // it.
-                strSQL += "ORDER  BY TRN_CHALLAN.DEPOSIT_DATE ";
+                strSQL += " ORDER  BY TRN_CHALLAN.DEPOSIT_DATE ";
                 // Prefixes the INSERT column list so the whole statement runs as one INSERT ...
                 // SELECT.
                 strSQL = s + strSQL;
