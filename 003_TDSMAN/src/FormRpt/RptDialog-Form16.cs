@@ -158,27 +158,25 @@ namespace TDSMAN.FormRpt
                         else
                             strPdfFilePath = txtOutputFolderPath.Text;
 
-                        // An existing export folder is deleted recursively after confirmation.
-                        // Choosing No ends the whole run before any file is written.
-                        if (System.IO.Directory.Exists(strPdfFilePath))
+                        // In the Documents case an existing export folder is deleted recursively
+                        // after confirmation. Choosing No ends the whole run before any file is
+                        // written. A chosen output folder keeps its files.
+                        if (strDirDefaultPath == txtOutputFolderPath.Text && System.IO.Directory.Exists(strPdfFilePath))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No) return;
-                            // Recursive delete, so everything inside is lost, including any files
-                            // the user put there.
+                            // Recursive delete of the export folder under Documents, together with
+                            // the temp folder inside it.
                             System.IO.Directory.Delete(strPdfFilePath, true);
                         }
                     }
-                    else
+
+                    // In both modes the final copies get free names, so the chosen output folder
+                    // keeps its files. Only an existing temp folder is replaced.
+                    if (System.IO.Directory.Exists(strPath))
                     {
-                        // In printer mode the chosen output folder itself is deleted, because the
-                        // final copies go straight into it.
-                        if (System.IO.Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No) return;
-                            // This must happen before the temp folder is created at the next step,
-                            // since the temp folder can lie inside this folder.
-                            System.IO.Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No) return;
+                        // This must happen before the temp folder is created at the next step.
+                        System.IO.Directory.Delete(strPath, true);
                     }
 
                     // Total used only for the progress text, as in "3/10".
@@ -203,7 +201,7 @@ namespace TDSMAN.FormRpt
                         // Assigned here, but this local is not read again in the method.
                         pdfsigner_str = txtSignaturePath.Text;
                         // The final export folder is created only after the delete-and-confirm
-                        // step above, so it starts empty.
+                        // step above, so under Documents it starts empty.
                         System.IO.Directory.CreateDirectory(strPdfFilePath);
                         // The signing certificate is loaded once for all files. A null result ends
                         // the run before any report is exported, and leaves the new empty folders
@@ -748,8 +746,16 @@ namespace TDSMAN.FormRpt
                             int NumOfPage = reader.NumberOfPages;
 
                             // The signed copy is written straight to the final export folder under
-                            // the report name, and the temp file stays as input. The numbers 350,
-                            // 10, 160 and 80 are passed as they stand.
+                            // the report name, with "_1", "_2" and so on added until the name is
+                            // free, and the temp file stays as input. The numbers 350, 10, 160 and
+                            // 80 are passed as they stand.
+                            int intSignedCount = 0;
+                            string strSignedBaseName = cmnService.J_Left(strPdfReportType, 10);
+                            while (cmnService.J_IsFileExist(Path.Combine(strPdfFilePath, strPdfReportType) + ".pdf"))
+                            {
+                                intSignedCount++;
+                                strPdfReportType = strSignedBaseName + "_" + intSignedCount;
+                            }
                             if (!Create_Signature(signpdf, Path.Combine(strPath, strPdfFileNameParam1 + ".pdf"), Path.Combine(strPdfFilePath, strPdfReportType) + ".pdf", txtSignaturePassword.Text, 350, 10, 160, 80, NumOfPage))
                             {
                                 // On a signing failure the temp file is removed first so that the
@@ -780,17 +786,17 @@ namespace TDSMAN.FormRpt
                             // Printer mode never overwrites. It adds "_1", "_2" and so on until
                             // the name is free.
                             int counter = 0;
+                            string strBaseName = cmnService.J_Left(strPdfReportType, 10);
                             do
                             {
                                 if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPdfReportType) + ".pdf"))
                                 {
                                     counter = counter + 1;
-                                    // Cuts back to the first 10 characters before adding the
-                                    // counter, so suffixes replace each other instead of piling
+                                    // The counter is added to the name cut to at most 10
+                                    // characters, so suffixes replace each other instead of piling
                                     // up. For example, "ABCDEFGHIJ" becomes "ABCDEFGHIJ_1", then
-                                    // "ABCDEFGHIJ_2". A base name shorter than 10 characters makes
-                                    // Substring throw.
-                                    strPdfReportType = strPdfReportType.Substring(0, 10) + "_" + counter;
+                                    // "ABCDEFGHIJ_2".
+                                    strPdfReportType = strBaseName + "_" + counter;
                                 }
                             }
                             while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPdfReportType) + ".pdf"));
