@@ -307,12 +307,12 @@ namespace TDSMAN.FormRpt
                 // than once there, even if its twin was outside the filters or was removed above.
                 strSQL = @" SELECT " + TDSMAN.Classes.TDSMAN.T_tblTEMP_CHALLAN_DETAILS_REPORT_QUERY + ".CHALLAN_ID  FROM   " + TDSMAN.Classes.TDSMAN.T_tblTEMP_CHALLAN_DETAILS_REPORT_QUERY + @"
                             INNER JOIN 
-                            (SELECT  CHALLAN_NO,
+                            (SELECT  " + cmnService.J_SQLDBFormat(J_ArrFormat, J_SQLColFormat.Case_End) + @" AS CHALLAN_NO,
                                      BSR_CODE,
                                      DEPOSIT_DATE,
                                      TOT_TAX
-                            FROM     TRN_CHALLAN
-                            GROUP BY CHALLAN_NO,
+                            FROM     " + TDSMAN.Classes.TDSMAN.T_tblTRN_CHALLAN + @"
+                            GROUP BY " + cmnService.J_SQLDBFormat(J_ArrFormat, J_SQLColFormat.Case_End) + @",
                                      BSR_CODE,
                                      DEPOSIT_DATE,
                                      TOT_TAX
