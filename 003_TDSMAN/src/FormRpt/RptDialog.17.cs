@@ -26,12 +26,10 @@ namespace TDSMAN.FormRpt
                 string strGroupBy = "";
                 string strSortByCD = "";
                 string strConForGroupBy = "";
-                string strYear = "";
                 string strPeriodColumns = "";
                 string strCondDt = "";
                 int intFMonth = 0;
                 int intTMonth = 0;
-                string strDate = "";
                 string strHeaderLeft = "";
                 string strReportCD = "";
                 string strForm = "";
@@ -117,14 +115,8 @@ namespace TDSMAN.FormRpt
                         strSortByCD = "MASTER.SECTION_NO," + cmnService.J_SQLDBFormat(strArrSortBy, J_SQLColFormat.Case_End) + ", MASTER.FORM_NO";
                     }
 
-                    // Assumes the tax year text has the form "YYYY-YY". Characters 5 and 6 give
-                    // the short closing year, which is prefixed with "20", e.g. "2023-24" gives
-                    // 2024.
-                    strYear = cmbCombo2.Text.Substring(0, 4);
-                    strDate = cmbCombo2.Text.Substring(5, 2);
-                    strDate = "20" + strDate;
                     strReportCD = rbnSort1.Text;
-                    strHeaderLeft = "From : " + cmbCombo3.Text + " - " + strYear + " To : " + cmbCombo4.Text + " - " + strDate;
+                    strHeaderLeft = "From : " + cmbCombo3.Text + " - " + Convert.ToString(intFMonth) + " To : " + cmbCombo4.Text + " - " + Convert.ToString(intTMonth);
                 }
                 else if (rbnSort2.Checked == true)
                 {
