@@ -124,7 +124,8 @@ namespace TDSMAN.FormRpt
                         // ********** FORM PATH - END ***********
 
                         // ********** target form exist validation - START***********      
-                        if (Directory.Exists(strOutFldrTempAnnexture))
+                        // only the Form16 folder under Documents is replaced; a chosen output folder keeps its files
+                        if (strOutFldrTemp == txtOutputFolderPath.Text && Directory.Exists(strOutFldrTempAnnexture))
                         {
                             if (cmnService.J_UserMessage(@"A folder with same name already exists" + "\n" + @"Do you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
                                 return;
@@ -133,16 +134,13 @@ namespace TDSMAN.FormRpt
 
                         }
                     }
-                    else
+                    // temp folder is replaced in both modes
+                    if (Directory.Exists(strOutFldr))
                     {
-                        // ********** target form exist validation - START***********      
-                        if (Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage(@"A folder with same name already exists" + "\n" + @"Do you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
-                                return;
+                        if (cmnService.J_UserMessage(@"A folder with same name already exists" + "\n" + @"Do you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
+                            return;
 
-                            Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        Directory.Delete(strOutFldr, true);
                     }
 
                     // ********** target form exist validation - END***********      
@@ -611,6 +609,10 @@ namespace TDSMAN.FormRpt
                         txtTemp.Text = txtTextBox1.Text;
                         txtTemp = (TextObject)rptcls.ReportDefinition.Sections[2].ReportObjects["txtDate"];
                         txtTemp.Text = txtTextBox2.Text;
+                        txtTemp = (TextObject)rptcls.ReportDefinition.Sections[2].ReportObjects["txtPlacePartB"];
+                        txtTemp.Text = txtTextBox1.Text;
+                        txtTemp = (TextObject)rptcls.ReportDefinition.Sections[2].ReportObjects["txtDatePartB"];
+                        txtTemp.Text = txtTextBox2.Text;
 
                         // pass sql
                         rptcls.OpenSubreport("crSubRptDeductedSummary").SetDataSource(dmlService.J_ExecSqlReturnDataSet(strSQL7Temp).Tables[0]);
@@ -631,6 +633,14 @@ namespace TDSMAN.FormRpt
 
                         if (rbnExport.Checked)
                         {
+                            // free file name, as for printer
+                            int lngSignedCountTemp = 0;
+                            string strSignedBaseTemp = cmnService.J_Left(strFileNameTemp, 10);
+                            while (cmnService.J_IsFileExist(Path.Combine(strOutFldrTempAnnexture, strFileNameTemp) + ".pdf"))
+                            {
+                                lngSignedCountTemp++;
+                                strFileNameTemp = strSignedBaseTemp + "_" + lngSignedCountTemp;
+                            }
                             if (Create_Signature(objPDFSignTemp, Path.Combine(strOutFldr, strPANTemp + ".pdf"), Path.Combine(strOutFldrTempAnnexture, strFileNameTemp) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, lngNumberOfPages) == false)
                             {
                                 File.Delete(Path.Combine(strOutFldr, strPANTemp) + ".pdf");
@@ -644,10 +654,11 @@ namespace TDSMAN.FormRpt
                         else
                         {
                             int lngWhileCountTemp = 0;
+                            string strBaseNameTemp = cmnService.J_Left(strFileNameTemp, 10);
                             while (cmnService.J_IsFileExist(Path.Combine(this.txtOutputFolderPath.Text, strFileNameTemp) + ".pdf"))
                             {
                                 lngWhileCountTemp++;
-                                strFileNameTemp = strFileNameTemp.Substring(0, 10) + "_" + lngWhileCountTemp;
+                                strFileNameTemp = strBaseNameTemp + "_" + lngWhileCountTemp;
                             }
                             File.Copy(Path.Combine(strOutFldr, strPANTemp) + ".pdf", Path.Combine(this.txtOutputFolderPath.Text, strFileNameTemp) + ".pdf");
                         }
