@@ -280,7 +280,7 @@ namespace TDSMAN.FormRpt
             // tax, surcharge and cess rather than a stored value. For example, 50000 + 0 + 2000
             // gives 52000. The write persists even if the user later cancels the folder dialog or
             // the report fails, because nothing here rolls it back.
-            strSQL = "UPDATE COR_TRN_SALARY_DETAILS SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME";
+            strSQL = "UPDATE COR_TRN_SALARY_DETAILS SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME \r\n" + "WHERE  BATCH_HEADER_ID  = " + cmnService.J_GenerateDataGridViewSelectedId(grdvDescription) + "";
             dmlService.J_ExecSql(strSQL);
 
             // This recompute is limited to the selected batch, so the salary sheet's gross total
