@@ -985,9 +985,9 @@ namespace TDSMAN.FormRpt
                         + "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID,"
                         + "        COR_TRN_CHALLAN.SL_NO,"
                         + "        COR_TRN_DEDUCTEE_DETAILS.SL_NO,"
-                        + "        'Tax Amount',"
-                        + "        CONVERT(VARCHAR, CAST(COR_TRN_DEDUCTEE_DETAILS.TAX_AMOUNT AS MONEY)),"
-                        + "        CONVERT(VARCHAR, CAST(COR_HDR_DEDUCTEE_DETAILS.TAX_AMOUNT AS MONEY))"
+                        + "        'Surcharge Amount',"
+                        + "        CONVERT(VARCHAR, CAST(COR_TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT AS MONEY)),"
+                        + "        CONVERT(VARCHAR, CAST(COR_HDR_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT AS MONEY))"
                         + " FROM COR_TRN_DEDUCTEE_DETAILS,"
                         + "      COR_TRN_CHALLAN,"
                         + "      COR_HDR_DEDUCTEE_DETAILS"
@@ -995,7 +995,7 @@ namespace TDSMAN.FormRpt
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.TRN_CHALLAN_ID          = COR_TRN_CHALLAN.TRN_CHALLAN_ID"
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.MODE                    = 'U'"
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID         = " + grdvDescription.Rows[grdvDescription.CurrentCell.RowIndex].Cells[1].Value.ToString() + ""
-                        + " AND   COR_TRN_DEDUCTEE_DETAILS.TAX_AMOUNT           <> COR_HDR_DEDUCTEE_DETAILS.TAX_AMOUNT";
+                        + " AND   COR_TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT           <> COR_HDR_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT";
                     }
                     else if (J_Var.J_pDatabaseType == J_DatabaseType.MsAccess)
                     {
@@ -1003,9 +1003,9 @@ namespace TDSMAN.FormRpt
                         + "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID,"
                         + "        COR_TRN_CHALLAN.SL_NO,"
                         + "        COR_TRN_DEDUCTEE_DETAILS.SL_NO,"
-                        + "        'Tax Amount',"
-                        + "        CSTR(FORMAT(COR_TRN_DEDUCTEE_DETAILS.TAX_AMOUNT,'0.00')),"
-                        + "        CSTR(FORMAT(COR_HDR_DEDUCTEE_DETAILS.TAX_AMOUNT,'0.00'))"
+                        + "        'Surcharge Amount',"
+                        + "        CSTR(FORMAT(COR_TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT,'0.00')),"
+                        + "        CSTR(FORMAT(COR_HDR_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT,'0.00'))"
                         + " FROM COR_TRN_DEDUCTEE_DETAILS,"
                         + "      COR_TRN_CHALLAN,"
                         + "      COR_HDR_DEDUCTEE_DETAILS"
@@ -1013,7 +1013,7 @@ namespace TDSMAN.FormRpt
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.TRN_CHALLAN_ID          = COR_TRN_CHALLAN.TRN_CHALLAN_ID"
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.MODE                    = 'U'"
                         + " AND   COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID         = " + grdvDescription.Rows[grdvDescription.CurrentCell.RowIndex].Cells[1].Value.ToString() + ""
-                        + " AND   COR_TRN_DEDUCTEE_DETAILS.TAX_AMOUNT           <> COR_HDR_DEDUCTEE_DETAILS.TAX_AMOUNT";
+                        + " AND   COR_TRN_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT           <> COR_HDR_DEDUCTEE_DETAILS.SURCHARGE_AMOUNT";
                     }
                     dmlService.J_ExecSql(strSQL);
 
@@ -1099,7 +1099,7 @@ namespace TDSMAN.FormRpt
                         + "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID,"
                         + "        COR_TRN_CHALLAN.SL_NO,"
                         + "        COR_TRN_DEDUCTEE_DETAILS.SL_NO,"
-                        + "        'Tax Deducted Amount',"
+                        + "        'Tax Deposited Amount',"
                         + "        CONVERT(VARCHAR, CAST(COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS MONEY)),"
                         + "        CONVERT(VARCHAR, CAST(COR_HDR_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS MONEY))"
                         + " FROM COR_TRN_DEDUCTEE_DETAILS,"
@@ -1117,7 +1117,7 @@ namespace TDSMAN.FormRpt
                         + "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID,"
                         + "        COR_TRN_CHALLAN.SL_NO,"
                         + "        COR_TRN_DEDUCTEE_DETAILS.SL_NO,"
-                        + "        'Tax Deducted Amount',"
+                        + "        'Tax Deposited Amount',"
                         + "        CSTR(FORMAT(COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT,'0.00')),"
                         + "        CSTR(FORMAT(COR_HDR_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT,'0.00'))"
                         + " FROM COR_TRN_DEDUCTEE_DETAILS,"
@@ -1578,13 +1578,13 @@ namespace TDSMAN.FormRpt
                 // Print Salary Details
                 if (pSalaryUpdation > 0 | pSalaryPan > 0)
                 {
-                    // This UPDATE has no BATCH_HEADER_ID filter, so it recomputes
-                    // TAX_PAYABLE_AGGREGATE on every salary row in the table, not only on the
-                    // selected batch. It must run before the salary SELECT below, which reads the
+                    // This UPDATE recomputes TAX_PAYABLE_AGGREGATE only on the salary rows of
+                    // the selected batch. It must run before the salary SELECT below, which reads the
                     // recomputed value. For example, 50000 tax plus 0 surcharge plus 2000 cess
                     // gives 52000.
                     strSQL = "UPDATE COR_TRN_SALARY_DETAILS" +
-                      " SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME";
+                      " SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME" +
+                      " WHERE BATCH_HEADER_ID = " + cmnService.J_GenerateDataGridViewSelectedId(grdvDescription);
                     dmlService.J_ExecSql(strSQL);
 
                     // This must run before the salary SELECT so that TS_GS_TOTAL matches its three
