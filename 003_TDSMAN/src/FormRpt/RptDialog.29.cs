@@ -176,7 +176,7 @@ namespace TDSMAN.FormRpt
                         strSQL = "SELECT TRN_CHALLAN.SL_NO                                        AS CHALLAN_SL_NO,\r\n" + "                                      TRN_DEDUCTEE_DETAILS.SL_NO                               AS DEDUCTEE_SL_NO," + strTableName + "." + strPAN + "                     AS DEDUCTEE_PAN, " +
                                             strTableName + "." + strName + "                    AS DEDUCTEE_NAME, MST_SECTION.SECTION_NO,\r\n" + "                                      TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, " + "\r\n                                      TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT," +
                                             "\r\n                                      TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, " + "\r\n                                      CASE WHEN  " + strTableName + "." + strPAN +
-                                            " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS = 2 THEN 20" +
+                                            " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2) THEN 20" +
                                             "                                            " + "\r\n                                      END" + "                                                      AS RATE," +
                                             strValidPANRate + "                                         AS ACTUAL_TAX_AMOUNT,'" + strFAYearLiteral + "'                                    AS FA_YEAR,'" + strQuarterLiteral + "'                                   AS QTR,'" + strFormNoLiteral + "'                                    AS FORM_NO,\r\n" +
                                             "                                       '' AS IMPORT_DETAILS" + " FROM  ((((TRN_DEDUCTEE_DETAILS " + "\r\n                                   INNER JOIN " + strTableName +
@@ -202,7 +202,7 @@ namespace TDSMAN.FormRpt
                         // CASE, and the Access join bracketing.
                         strSQL = "SELECT TRN_CHALLAN.SL_NO                                        AS CHALLAN_SL_NO,\r\n" + "                                  TRN_DEDUCTEE_DETAILS.SL_NO                               AS DEDUCTEE_SL_NO," + strTableName + "." + strPAN +
                                            " AS DEDUCTEE_PAN, " + strTableName + "." + strName + " AS DEDUCTEE_NAME, MST_SECTION.SECTION_NO,\r\n" + "                                  TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, " + "\r\n                                  TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT," + "\r\n                                  TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, " +
-                                           "\r\n                                  IIF(" + strTableName + "." + strPAN + " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS = 2, 20)          AS RATE," + strValidPANRate + "                                  AS ACTUAL_TAX_AMOUNT,'" + strFAYearLiteral + "' AS FA_YEAR,'" + strQuarterLiteral +
+                                           "\r\n                                  IIF(" + strTableName + "." + strPAN + " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2), 20)          AS RATE," + strValidPANRate + "                                  AS ACTUAL_TAX_AMOUNT,'" + strFAYearLiteral + "' AS FA_YEAR,'" + strQuarterLiteral +
                                            "' AS QTR,'" + strFormNoLiteral + "'                                    AS FORM_NO,\r\n" + "                                       '' AS IMPORT_DETAILS" + " FROM  ((((TRN_DEDUCTEE_DETAILS " + "\r\n                        INNER JOIN " + strTableName +
                                            "\r\n                            ON TRN_DEDUCTEE_DETAILS.PARTY_ID = " + strTableName + "." + strFldID + ") " + "\r\n                        INNER JOIN TRN_CHALLAN" +
                                            "\r\n                            ON  TRN_DEDUCTEE_DETAILS.CHALLAN_ID     = TRN_CHALLAN.CHALLAN_ID)" + "\r\n" + "                        INNER JOIN MST_SECTION" +
@@ -230,18 +230,17 @@ namespace TDSMAN.FormRpt
                                                   ", 4, 1) = 'H'                THEN ROUND((TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT * MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE ) / 100,0) \r\n" + "                                                    ELSE ROUND((TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT * MST_NONSALARY_TAX_SLAB.COMPANY_RATE ) / 100,0)\r\n" +
                                                   "                                               END \r\n" + "                                               END\r\n" + "                                     END ";
 
-                        // RATE must follow the same branch order as strValidPANRate. Note that
-                        // RATE tests only VERIFIED_STATUS = 2, while the amount tests 1 or 2, so a
-                        // status-1 row can show a non-invalid rate next to an amount taken at the
-                        // invalid-PAN rate. The slab join, together with the BETWEEN on FROM_DATE
-                        // and TO_DATE, picks the slab row in force on the payment date. A payment
-                        // outside every slab range is not listed.
+                        // RATE must follow the same branch order as strValidPANRate, so the listed
+                        // rate and the amount always come from the same branch. The slab join,
+                        // together with the BETWEEN on FROM_DATE and TO_DATE, picks the slab row
+                        // in force on the payment date. A payment outside every slab range is not
+                        // listed.
                         strSQL = "SELECT TRN_CHALLAN.SL_NO                                        AS CHALLAN_SL_NO,\r\n" + "                                      TRN_DEDUCTEE_DETAILS.SL_NO                               AS DEDUCTEE_SL_NO," +
                                             strTableName + "." + strPAN + "                     AS DEDUCTEE_PAN, " + strTableName + "." + strName +
                                             "                    AS DEDUCTEE_NAME, MST_SECTION.SECTION_NO,\r\n" + "                                      TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, " + "\r\n                                      TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT," +
                                             "\r\n                                      TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, " + "\r\n                                      CASE WHEN  " + strTableName + "." + strPAN +
                                             " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN +
-                                            " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS = 2 THEN MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE\r\n" + "                                            ELSE  CASE\r\n" + "                                                    WHEN " + strTableName +
+                                            " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2) THEN MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE\r\n" + "                                            ELSE  CASE\r\n" + "                                                    WHEN " + strTableName +
                                             ".COMPLIANCE_HIGHER_RATE_FLAG = 1 AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE >= '07/01/2021' THEN MST_NONSALARY_TAX_SLAB.COMPLIANCE_HIGHER_RATE\r\n" +
                                             "                                                                             \r\n" + "                                               ELSE CASE WHEN SUBSTRING(" + strTableName + "." + strPAN +
                                             ", 4, 1) = 'P' OR SUBSTRING(" + strTableName + "." + strPAN + ", 4, 1) = 'H' \r\n" + "                                                  THEN MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE \r\n" + "                                                     ELSE MST_NONSALARY_TAX_SLAB.COMPANY_RATE\r\n" +
@@ -275,7 +274,7 @@ namespace TDSMAN.FormRpt
                         // as in the SQL Server query.
                         strSQL = "SELECT TRN_CHALLAN.SL_NO                                        AS CHALLAN_SL_NO,\r\n" + "                                  TRN_DEDUCTEE_DETAILS.SL_NO                               AS DEDUCTEE_SL_NO," + strTableName + "." + strPAN +
                                            " AS DEDUCTEE_PAN, " + strTableName + "." + strName + " AS DEDUCTEE_NAME, MST_SECTION.SECTION_NO,\r\n" + "                                  TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, " + "\r\n                                  TRN_DEDUCTEE_DETAILS.PAYMENT_AMOUNT," + "\r\n                                  TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, " +
-                                           "\r\n                                  IIF(" + strTableName + "." + strPAN + " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS = 2, MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE,  " +
+                                           "\r\n                                  IIF(" + strTableName + "." + strPAN + " = 'PANNOTAVBL' OR " + strTableName + "." + strPAN + " = 'PANAPPLIED' OR " + strTableName + "." + strPAN + " = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2), MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE,  " +
                                            "\r\n                                              IIF(" + strTableName + ".COMPLIANCE_HIGHER_RATE_FLAG = 1 AND TRN_DEDUCTEE_DETAILS.PAYMENT_DATE >= " + cmnService.J_DateOperator() + "07/01/2021" + cmnService.J_DateOperator() + ", mst_nonsalary_tax_slab.COMPLIANCE_HIGHER_RATE,\r\n" + "                                           IIF(MID(" + strTableName + "." + strPAN +
                                            ", 4, 1) = 'P' OR MID(" + strTableName + "." + strPAN + ", 4, 1) = 'H', MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE, " + "\r\n                                               MST_NONSALARY_TAX_SLAB.COMPANY_RATE))\r\n" + "                                      )          AS RATE," +
                                            strValidPANRate + "                                  AS ACTUAL_TAX_AMOUNT,'" + strFAYearLiteral + "' AS FA_YEAR,'" + strQuarterLiteral + "' AS QTR,'" + strFormNoLiteral + "'                                    AS FORM_NO,\r\n" + "                                       '' AS IMPORT_DETAILS" + " FROM  (((((TRN_DEDUCTEE_DETAILS " + "\r\n                        INNER JOIN " + strTableName +
@@ -317,8 +316,9 @@ namespace TDSMAN.FormRpt
                 Cursor = Cursors.Default;
                 rptService.J_PreviewReport(ref rptcls, TDSMAN.Classes.TDSMAN.T_pCurrentForm, strSQL, ParametersArray);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         }
     }
