@@ -137,7 +137,7 @@ namespace TDSMAN.FormRpt
                                       COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, 
                                       CASE WHEN (COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANNOTAVBL' 
                                                  OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANAPPLIED' 
-                                                 OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID')
+                                                 OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2))
                                            THEN MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE
                                            ELSE CASE WHEN (SUBSTRING(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'P' OR SUBSTRING(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'H') 
                                                      THEN MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE 
@@ -185,7 +185,7 @@ namespace TDSMAN.FormRpt
                                   COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, 
                                   IIF(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANNOTAVBL'
                                            OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANAPPLIED'
-                                           OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID',
+                                           OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2),
                                       MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE,  
                                            IIF(MID(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'P' OR MID(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'H', MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE, 
                                                MST_NONSALARY_TAX_SLAB.COMPANY_RATE)
@@ -243,7 +243,7 @@ namespace TDSMAN.FormRpt
             }
             catch (Exception Ex)
             {
-
+                cmnService.J_UserMessage(Ex.Message);
             }
         }
 
@@ -290,7 +290,7 @@ namespace TDSMAN.FormRpt
                                       COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, 
                                       CASE WHEN (COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANNOTAVBL' 
                                                  OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANAPPLIED' 
-                                                 OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID')
+                                                 OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2))
                                            THEN MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE
                                            ELSE CASE WHEN (SUBSTRING(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'P' OR SUBSTRING(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'H') 
                                                      THEN MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE 
@@ -335,7 +335,7 @@ namespace TDSMAN.FormRpt
                                   COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT, 
                                   IIF(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANNOTAVBL'
                                            OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANAPPLIED'
-                                           OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID',
+                                           OR COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN = 'PANINVALID' OR MST_VERIFIED_PAN.VERIFIED_STATUS IN(1, 2),
                                       MST_NONSALARY_TAX_SLAB.INVALID_PAN_RATE,  
                                            IIF(MID(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'P' OR MID(COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN, 4, 1) = 'H', MST_NONSALARY_TAX_SLAB.NON_COMPANY_RATE, 
                                                MST_NONSALARY_TAX_SLAB.COMPANY_RATE)
@@ -384,7 +384,7 @@ namespace TDSMAN.FormRpt
             }
             catch (Exception Ex)
             {
-
+                cmnService.J_UserMessage(Ex.Message);
             }
 
         }
