@@ -103,9 +103,9 @@ namespace TDSMAN.FormRpt
 			// A null name passes this test and adds LIKE '%', which matches every non-null name.
 			if (strDeducteeName != "")
 				strSQL = strSQL + " AND " + strTable + "." + DedName + " LIKE '" + (strDeducteeName ?? "").Replace("'", "''") + "%'";
-			// The tax number filter is applied only when a name filter is also given. A tax number
-			// on its own is ignored.
-			if (strDeducteePAN != "" & strDeducteeName != "")
+			// The tax number filter is applied whenever a tax number is given, with or without a
+			// name filter.
+			if (strDeducteePAN != "")
 				strSQL = strSQL + " AND " + strTable + "." + DedPAN + " LIKE '" + (strDeducteePAN ?? "").Replace("'", "''") + "%'";
 			strSQL += " ORDER BY TRN_CHALLAN.SL_NO, TRN_DEDUCTEE_DETAILS.SL_NO ";
 			
