@@ -150,7 +150,7 @@ cmnService.J_SQLDBFormat("COR_TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateForm
             // no filter.
             if (strDeducteeName != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_NAME LIKE '" + SqlText(strDeducteeName) + "%'";
-            if ((strDeducteePAN != "") && (strDeducteeName != ""))
+            if (strDeducteePAN != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN LIKE '" + SqlText(strDeducteePAN) + "%'";
 
             // Rows are grouped by challan serial and then by deductee serial within each challan.
@@ -251,7 +251,7 @@ cmnService.J_SQLDBFormat("COR_TRN_CHALLAN.DEPOSIT_DATE", J_SQLColFormat.DateForm
             // names were selected from.
             if (strDeducteeName != "")
                 strSQL = strSQL + " AND " + strPartyTable + "." + strPartyName + " LIKE '" + SqlText(strDeducteeName) + "%'";
-            if ((strDeducteePAN != "") && (strDeducteeName != ""))
+            if (strDeducteePAN != "")
                 strSQL = strSQL + " AND " + strPartyTable + "." + strPartyPan + " LIKE '" + SqlText(strDeducteePAN) + "%'";
 
             strSQL += " ORDER BY TRN_CHALLAN.SL_NO, TRN_DEDUCTEE_DETAILS.SL_NO ";
