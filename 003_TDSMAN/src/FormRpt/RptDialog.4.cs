@@ -16,7 +16,8 @@ namespace TDSMAN.FormRpt
 					// Stops at 90, so the bar tops out at 89 and never reaches completion.
 					if (i != 90) 
 					{
-						((ToolStripProgressBar)J_Var.frmMain.stbMessage.Items[7]).Value = i; 
+						int v = i;
+						Invoke((MethodInvoker)delegate { ((ToolStripProgressBar)J_Var.frmMain.stbMessage.Items[7]).Value = v; });
 					} 
 					else 
 					{
@@ -29,10 +30,10 @@ namespace TDSMAN.FormRpt
 		}
 
 		/// <summary>
-		/// Marshals SetProgressBar onto the UI thread; Invoke blocks this background thread until
-		/// the whole loop, including its sleeps, finishes.
+		/// Runs SetProgressBar on this background thread; each bar update is marshalled onto the
+		/// UI thread while the sleeps stay on this thread.
 		/// </summary>
-		private void ThreadTask() { Invoke((Delegate)new MyDelegate(SetProgressBar)); }
+		private void ThreadTask() { SetProgressBar(); }
     }
 
 }
