@@ -273,7 +273,7 @@ namespace TDSMAN.FormRpt
 						// SL_NO from the salary half.
 						if (TDSMAN.Classes.J_Var.J_pDatabaseType == TDSMAN.Classes.J_DatabaseType.SqlServer)
 							strQueryString += " CAST(COR_TRN_CHALLAN.SL_NO AS VARCHAR) AS SL_NO,"
-								+ "                CAST(COR_TRN_CHALLAN.TRANSFER_VOUCHER_NO AS VARCHAR)  AS CHALLAN_NO, ";
+								+ "                CAST(COR_TRN_CHALLAN.CHALLAN_NO AS VARCHAR)  AS CHALLAN_NO, ";
 						else if (TDSMAN.Classes.J_Var.J_pDatabaseType == TDSMAN.Classes.J_DatabaseType.MsAccess)
 							strQueryString += " COR_TRN_CHALLAN.SL_NO AS SL_NO,"
 								+ "                COR_TRN_CHALLAN.CHALLAN_NO           AS CHALLAN_NO, ";
