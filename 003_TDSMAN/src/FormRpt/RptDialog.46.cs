@@ -179,7 +179,7 @@ namespace TDSMAN.FormRpt
                                         "WHERE  MST_EMPLOYEE.EMPLOYEE_PAN          = " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".PAN " +
                                         "AND    TRN_DEDUCTEE_DETAILS.PARTY_ID      = MST_EMPLOYEE.EMPLOYEE_ID " +
                                         "AND    TRN_CHALLAN.CHALLAN_ID             = TRN_DEDUCTEE_DETAILS.CHALLAN_ID " +
-                                        "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".VERIFIED_NAME    <> '' " +
+                                        "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".NAME_DIFF_FLAG = 1 " +
                                         "AND    TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = " + BasicInfoBatchID + " " +
                         "UNION " +
                             "SELECT MST_EMPLOYEE.EMPLOYEE_NAME     AS NAME_DESC, " +
@@ -208,7 +208,7 @@ namespace TDSMAN.FormRpt
                         "WHERE  MST_EMPLOYEE.EMPLOYEE_PAN          = " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_INOPERATIVE_PAN + ".PAN " +
                         "AND    TRN_DEDUCTEE_DETAILS.PARTY_ID      = MST_EMPLOYEE.EMPLOYEE_ID " +
                         "AND    TRN_CHALLAN.CHALLAN_ID             = TRN_DEDUCTEE_DETAILS.CHALLAN_ID " +
-                        "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_INOPERATIVE_PAN + ".VERIFIED_NAME    <> '' " +
+                        "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_INOPERATIVE_PAN + ".VERIFIED_NAME    <> " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_INOPERATIVE_PAN + ".NAME_DESC " +
                         "AND    TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = " + BasicInfoBatchID + " " +
                         "UNION " +
                             "SELECT MST_EMPLOYEE.EMPLOYEE_NAME     AS NAME_DESC, " +
@@ -324,7 +324,7 @@ namespace TDSMAN.FormRpt
                                 "FROM   COR_TRN_SALARY_DETAILS, " +
                                                 TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + " " +
                                 "WHERE  COR_TRN_SALARY_DETAILS.EMPLOYEE_PAN    = " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".PAN " +
-                                "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".VERIFIED_NAME        <> '' " +
+                                "AND    " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".VERIFIED_NAME        <> " + TDSMAN.Classes.TDSMAN.T_tblTEMP_VALID_PAN + ".NAME_DESC " +
                                 "AND    COR_TRN_SALARY_DETAILS.BATCH_HEADER_ID = " + BasicInfoBatchID + " " +
                                 "UNION " +
                                 "SELECT DISTINCT COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_NAME AS NAME_DESC, " +
