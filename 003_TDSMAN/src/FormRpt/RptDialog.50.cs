@@ -177,8 +177,10 @@ namespace TDSMAN.FormRpt
                 rptService.J_PreviewReport(ref rptcls, this, this.strSQL, InputData);
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage(ex.Message);
             }
         }
         #endregion
@@ -343,12 +345,14 @@ namespace TDSMAN.FormRpt
                     J_PreviewReportRDLC(@"\Reports\crDeducteeWithoutChallanDeducteeWise.rdlc", "DataSet1", this.strSQL, HeaderData);
 
                 }
-                // Reached only when no exception occurred. On failure the catch leaves the wait
-                // cursor in place.
+                // Reached only when no exception occurred. On failure the catch resets the wait
+                // cursor.
                 this.Cursor = Cursors.Default;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                this.Cursor = Cursors.Default;
+                cmnService.J_UserMessage(ex.Message);
             }
         }
         #endregion
@@ -468,8 +472,9 @@ namespace TDSMAN.FormRpt
                 // This preview uses strQueryString, unlike the challan reports, which use strSQL.
                 rptService.J_PreviewReport(ref this.rptcls, this, this.strQueryString, InputData);
             }
-            catch(Exception)
+            catch(Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         } 
         #endregion
