@@ -135,6 +135,7 @@ namespace TDSMAN.FormRpt
             }
             catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
 
             }
         }
