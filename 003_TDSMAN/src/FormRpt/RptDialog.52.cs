@@ -120,24 +120,24 @@ namespace TDSMAN.FormRpt
                             strExportFolderPath = System.IO.Path.Combine(txtOutputFolderPath.Text, strOutputFilePath);
                         else
                             strExportFolderPath = txtOutputFolderPath.Text;
-                        if (System.IO.Directory.Exists(strExportFolderPath))
+                        if (strDefaultMyDocuments == txtOutputFolderPath.Text && System.IO.Directory.Exists(strExportFolderPath))
                         {
-                            // Replacing is recursive: the existing folder and everything in it are
-                            // removed once the user answers Yes. No leaves the method before
-                            // anything is written.
+                            // Replacing is recursive: the existing folder under My Documents and
+                            // everything in it are removed once the user answers Yes. No leaves
+                            // the method before anything is written. A chosen output folder keeps
+                            // its files.
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
                                 return;
                             System.IO.Directory.Delete(strExportFolderPath, true);
                         }
                     }
-                    else
+                    // In both modes the final files get free names, so only an existing temp
+                    // folder is replaced.
+                    if (System.IO.Directory.Exists(strExportFlag))
                     {
-                        if (System.IO.Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
-                                return;
-                            System.IO.Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
+                            return;
+                        System.IO.Directory.Delete(strExportFlag, true);
                     }
 
                     lngNoOfReport = strIDsSplitWithDelimiter.Length;
@@ -671,8 +671,15 @@ namespace TDSMAN.FormRpt
                         if (rbnExport.Checked)
                         {
                             // Signs from the temp copy into the export folder under the employee's
-                            // name. The numbers 400, 10, 100 and 50 are the signature box values
-                            // passed to Create_Signature.
+                            // name, made free as in printer mode below. The numbers 400, 10, 100
+                            // and 50 are the signature box values passed to Create_Signature.
+                            int signedCounter = 0;
+                            string strSignedBaseName = cmnService.J_Left(strItemPAN, 10);
+                            while (cmnService.J_IsFileExist(System.IO.Path.Combine(strExportFolderPath, strItemPAN) + ".pdf"))
+                            {
+                                signedCounter++;
+                                strItemPAN = strSignedBaseName + "_" + signedCounter;
+                            }
                             if (!(Create_Signature(signFile,
                                 System.IO.Path.Combine(strExportFlag, item + ".pdf"),
                                 System.IO.Path.Combine(strExportFolderPath, strItemPAN) + ".pdf",
@@ -689,18 +696,18 @@ namespace TDSMAN.FormRpt
                         else
                         {
                             // Finds a free file name. The first clash turns "ABCDE1234F" into
-                            // "ABCDE1234F_1", then "ABCDE1234F_2", and so on. Substring(0, 10)
-                            // rebuilds the name from the first 10 characters each time so the
-                            // suffixes don't pile up, but it throws if the name is shorter than 10
-                            // characters.
+                            // "ABCDE1234F_1", then "ABCDE1234F_2", and so on. The name is rebuilt
+                            // from at most its first 10 characters each time so the suffixes don't
+                            // pile up.
                             int duplicateCounter = 0;
+                            string strBaseName = cmnService.J_Left(strItemPAN, 10);
                             do
                             {
 
                                 if (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strItemPAN) + ".pdf"))
                                 {
                                     duplicateCounter++;
-                                    strItemPAN = strItemPAN.Substring(0, 10) + "_" + duplicateCounter;
+                                    strItemPAN = strBaseName + "_" + duplicateCounter;
                                 }
                             } while (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strItemPAN) + ".pdf") == true);
                             System.IO.File.Copy(System.IO.Path.Combine(strExportFlag, item) + ".pdf",
