@@ -107,26 +107,23 @@ namespace TDSMAN.FormRpt
                         else
                             _strSignedFilePath = txtOutputFolderPath.Text;
 
-                        // An existing target folder is deleted recursively, with everything in it,
-                        // once the user confirms. Answering No leaves the method before anything
-                        // is created.
-                        if (Directory.Exists(_strSignedFilePath))
+                        // An existing target folder under Documents is deleted recursively, with
+                        // everything in it, once the user confirms. Answering No leaves the method
+                        // before anything is created. A chosen output folder keeps its files.
+                        if (_strDestPath == txtOutputFolderPath.Text && Directory.Exists(_strSignedFilePath))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)                            
                                 return;                            
                             Directory.Delete(_strSignedFilePath, true);
                         }
                     }
-                    else
+                    // In both modes an existing Temp folder is deleted recursively after
+                    // confirmation. It is recreated inside the output folder afterwards.
+                    if (Directory.Exists(_strTempOutputFolder))
                     {
-                        // In printer mode the whole chosen output folder is deleted recursively
-                        // after confirmation. The Temp folder is recreated inside it afterwards.
-                        if (Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)                            
-                                return;                            
-                            Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)                            
+                            return;                            
+                        Directory.Delete(_strTempOutputFolder, true);
                     }
 
                     // Process                    
@@ -451,6 +448,13 @@ namespace TDSMAN.FormRpt
                             // Signs from the temp PDF into the signed folder, named after the
                             // deductee. On failure the temp file and folder are removed and focus
                             // moves to the signature path box.
+                            int _intSignCount = 0;
+                            string _strSignBaseName = cmnService.J_Left(_strFullPDFFileName, 10);
+                            while (cmnService.J_IsFileExist(Path.Combine(_strSignedFilePath, _strFullPDFFileName) + ".pdf"))
+                            {
+                                _intSignCount++;
+                                _strFullPDFFileName = _strSignBaseName + "_" + _intSignCount;
+                            }
                             if (Create_Signature(_DSCReturn, Path.Combine(_strTempOutputFolder, _strMultiValue + ".pdf"), Path.Combine(_strSignedFilePath, _strFullPDFFileName) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, _intpagecount) == false)
                             {
                                 File.Delete(Path.Combine(_strTempOutputFolder, _strMultiValue) + ".pdf");
@@ -465,12 +469,13 @@ namespace TDSMAN.FormRpt
                             // characters. For example, "ABCDEFGHIJ" becomes "ABCDEFGHIJ_1", then
                             // "ABCDEFGHIJ_2". The loop keeps going while the name is taken.
                             int _intCount = 0;
+                            string _strBaseName = cmnService.J_Left(_strFullPDFFileName, 10);
                             do
                             {
                                 if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, _strFullPDFFileName) + ".pdf"))
                                 {
                                     _intCount++;
-                                    _strFullPDFFileName = _strFullPDFFileName.Substring(0, 10) + "_" + _intCount;
+                                    _strFullPDFFileName = _strBaseName + "_" + _intCount;
                                 }
                             }
                             while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, _strFullPDFFileName) + ".pdf"));
