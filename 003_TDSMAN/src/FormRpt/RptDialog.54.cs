@@ -103,33 +103,31 @@ namespace TDSMAN.FormRpt
 
                     if (rbnExport.Checked == true)
                     {
-                        // Signed PDFs go to Documents\XYZ_Q1\Form16A-26Q in that case, otherwise
+                        // Signed PDFs go to Documents\XYZ_Q1\Form16A-27Q in that case, otherwise
                         // straight into the chosen folder.
-                        strPan = Path.Combine(strCmbSplit[1] + "_" + cmbCombo1.Text, "Form16A-26Q");
+                        strPan = Path.Combine(strCmbSplit[1] + "_" + cmbCombo1.Text, "Form16A-27Q");
                         if (strPersonalPath == txtOutputFolderPath.Text)
                             strOutputFolderPath = Path.Combine(txtOutputFolderPath.Text, strPan);
                         else
                             strOutputFolderPath = txtOutputFolderPath.Text;
 
-                        // The replace prompt deletes the folder and everything in it. Answering No
-                        // leaves the disk untouched and ends the run.
-                        if (Directory.Exists(strOutputFolderPath))
+                        // The replace prompt deletes the folder under Documents and everything in
+                        // it. Answering No leaves the disk untouched and ends the run. A chosen
+                        // output folder keeps its files.
+                        if (strPersonalPath == txtOutputFolderPath.Text && Directory.Exists(strOutputFolderPath))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
                                 return;
                             Directory.Delete(strOutputFolderPath, true);
                         }
                     }
-                    else
+                    // In both modes only an existing temp folder is deleted on Yes, because the
+                    // final files get free names.
+                    if (Directory.Exists(strTempFolderPath))
                     {
-                        // In printer mode the chosen output folder itself is the one that gets
-                        // deleted on Yes.
-                        if (Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
-                                return;
-                            Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
+                            return;
+                        Directory.Delete(strTempFolderPath, true);
                     }
 
                     // Total used only for the progress text, for example "3/10  PDF(S)
@@ -138,9 +136,8 @@ namespace TDSMAN.FormRpt
                     lblExportPDFStatus.Text = "";
                     string strPdfProcessed = "PDF(S) Processed...";
 
-                    // The temp folder is created only after the replace prompt. When the output
-                    // folder is not Documents, temp sits inside the output folder, and the
-                    // recursive delete above would otherwise remove it.
+                    // The temp folder is created only after the replace prompt, since the
+                    // recursive deletes above would otherwise remove it.
                     Directory.CreateDirectory(strTempFolderPath);
 
                     PDF pdFsign = null;
@@ -465,10 +462,17 @@ namespace TDSMAN.FormRpt
                         if (rbnExport.Checked == true)
                         {
 
-                            // The signed copy takes the payee file name, not the id. The four
-                            // numbers and the page count are handed to Create_Signature unchanged.
-                            // If signing fails, the temp PDF is removed first so the non-recursive
-                            // folder delete can succeed.
+                            // The signed copy takes the payee file name, not the id, made free as
+                            // in printer mode below. The four numbers and the page count are
+                            // handed to Create_Signature unchanged. If signing fails, the temp PDF
+                            // is removed first so the non-recursive folder delete can succeed.
+                            int intSignedCount = 0;
+                            string strSignedBaseName = cmnService.J_Left(strPanFileName, lngFileNameLength);
+                            while (cmnService.J_IsFileExist(Path.Combine(strOutputFolderPath, strPanFileName) + ".pdf"))
+                            {
+                                intSignedCount++;
+                                strPanFileName = strSignedBaseName + "_" + intSignedCount;
+                            }
                             if (Create_Signature(pdFsign, Path.Combine(strTempFolderPath, item + ".pdf"), Path.Combine(strOutputFolderPath, strPanFileName) + ".pdf", txtSignaturePassword.Text,
                          400, 10, 100, 50, totalpages) != true)
                             {
@@ -482,15 +486,16 @@ namespace TDSMAN.FormRpt
                         {
                             // Picks a free name in the output folder. From "ABCDE1234F" it tries
                             // "ABCDE1234F_1", then "ABCDE1234F_2", and so on. Each retry rebuilds
-                            // the name from the first 10 characters, so suffixes never stack.
-                            // Names shorter than 10 characters cannot take a suffix.
+                            // the name from at most the first 10 characters, so suffixes never
+                            // stack.
                             int i1 = 0;
+                            string strBaseName = cmnService.J_Left(strPanFileName, lngFileNameLength);
                             do
                             {
                                 if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPanFileName) + ".pdf"))
                                 {
                                     i1++;
-                                    strPanFileName = strPanFileName.Substring(0, lngFileNameLength) + "_" + i1;
+                                    strPanFileName = strBaseName + "_" + i1;
                                 }
                             }
                             while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPanFileName) + ".pdf"));
