@@ -151,32 +151,30 @@ namespace TDSMAN.FormRpt
                     // other output folder they go directly into that folder.
                     if (rbnExport.Checked)
                     {
-                        s_PdfFolderName = Path.Combine(Data[1] + "_" + cmbCombo1.Text, "Form16A-26Q");
+                        s_PdfFolderName = Path.Combine(Data[1] + "_" + cmbCombo1.Text, "Form27D-27EQ");
                         if (s_Personal == txtOutputFolderPath.Text)
                             s_NewPdfFolderName = Path.Combine(txtOutputFolderPath.Text, s_PdfFolderName);
                         else
                             s_NewPdfFolderName = txtOutputFolderPath.Text;
 
-                        // An existing target folder is only removed after a Yes answer, and it is
-                        // removed recursively with everything in it. Answering No ends the method
-                        // before anything is created.
-                        if (Directory.Exists(s_NewPdfFolderName))
+                        // An existing target folder under Documents is only removed after a Yes
+                        // answer, and it is removed recursively with everything in it. Answering
+                        // No ends the method before anything is created. A chosen output folder
+                        // keeps its files.
+                        if (s_Personal == txtOutputFolderPath.Text && Directory.Exists(s_NewPdfFolderName))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                                 return;
                             Directory.Delete(s_NewPdfFolderName, true);
                         }
                     }
-                    else
+                    // In both modes only the scratch Temp folder is replaced. On Yes it is
+                    // deleted recursively and then recreated below.
+                    if (Directory.Exists(s_Path))
                     {
-                        // In Printer mode the whole chosen output folder is the target. On Yes it
-                        // is deleted recursively and then recreated below through the Temp path.
-                        if (Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
-                                return;
-                            Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+                            return;
+                        Directory.Delete(s_Path, true);
                     }
 
                     // This is the total shown in the "n/total" progress text.
@@ -185,9 +183,7 @@ namespace TDSMAN.FormRpt
                     lblExportPDFStatus.Text = "";
                     s_FileName = "PDF(S) Processed...";
 
-                    // Creates the scratch folder together with any missing parent folders. In the
-                    // non-Documents case this also brings back the output folder that was just
-                    // deleted.
+                    // Creates the scratch folder together with any missing parent folders.
                     Directory.CreateDirectory(s_Path);
 
                     if (rbnExport.Checked)
@@ -301,8 +297,13 @@ namespace TDSMAN.FormRpt
                         if (rbnExport.Checked)
                         {
                             // The signed copy is written under the collectee name into the
-                            // signed-PDF folder. A file with the same name is not checked for
-                            // here, unlike the unsigned path.
+                            // signed-PDF folder, made unique as on the unsigned path below.
+                            int signedCount = 0;
+                            while (cmnService.J_IsFileExist(Path.Combine(s_NewPdfFolderName, s_ManualFilename) + ".pdf"))
+                            {
+                                signedCount++;
+                                s_ManualFilename = s_ManualFilename.Substring(0, Math.Min(10, s_ManualFilename.Length)) + "_" + signedCount;
+                            }
                             if (!Create_Signature(DSCrt, Path.Combine(s_Path, item + ".pdf"), Path.Combine(s_NewPdfFolderName, s_ManualFilename) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, n))
                             {
                                 File.Delete(Path.Combine(s_Path, item) + ".pdf");
