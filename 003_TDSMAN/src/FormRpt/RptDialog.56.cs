@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
@@ -290,7 +291,7 @@ namespace TDSMAN.FormRpt
                              "              INNER JOIN TRN_EMAIL_DETAIL_LOG " +
                              "              ON TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID = TRN_EMAIL_DETAIL_LOG.EMAIL_HEADER_LOG_ID)" +
                              "              WHERE TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME >= " + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskFromDate) + cmnService.J_DateOperator() + "" +
-                             "              AND   TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME <= " + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskToDate) + cmnService.J_DateOperator() + " ";
+                             "              AND   TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME < " + cmnService.J_DateOperator() + DateTime.ParseExact(dtService.J_ConvertMMddyyyy(mskToDate), "MM/dd/yyyy", CultureInfo.InvariantCulture).AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + cmnService.J_DateOperator() + " ";
 
             // Index 0 of each combo is treated as "all", so a filter is added only for a later
             // entry. The company id is read from the item data of that entry.
