@@ -132,17 +132,17 @@ namespace TDSMAN.FormRpt
                         // Export writes the signed PDFs into a year-and-quarter subfolder of
                         // Documents. For any other output folder, it writes straight into the
                         // chosen folder.
-                        strOutputFolder = Path.Combine(strAssessmentYear[1] + "_" + cmbCombo1.Text, "Form16A-26Q");
+                        strOutputFolder = Path.Combine(strAssessmentYear[1] + "_" + cmbCombo1.Text, "Form16A-27Q");
 
                         if (strDefault == txtOutputFolderPath.Text)
                             strDestinationFolder = Path.Combine(txtOutputFolderPath.Text, strOutputFolder);
                         else
                             strDestinationFolder = txtOutputFolderPath.Text;
 
-                        // The existing destination is deleted recursively, but only after the user
-                        // answers Yes. Answering No ends the method before any file or folder is
-                        // touched.
-                        if (Directory.Exists(strDestinationFolder))
+                        // An existing destination under Documents is deleted recursively, but only
+                        // after the user answers Yes. Answering No ends the method before any
+                        // file or folder is touched. A chosen output folder keeps its files.
+                        if (strDefault == txtOutputFolderPath.Text && Directory.Exists(strDestinationFolder))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
                                 return;
@@ -150,19 +150,14 @@ namespace TDSMAN.FormRpt
                                 Directory.Delete(strDestinationFolder, true);
                         }
                     }
-                    else
+                    // For either output an existing temp folder is removed recursively once
+                    // confirmed. This happens before the temp folder is created again.
+                    if (Directory.Exists(TempDestinationFolderPath))
                     {
-                        // For Printer output the whole chosen output folder is removed recursively
-                        // once confirmed, including anything unrelated stored in it. This happens
-                        // before the temp folder is created, because that folder may sit inside
-                        // it.
-                        if (Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
-                                return;
-                            else
-                                Directory.Delete(txtOutputFolderPath.Text, true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists\nDo you want to replace it ?", MessageBoxButtons.YesNo) == DialogResult.No)
+                            return;
+                        else
+                            Directory.Delete(TempDestinationFolderPath, true);
                     }
 
                     lngTotalFile = selectedItemsText.Length;
@@ -170,7 +165,7 @@ namespace TDSMAN.FormRpt
                     strExportStatus = "PDF(S) Processed...";
 
                     // The temp folder has to be created after the deletions above. Otherwise they
-                    // could remove it again, since it may lie inside the deleted folder.
+                    // could remove it again.
                     Directory.CreateDirectory(TempDestinationFolderPath);
 
                     PDFSign objSignature5;
@@ -475,6 +470,12 @@ namespace TDSMAN.FormRpt
                         {
                             // The signed file is named after the party name, not the ID. In the
                             // temp-table path that name was cut to 10 characters.
+                            int intSignedCount = 0;
+                            while (cmnService.J_IsFileExist(Path.Combine(strDestinationFolder, strPartyName) + ".pdf"))
+                            {
+                                intSignedCount++;
+                                strPartyName = strPartyName.Substring(0, Math.Min(10, strPartyName.Length)) + "_" + intSignedCount;
+                            }
                             strDestinationFile = Path.Combine(strDestinationFolder, strPartyName) + ".pdf";
 
                             if (Create_Signature(objSignature5, Path.Combine(TempDestinationFolderPath, s + ".pdf"), strDestinationFile, txtSignaturePassword.Text, 400, 10, 100, 50, lngNumberOfPages) == false)
