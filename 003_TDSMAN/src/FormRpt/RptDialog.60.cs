@@ -166,9 +166,8 @@ namespace TDSMAN.FormRpt
                 // Subreports
                 if (SubReportPath1 != "")
                 {
-                    // The handler ignores subReportPath. Every registered handler therefore runs
-                    // for every sub-report event, and each one adds its own "DataSet1" source from
-                    // its own SQL.
+                    // Every registered handler runs for every sub-report event, and each one
+                    // skips events whose path is not its own subReportPath.
                     frm.reportViewer1.LocalReport.SubreportProcessing +=
                         new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler((sender, e) =>
                             LocalReport_SubreportProcessing(sender, e, SubReportPath1, SubreportSQL1));
@@ -338,6 +337,7 @@ namespace TDSMAN.FormRpt
                string subReportPath,
                string subReportSQL)
         {
+            if (e.ReportPath != subReportPath) return;
             try
             {
                 // ✅ Safe extraction of parent ID
@@ -530,8 +530,8 @@ namespace TDSMAN.FormRpt
             }
             catch (Exception)
             {
-                drRecord.Close();
-                drRecord.Dispose();
+                drRecord?.Close();
+                drRecord?.Dispose();
                 // Any exception while reading is reported as a connection failure, whatever its
                 // cause.
                 cmnService.J_UserMessage("Connection Failed", MessageBoxIcon.Error);
