@@ -137,35 +137,31 @@ namespace TDSMAN.FormRpt
 
                     if (rbnExport.Checked)
                     {
-                        // Signed PDFs go to "<quarter>\Form16A-26Q" under Documents. Otherwise
+                        // Signed PDFs go to "<quarter>\Form27D-27EQ" under Documents. Otherwise
                         // they go straight into the chosen output folder.
-                        strQuarterly = System.IO.Path.Combine((StrQuarterByText[1] + "_" + cmbCombo1.Text), "Form16A-26Q");
+                        strQuarterly = System.IO.Path.Combine((StrQuarterByText[1] + "_" + cmbCombo1.Text), "Form27D-27EQ");
                         if (strDocumentPath == txtOutputFolderPath.Text)
                             strFinalPath = System.IO.Path.Combine(txtOutputFolderPath.Text, strQuarterly);
                         else
                             strFinalPath = txtOutputFolderPath.Text;
 
-                        // An existing final folder is deleted with everything in it, but only
-                        // after the user answers Yes. Answering No returns before any file or
-                        // folder is touched.
-                        if (System.IO.Directory.Exists(strFinalPath))
+                        // An existing quarter folder under Documents is deleted with everything
+                        // in it, but only after the user answers Yes. Answering No returns before
+                        // any file or folder is touched. A chosen output folder is never deleted.
+                        if (strFinalPath != txtOutputFolderPath.Text && System.IO.Directory.Exists(strFinalPath))
                         {
                             if (cmnService.J_UserMessage("A folder with same name already exists" + "\n" + "Do you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                                 return;
                             System.IO.Directory.Delete(strFinalPath, true);
                         }
                     }
-                    else
+                    // For either option an existing temp folder is deleted recursively after
+                    // confirmation. It is created again when the Temp path below is created.
+                    if (System.IO.Directory.Exists(strFilePath))
                     {
-                        // For the printer option the whole chosen output folder is deleted
-                        // recursively after confirmation. It comes back as the parent when the
-                        // Temp path below is created.
-                        if (System.IO.Directory.Exists(txtOutputFolderPath.Text))
-                        {
-                            if (cmnService.J_UserMessage("A folder with same name already exists" + "\n" + "Do you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
-                                return;
-                            System.IO.Directory.Delete(txtOutputFolderPath.Text,true);
-                        }
+                        if (cmnService.J_UserMessage("A folder with same name already exists" + "\n" + "Do you want to replace it ?", MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
+                            return;
+                        System.IO.Directory.Delete(strFilePath,true);
                     }
                         
 
@@ -548,10 +544,17 @@ namespace TDSMAN.FormRpt
 
                         if (rbnExport.Checked)
                         {
-                            // The temp PDF is signed into "<name>.pdf" in the final folder. The
-                            // numbers give the position and size of the signature box, passed
-                            // unchanged. If signing fails, the temp file and folder are removed,
-                            // focus moves to the signature path box, and the run stops.
+                            // The temp PDF is signed into "<name>.pdf" in the final folder, with a
+                            // numeric suffix as below until the name is free. The numbers give the
+                            // position and size of the signature box, passed unchanged. If signing
+                            // fails, the temp file and folder are removed, focus moves to the
+                            // signature path box, and the run stops.
+                            int lngSignedIndex = 0;
+                            while (cmnService.J_IsFileExist(System.IO.Path.Combine(strFinalPath, strCertTypeName) + ".pdf"))
+                            {
+                                lngSignedIndex++;
+                                strCertTypeName = cmnService.J_Left(str27EQIndex[i], 10) + "_" + lngSignedIndex;
+                            }
                             if (!this.Create_Signature(objDSCSign, System.IO.Path.Combine(strFilePath, key + ".pdf"), System.IO.Path.Combine(strFinalPath, strCertTypeName) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, PageCount))
                             {
                                 System.IO.File.Delete(System.IO.Path.Combine(strFilePath, key) + ".pdf");
@@ -565,16 +568,15 @@ namespace TDSMAN.FormRpt
                             // The copy must not overwrite an existing file, so a numeric suffix is
                             // added until the name is free. For example, if "ABCDEFGHIJ.pdf"
                             // exists the name becomes "ABCDEFGHIJ_1". If that also exists it
-                            // becomes "ABCDEFGHIJ_2", because Substring(0, 10) drops the previous
-                            // suffix each time. This relies on the name being at least 10
-                            // characters long.
+                            // becomes "ABCDEFGHIJ_2", because the suffix is always added to the
+                            // original name cut to at most 10 characters.
                             int lngIndex = 0;
                             do
                             {
                                 if (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strCertTypeName) + ".pdf"))
                                 {
                                     lngIndex++;
-                                    strCertTypeName = strCertTypeName.Substring(0, 10) + "_" + lngIndex;
+                                    strCertTypeName = cmnService.J_Left(str27EQIndex[i], 10) + "_" + lngIndex;
                                 }
                             }
                             while (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strCertTypeName) + ".pdf"));
