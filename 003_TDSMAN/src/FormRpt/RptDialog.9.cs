@@ -291,10 +291,17 @@ namespace TDSMAN.FormRpt
 						{
 							strColIndexOne1 = "FORMAT(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE,'mmm'),    MONTH(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE) ";
 						}
-						// IIF gives 0 to April through December and 1 to January through March,
+						// IIF (CASE on SQL Server) gives 0 to April through December and 1 to January through March,
 						// then the month number orders within each part. The result is
 						// April-to-March order for each employee.
-						strColIndexNew = " ORDER BY MST_EMPLOYEE.EMPLOYEE_NAME,IIF(Month(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE)>3, 0, 1), MONTH(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE)";
+						if (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer)
+						{
+							strColIndexNew = " ORDER BY MST_EMPLOYEE.EMPLOYEE_NAME, CASE WHEN DATEPART(M, CAST(CONVERT(CHAR(10), TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, 101) AS DATETIME)) > 3 THEN 0 ELSE 1 END, DATEPART(M, CAST(CONVERT(CHAR(10), TRN_DEDUCTEE_DETAILS.PAYMENT_DATE, 101) AS DATETIME))";
+						}
+						else
+						{
+							strColIndexNew = " ORDER BY MST_EMPLOYEE.EMPLOYEE_NAME,IIF(Month(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE)>3, 0, 1), MONTH(TRN_DEDUCTEE_DETAILS.PAYMENT_DATE)";
+						}
 						
 						HeaderFromToDate = "From : " + this.cmbCombo3.Text + " To : " + this.cmbCombo4.Text;
 						strRptHeaderCD = this.rbnSort1.Text;
