@@ -1485,7 +1485,7 @@ namespace TDSMAN.FormRpt
                       "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID," +
                              "COR_TRN_CHALLAN.SL_NO," +
                              "COR_TRN_DEDUCTEE_DETAILS.SL_NO," +
-                             "'Tax Deducted Amount'," +
+                             "'Tax Deposited Amount'," +
                               "CONVERT(VARCHAR, CAST(COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS MONEY))," +
                               "CONVERT(VARCHAR, CAST(COR_HDR_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT AS MONEY))" +
                       " FROM    COR_TRN_DEDUCTEE_DETAILS," +
@@ -1502,7 +1502,7 @@ namespace TDSMAN.FormRpt
                       "SELECT  COR_TRN_DEDUCTEE_DETAILS.BATCH_HEADER_ID," +
                              "COR_TRN_CHALLAN.SL_NO," +
                              "COR_TRN_DEDUCTEE_DETAILS.SL_NO," +
-                             "'Tax Deducted Amount'," +
+                             "'Tax Deposited Amount'," +
                               "CSTR(FORMAT(COR_TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT,'0.00'))," +
                               "CSTR(FORMAT(COR_HDR_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT,'0.00'))" +
                       " FROM    COR_TRN_DEDUCTEE_DETAILS," +
@@ -1978,7 +1978,8 @@ namespace TDSMAN.FormRpt
 
                 // Recalculate salary totals
                 strSQL = "UPDATE COR_TRN_SALARY_DETAILS     " +
-                   " SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME";
+                   " SET TAX_PAYABLE_AGGREGATE = TAX_TOTAL_INCOME + SCHG_TOTAL_INCOME + ECESS_TOTAL_INCOME" +
+                   " WHERE  BATCH_HEADER_ID  = " + cmnService.J_GenerateDataGridViewSelectedId(grdvDescription);
                 dmlService.J_ExecSql(strSQL);
 
                 strSQL = "UPDATE COR_TRN_SALARY_DETAILS     " +
