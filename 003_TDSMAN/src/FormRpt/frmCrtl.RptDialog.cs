@@ -79,8 +79,8 @@ namespace TDSMAN.FormRpt
             // into LIKE '%', which matches every row that has a non-null name.
             if (strDeducteeName != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_NAME LIKE '" + (strDeducteeName ?? "").Replace("'", "''") + "%'";
-            // The PAN filter is added only when a name filter is also present.
-            if (strDeducteePAN != "" && strDeducteeName != "")
+            // The PAN filter is added whenever a PAN is given, with or without a name filter.
+            if (strDeducteePAN != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN LIKE '" + (strDeducteePAN ?? "").Replace("'", "''") + "%'";
             // Rows are ordered by challan serial number, then by deductee serial number within
             // each challan. The report groups by challan in this order.
@@ -171,7 +171,7 @@ namespace TDSMAN.FormRpt
 
             if (strDeducteeName != "")
                 strSQL = strSQL + " AND " + strPartyTableName + "." + strPartyNameColumn + " LIKE '" + (strDeducteeName ?? "").Replace("'", "''") + "%'";
-            if (strDeducteePAN != "" && strDeducteeName != "")
+            if (strDeducteePAN != "")
                 strSQL = strSQL + " AND " + strPartyTableName + "." + strPartyPanColumn + " LIKE '" + (strDeducteePAN ?? "").Replace("'", "''") + "%'";
             // Same ordering as the correction report, so both fill the same crLateDeduction.rdlc
             // layout through DataSet1.
@@ -244,7 +244,7 @@ namespace TDSMAN.FormRpt
 
             if (strDeducteeName != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_NAME LIKE '" + (strDeducteeName ?? "").Replace("'", "''") + "%'";
-            if (strDeducteePAN != "" && strDeducteeName != "")
+            if (strDeducteePAN != "")
                 strSQL = strSQL + " AND COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN LIKE '" + (strDeducteePAN ?? "").Replace("'", "''") + "%'";
             strSQL = strSQL + " ORDER BY COR_TRN_CHALLAN.SL_NO, COR_TRN_DEDUCTEE_DETAILS.SL_NO ";
             this.Cursor = Cursors.Default;
