@@ -814,10 +814,10 @@ namespace TDSMAN.FormSys
                     {
                         // If not then cancel the close event
                         e.Cancel = true;
+                        return;
                     }
                 }
-                // tmrWait is stopped and dmlService is disposed even when the user answered No and
-                // e.Cancel is true, so the window can stay open after these calls have run.
+                // tmrWait is stopped and dmlService is disposed only when the close goes ahead.
                 tmrWait.Stop();
 
                 dmlService.Dispose();
