@@ -209,7 +209,7 @@ namespace TDSMAN.FormTrn
                         #endregion
                     }
 
-                    else if (dgvReturnDetails.Rows[k].Cells[6].Value.ToString().Trim() == "R")
+                    else if (Convert.ToString(dgvReturnDetails.Rows[k].Cells[6].Value).Trim() == "R")
                     {
                         #region CONSOLIDATION IS FALSE
                         // Parties on form 24Q are looked up in MST_EMPLOYEE and those on every
