@@ -1796,14 +1796,12 @@ namespace TDSMAN.FormTrn
                     //       both Duplicate & Not in Sequence
                     strSQL = "SELECT COUNT(*)" +
                              "FROM   TEMP_ERR_VALIDATION " +
-                             "WHERE ERR_CELL = 'RUNNING_SERIAL_NO_CELL'";
+                             "WHERE ERR_COLUMN = 'RUNNING_SERIAL_NO_CELL'";
                     lngRowCount = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)));
 
                     if (lngRowCount == 0)
                     {
                         strSQL = "SELECT COUNT(*) FROM TEMP_CHALLAN_DETAILS";
-                        // Counts every challan row, including rows whose serial was reported as
-                        // blank or non-numeric above.
                         lngTemp1 = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)));
 
                         // CINT makes the maximum numeric rather than textual. Compared as text,
@@ -2546,11 +2544,11 @@ namespace TDSMAN.FormTrn
                          "SET    AMOUNT_PAID = 0.00 " +
                          "WHERE  AMOUNT_PAID = '' " +
                          "OR     AMOUNT_PAID IS NULL";
-                // Blank or NULL amounts are set to 0.00 before any deductee rule runs. The CDBL
-                // comparisons further down convert TDS, SURCHARGE, EDUCATION_CESS,
-                // TOTAL_TAX_DEDUCTED, AMOUNT_PAID and TOTAL_TAX_DEPOSITED to numbers, and they
-                // depend on these columns holding numbers rather than empty text. For that reason
-                // these updates must stay ahead of every rule in this section.
+                // Blank or NULL amounts are set to 0.00 before any deductee rule runs, so the
+                // sums and comparisons further down, and the CDBL of the review grid, see 0 for a
+                // blank TDS, SURCHARGE, EDUCATION_CESS, TOTAL_TAX_DEDUCTED, AMOUNT_PAID or
+                // TOTAL_TAX_DEPOSITED. For that reason these updates must stay ahead of every
+                // rule in this section.
                 dmlService.J_ExecSql(strSQL);
                 strSQL = "UPDATE TEMP_DEDUCTEE_DETAILS " +
                          "SET    TDS = 0.00 " +
@@ -2576,9 +2574,9 @@ namespace TDSMAN.FormTrn
                          "SET    TOTAL_TAX_DEPOSITED = 0.00 " +
                          "WHERE  TOTAL_TAX_DEPOSITED = '' " +
                          "OR     TOTAL_TAX_DEPOSITED IS NULL";
-                // TOTAL_TAX_DEPOSITED is filled as well because the AMOUNT_PAID comparison near
-                // the end converts it with CDBL. RATE and CHALLAN_SERIAL_NO are not filled, so
-                // their blank rules still see empty cells.
+                // TOTAL_TAX_DEPOSITED is filled as well, for the AMOUNT_PAID comparison near the
+                // end. RATE and CHALLAN_SERIAL_NO are not filled, so their blank rules still see
+                // empty cells.
                 dmlService.J_ExecSql(strSQL);
 
                 #region '========CHALLAN_SERIAL_NO_CELL
@@ -3157,10 +3155,10 @@ namespace TDSMAN.FormTrn
                 //=== TDS + Surcharge + Education Cess = Total Tax Deducted
                 strSQL = "SELECT COUNT(*) " +
                          "FROM   TEMP_DEDUCTEE_DETAILS " +
-                         "WHERE  CDBL(TDS) + CDBL(SURCHARGE) + CDBL(EDUCATION_CESS) <> CDBL(TOTAL_TAX_DEDUCTED) " +
+                         "WHERE  VAL(TDS) + VAL(SURCHARGE) + VAL(EDUCATION_CESS) <> VAL(TOTAL_TAX_DEDUCTED) " +
                          "AND    TOTAL_TAX_DEDUCTED_CELL NOT IN (SELECT ERR_CELL FROM TEMP_ERR_VALIDATION " +
                          "                                           WHERE ERR_SHEET = '" + strFormName + "')";
-                // The blank components were turned into 0.00 at the start of this section, so CDBL
+                // The blank components were turned into 0.00 at the start of this section, so VAL
                 // sees numbers for them. Example: TDS 1000, surcharge 0 and cess 30 require
                 // TOTAL_TAX_DEDUCTED to be 1030.
                 lngRowCount = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)));
@@ -3175,7 +3173,7 @@ namespace TDSMAN.FormTrn
                             "            'Chocolate', " +
                             "            '" + strFormNo + "' " +
                             "    FROM   TEMP_DEDUCTEE_DETAILS " +
-                            "    WHERE  CDBL(TDS) + CDBL(SURCHARGE) + CDBL(EDUCATION_CESS) <> CDBL(TOTAL_TAX_DEDUCTED) " +
+                            "    WHERE  VAL(TDS) + VAL(SURCHARGE) + VAL(EDUCATION_CESS) <> VAL(TOTAL_TAX_DEDUCTED) " +
                             "    AND    TOTAL_TAX_DEDUCTED_CELL NOT IN (SELECT ERR_CELL FROM TEMP_ERR_VALIDATION " +
                             "                                            WHERE ERR_SHEET = '" + strFormName + "')";
                     if (!dmlService.J_ExecSql(strSQL)) return false;
@@ -3196,8 +3194,8 @@ namespace TDSMAN.FormTrn
                 {
                     strSQL = " INSERT INTO TEMP_ERR_VALIDATION(ERR_TYPE, ERR_CELL, ERR_COLUMN, ERR_SHEET, ERR_COLOR, ERR_FORM_NO) " +
                             "    SELECT 'Invalid value', " +
-                            "            TOTAL_TAX_DEDUCTED_CELL AS ERROR_CELL, " +
-                            "            'TOTAL_TAX_DEDUCTED_CELL', " +
+                            "            TOTAL_TAX_DEPOSITED_CELL AS ERROR_CELL, " +
+                            "            'TOTAL_TAX_DEPOSITED_CELL', " +
                             "            '" + strFormName + "', " +
                             "            'Chocolate', " +
                             "            '" + strFormNo + "' " +
@@ -3211,7 +3209,7 @@ namespace TDSMAN.FormTrn
                 //=== Amount paid >= Total Tax Deposited
                 strSQL = "SELECT COUNT(*) " +
                          "FROM   TEMP_DEDUCTEE_DETAILS " +
-                         "WHERE  CDBL(AMOUNT_PAID) < CDBL(TOTAL_TAX_DEPOSITED) " +
+                         "WHERE  VAL(AMOUNT_PAID) < VAL(TOTAL_TAX_DEPOSITED) " +
                          "AND    AMOUNT_PAID_CELL NOT IN (SELECT ERR_CELL FROM TEMP_ERR_VALIDATION " +
                          "                                     WHERE ERR_SHEET = '" + strFormName + "')";
                 // AMOUNT_PAID may not be smaller than TOTAL_TAX_DEPOSITED; equal amounts pass.
@@ -3229,7 +3227,7 @@ namespace TDSMAN.FormTrn
                             "            'Chocolate', " +
                             "            '" + strFormNo + "' " +
                             "    FROM   TEMP_DEDUCTEE_DETAILS " +
-                            "    WHERE  CDBL(AMOUNT_PAID) < CDBL(TOTAL_TAX_DEPOSITED) " +
+                            "    WHERE  VAL(AMOUNT_PAID) < VAL(TOTAL_TAX_DEPOSITED) " +
                             "    AND    AMOUNT_PAID_CELL NOT IN (SELECT ERR_CELL FROM TEMP_ERR_VALIDATION " +
                             "                                     WHERE ERR_SHEET = '" + strFormName + "')";
                     if (!dmlService.J_ExecSql(strSQL)) return false;
@@ -3427,7 +3425,7 @@ namespace TDSMAN.FormTrn
                              "       TEMP_CHALLAN_DETAILS " +
                              "WHERE  TEMP_DEDUCTEE_DETAILS.CHALLAN_SERIAL_NO = TEMP_CHALLAN_DETAILS.RUNNING_SERIAL_NO  " +
                              "AND    TEMP_DEDUCTEE_DETAILS.REASON = 'Y' " +
-                             "AND    TEMP_CHALLAN_DETAILS.SECTION_NAME = '194F' " +
+                             "AND    TEMP_CHALLAN_DETAILS.SECTION_NAME <> '194F' " +
                              "AND    REASON_CELL NOT IN (SELECT ERR_CELL FROM TEMP_ERR_VALIDATION " +
                              "                                            WHERE ERR_SHEET = '" + strFormName + "')";
                     lngRowCount = cmnService.J_ReturnInt32Value(System.Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL)));
