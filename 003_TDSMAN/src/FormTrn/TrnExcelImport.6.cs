@@ -107,14 +107,14 @@ namespace TDSMAN.FormTrn
                     //||  UPDATE CATEGORY IN MASTER WITH PAN AVBL  ||//
                     strSQL = "UPDATE MST_EMPLOYEE"
                             + "          INNER JOIN TEMP_SALARY_DETAILS"
-                            + "          ON TEMP_SALARY_DETAILS.EMPLOYEE_NAME = MST_EMPLOYEE.EMPLOYEE_NAME"
+                            + "          ON TEMP_SALARY_DETAILS.EMPLOYEE_PAN  = MST_EMPLOYEE.EMPLOYEE_PAN"
                             + "    SET    MST_EMPLOYEE.CATEGORY                = TEMP_SALARY_DETAILS.CATEGORY"
                             + "   WHERE  TEMP_SALARY_DETAILS.EMPLOYEE_PAN     <> 'PANNOTAVBL'"
                             + "  AND    MST_EMPLOYEE.EMPLOYEE_PAN            <> 'PANNOTAVBL'"
                             + "  AND    MST_EMPLOYEE.COMPANY_ID              = " + Convert.ToInt32(Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex)) + " ";
 
-                    // Rows with a PAN also take their category through a name match, not a PAN
-                    // match. The PAN tests only decide which rows take part.
+                    // Rows with a PAN take their category through a PAN match, not a name
+                    // match, within the selected company.
                     if (!dmlService.J_ExecSql(strSQL))
                         return false;
                 }
@@ -203,7 +203,8 @@ namespace TDSMAN.FormTrn
                                  "                               INNER JOIN MST_DEDUCTEE \r\n" +
                                  "                                 ON TEMP_DEDUCTEE_DETAILS.DEDUCTEE_NAME = MST_DEDUCTEE.DEDUCTEE_NAME \r\n" +
                                  "                        SET    TEMP_DEDUCTEE_DETAILS.DEDUCTEE_MASTER_ID = MST_DEDUCTEE.DEDUCTEE_ID \r\n" +
-                                 "                        WHERE  TEMP_DEDUCTEE_DETAILS.DEDUCTEE_PAN       = 'PANNOTAVBL'";
+                                 "                        WHERE  TEMP_DEDUCTEE_DETAILS.DEDUCTEE_PAN       = 'PANNOTAVBL' \r\n" +
+                                 "                        AND    MST_DEDUCTEE.DEDUCTEE_PAN                = 'PANNOTAVBL'";
 
                         // PAN-less rows link by name, and only to masters that also have no PAN.
                         if (!dmlService.J_ExecSql(strSQL))
