@@ -22,7 +22,10 @@ namespace TDSMAN.FormTrn
         private bool CREATE_NEW_DEDUCTEE_WORKSHEET(string ExcelFilePath)
         {
             // Adds one worksheet, named by strNewDeducteeWorkSheetName, to the workbook at
-            // ExcelFilePath and saves it. Any failure gives false instead of an exception.
+            // ExcelFilePath and saves it. Any failure gives false instead of an exception, with
+            // the workbook closed unsaved and Excel quit.
+            Microsoft.Office.Interop.Excel.Application excelApp = null;
+            Microsoft.Office.Interop.Excel.Workbook excelWorkBook = null;
             try
             {
                 // If KILL_EXCEL reports failure, nothing is opened and false is returned.
@@ -33,7 +36,7 @@ namespace TDSMAN.FormTrn
 
                 object Missing = System.Type.Missing;
 
-                Microsoft.Office.Interop.Excel.Application excelApp = new 
+                excelApp = new 
                         Microsoft.Office.Interop.Excel.Application();
                 // With alerts left on, Save and Close could wait on a dialog in an Excel instance
                 // the user never sees.
@@ -41,7 +44,7 @@ namespace TDSMAN.FormTrn
 
                 if (excelApp == null) return false;
                 Microsoft.Office.Interop.Excel.Workbooks excelWorkBooks = excelApp.Workbooks;
-                    Microsoft.Office.Interop.Excel.Workbook excelWorkBook = excelWorkBooks.Open(
+                    excelWorkBook = excelWorkBooks.Open(
                         Text, Missing, Missing, Missing, Missing, 
                         Missing, Missing, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows, 
                         Missing, Missing, Missing, Missing, Missing, Missing, Missing);
@@ -76,6 +79,24 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception exErrObj)
             {
+                try
+                {
+                    if (excelWorkBook != null)
+                        excelWorkBook.Close(false, System.Type.Missing, System.Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (excelApp != null)
+                        excelApp.Quit();
+                }
+                catch
+                {
+                }
+                excelWorkBook = null;
+                excelApp = null;
                 return false;
             }
         }
