@@ -791,6 +791,8 @@ namespace TDSMAN.FormTrn
 		/// </summary>
 		private void dgcViewChallan_CurrentCellChanged(Object eventSender, System.EventArgs eventArgs)
 		{
+            if (this.dgcViewChallan.CurrentRowIndex < 0)
+                return;
             this.lngChallanID = Convert.ToInt64(Convert.ToString(this.dgcViewChallan[this.dgcViewChallan.CurrentRowIndex, 0]));
             if (this.lngChallanID > 0)
             {
