@@ -687,7 +687,7 @@ namespace TDSMAN.FormTrn
 						dmlService.J_BeginTransaction();
 						//  Subtract the Deductee Amts from the Challans Amt Fields
 
-						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TAX_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + ""))));
+						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TAX_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + ""))));
 						strSQL = "UPDATE TRN_CHALLAN SET " ;
 						strSQL = strSQL + "             CTRL_TDS = CTRL_TDS - " + Temp_pstrOldValue + "" ;
 						strSQL = strSQL + "      WHERE  CHALLAN_ID   = " + lngChallanID + "";
@@ -695,7 +695,7 @@ namespace TDSMAN.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT SURCHARGE_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + ""))));
+						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT SURCHARGE_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + ""))));
 						strSQL = "UPDATE TRN_CHALLAN SET " ;
 						strSQL = strSQL + "             CTRL_SURCHARGE = CTRL_SURCHARGE - " + Temp_pstrOldValue + "" ;
 						strSQL = strSQL + "      WHERE  CHALLAN_ID   = " + lngChallanID + "";
@@ -703,7 +703,7 @@ namespace TDSMAN.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT CESS_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + ""))));
+						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT CESS_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + ""))));
 						strSQL = "UPDATE TRN_CHALLAN SET " ;
 						strSQL = strSQL + "             CTRL_EDU_CESS = CTRL_EDU_CESS - " + Temp_pstrOldValue + "" ;
 						strSQL = strSQL + "      WHERE  CHALLAN_ID   = " + lngChallanID + "";
@@ -711,7 +711,7 @@ namespace TDSMAN.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TOTAL_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + ""))));
+						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TOTAL_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + ""))));
 						strSQL = "UPDATE TRN_CHALLAN SET " ;
 						strSQL = strSQL + "             CTRL_TOT = CTRL_TOT - " + Temp_pstrOldValue + "" ;
 						strSQL = strSQL + "      WHERE  CHALLAN_ID   = " + lngChallanID + "";
@@ -719,7 +719,7 @@ namespace TDSMAN.FormTrn
 							txtDeducteeName.Select();
 							return;
 						}
-						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + ""))));
+						Temp_pstrOldValue = cmnService.J_ReturnDoubleValue((Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + ""))));
 						strSQL = "UPDATE TRN_CHALLAN SET " ;
 						strSQL = strSQL + "             CTRL_TOT_TAX = CTRL_TOT_TAX - " + Temp_pstrOldValue + "" ;
 						strSQL = strSQL + "      WHERE  CHALLAN_ID = " + lngChallanID + "";
@@ -731,10 +731,10 @@ namespace TDSMAN.FormTrn
 						//' Update the srl no of the Deductee
 						//' Resetting Deductee srl no before deleting it
 						//' Passing the SL_NO as the required parameter for the function T_UpdateSrlNo()
-						if (!TdsMan.T_UpdateSrlNo((dmlService.J_pCommand), cmnService.J_ReturnInt32Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT SL_NO FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = " + lngDeducteeID + ""))), lngChallanID, TDSMAN.Classes.Updt_SrlNo.DeducteeSrlNo))
+						if (!TdsMan.T_UpdateSrlNo((dmlService.J_pCommand), cmnService.J_ReturnInt32Value(Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT SL_NO FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID = " + lngDeducteeDetailID + ""))), lngChallanID, TDSMAN.Classes.Updt_SrlNo.DeducteeSrlNo))
 							return;
 
-						strSQL = "DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeID + "";
+						strSQL = "DELETE FROM TRN_DEDUCTEE_DETAILS WHERE DEDUCTEE_DETAIL_ID =  " + lngDeducteeDetailID + "";
 						if (!(dmlService.J_ExecSql(strSQL))) {
 							lblMode.Text = "Add Mode";
 							return;
