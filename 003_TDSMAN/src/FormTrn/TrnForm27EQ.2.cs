@@ -97,8 +97,6 @@ namespace TDSMAN.FormTrn
                 drdBasicDetails = dmlService.J_ExecSqlReturnReader(strSQL);
                 if (drdBasicDetails == null)
                 {
-                    drdBasicDetails.Close();
-                    drdBasicDetails.Dispose();
                     return false;
                 }
                 // Only the first row is used: the method fills the form, closes the reader and
@@ -175,8 +173,11 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception exc)
             {
-                drdBasicDetails.Close();
-                drdBasicDetails.Dispose();
+                if (drdBasicDetails != null)
+                {
+                    drdBasicDetails.Close();
+                    drdBasicDetails.Dispose();
+                }
                 cmnService.J_UserMessage(exc.Message);
                 return false;
             }
@@ -215,8 +216,6 @@ namespace TDSMAN.FormTrn
                 drdOutput = dmlService.J_ExecSqlReturnReader(strSQL);
                 if (drdOutput == null)
                 {
-                    drdOutput.Close();
-                    drdOutput.Dispose();
                     return false;
                 }
                 // Like the company load, only the first matching challan is used and the method
@@ -290,8 +289,11 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception exc)
             {
-                drdOutput.Close();
-                drdOutput.Dispose();
+                if (drdOutput != null)
+                {
+                    drdOutput.Close();
+                    drdOutput.Dispose();
+                }
                 cmnService.J_UserMessage(exc.Message);
                 return false;
             }
@@ -337,8 +339,6 @@ namespace TDSMAN.FormTrn
                 drdOutput = dmlService.J_ExecSqlReturnReader(strSQL);
                 if (drdOutput == null)
                 {
-                    drdOutput.Close();
-                    drdOutput.Dispose();
                     return false;
                 }
                 while (drdOutput.Read())
@@ -390,8 +390,11 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception exc)
             {
-                drdOutput.Close();
-                drdOutput.Dispose();
+                if (drdOutput != null)
+                {
+                    drdOutput.Close();
+                    drdOutput.Dispose();
+                }
                 cmnService.J_UserMessage(exc.Message);
                 return false;
             }
