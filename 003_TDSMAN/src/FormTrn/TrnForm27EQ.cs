@@ -780,6 +780,7 @@ namespace TDSMAN.FormTrn
         {
             // Moving through the grid keeps the current challan ID in step with the highlighted
             // row and turns the deductee-entry and edit buttons on or off to match.
+            if ((dgcViewChallan.CurrentRowIndex < 0)) return;
             lngChallanID = Convert.ToInt64(Convert.ToString(dgcViewChallan[dgcViewChallan.CurrentRowIndex, 0]));
 
             if (lngChallanID > 0)
