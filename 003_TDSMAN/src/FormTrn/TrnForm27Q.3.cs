@@ -125,7 +125,7 @@ namespace TDSMAN.FormTrn
                     cmnService.J_UserMessage("Data does not exist");
                     // The selected id is reset so a later save does not act on a record that no
                     // longer exists.
-                    lngChallanID = 0;
+                    lngDeducteeDetailID = 0;
                     // The extra filter, when present, goes between the base query and the ORDER
                     // BY, so it must carry its own spacing and AND.
                     if (strCheckFields == "")
