@@ -137,6 +137,12 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
+        /// <summary>A number format for every cell of the range; "@" keeps what is typed as text.</summary>
+        public object NumberFormat
+        {
+            set { string format = Convert.ToString(value); Restyle("format " + format, s => s.DataFormat = ws.Book.Book.CreateDataFormat().GetFormat(format)); }
+        }
+
         /// <summary>Width in characters, for every column of the range.</summary>
         public object ColumnWidth
         {

@@ -291,6 +291,7 @@ namespace TDSMAN.FormTrn
                 xlWorkSheet.get_Range("A1").Interior.Color = ColorTranslator.ToOle(Color.DarkBlue);
 
                 // The codes are written as strings so the leading zero in "01" and "02" is kept.
+                xlWorkSheet.get_Range("A2:A3").NumberFormat = "@";
                 xlWorkSheet.get_Range("A2").Value2 = "01";
                 xlWorkSheet.get_Range("A2").VerticalAlignment = XlVAlign.xlVAlignTop;
                 xlWorkSheet.get_Range("A2").Borders.Value = true;
