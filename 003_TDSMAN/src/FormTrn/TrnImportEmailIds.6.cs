@@ -69,7 +69,7 @@ namespace TDSMAN.FormTrn
                 return true;
         }
 
-        private void ImportTextToTables(string tbl, string txtfile, string FilePath, bool hdr)
+        private bool ImportTextToTables(string tbl, string txtfile, string FilePath, bool hdr)
         {
             string strInitFolder = cmnService.J_GetDirectoryName(strTempPartyMasterPath);
 
@@ -109,7 +109,12 @@ namespace TDSMAN.FormTrn
                 if (dmlService.J_IsDatabaseObjectExist(tbl))
                 {
                     strSQL = "DELETE FROM [" + tbl + "]";
-                    dmlService.J_ExecSql(strSQL);
+                    if (!dmlService.J_ExecSql(strSQL))
+                    {
+                        dmlService.J_Rollback();
+                        cmnService.J_UserMessage("Import Failed!");
+                        return false;
+                    }
                 }
                 // ReadAllLines returns a string array, so Convert.ToString yields the array's type
                 // name, never an empty string; this check always passes, even for an empty file.
@@ -119,7 +124,12 @@ namespace TDSMAN.FormTrn
                     // literal; the terminators must match the Delimited(^) format written to
                     // schema.ini.
                     strSQL = "BULK INSERT [" + tbl + "] FROM '" + FilePath.Replace("'", "''") + "' WITH (fieldterminator = '^', rowterminator = '\n')";  //fieldterminator is taken as delimiter
-                    dmlService.J_ExecSql(strSQL);
+                    if (!dmlService.J_ExecSql(strSQL))
+                    {
+                        dmlService.J_Rollback();
+                        cmnService.J_UserMessage("Import Failed!");
+                        return false;
+                    }
                 }
 
                 TdsMan.SHRINK_DATABASE();
@@ -130,13 +140,24 @@ namespace TDSMAN.FormTrn
                 if (dmlService.J_IsDatabaseObjectExist(tbl))
                 {
                     strSQL = "DROP TABLE [" + tbl + "]";
-                    dmlService.J_ExecSql(strSQL);
+                    if (!dmlService.J_ExecSql(strSQL))
+                    {
+                        dmlService.J_Rollback();
+                        cmnService.J_UserMessage("Import Failed!");
+                        return false;
+                    }
                 }
                 strSQL = @"SELECT * INTO [" + tbl + "] FROM [Text; DATABASE=" + strInitFolder
                        + @"].[" + txtfile + ".txt]";
 
-                dmlService.J_ExecSql(strSQL);
+                if (!dmlService.J_ExecSql(strSQL))
+                {
+                    dmlService.J_Rollback();
+                    cmnService.J_UserMessage("Import Failed!");
+                    return false;
+                }
             }
+            return true;
         }
     }
 }
