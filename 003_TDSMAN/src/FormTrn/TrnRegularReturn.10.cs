@@ -1690,9 +1690,9 @@ namespace TDSMAN.FormTrn
                                     return false;
                                 }
                             }
-                            if (strText == "194B" || strText == "194B-P" || strText == "194BA" || strText == "194BA-P" || strText == "194BB" || strText == "194NC" || strText == "194N-FT")
+                            if (strText == "194B-P" || strText == "194BA" || strText == "194BA-P" || strText == "194NC" || strText == "194N-FT")
                             {
-                                if (strText == "194B")
+                                if (strText == "194BA")
                                 {
                                     if (dtService.J_ConvertToIntYYYYMMDD(mskDeducteeDate.Text) < 20230701)
                                     {
