@@ -330,7 +330,10 @@ namespace TDSMAN.FormTrn
                             this.Cursor = Cursors.Default;
                             TDSMAN.FormSys.SysFVUUpdate frmForm  = new TDSMAN.FormSys.SysFVUUpdate();
                             frmForm.StartPosition = FormStartPosition.CenterScreen;
-                            frmForm.Show();
+                            frmForm.ShowDialog();
+                            frmForm.Dispose();
+                            if (!File.Exists(txtFVUPath.Text))
+                                return;
                     }
                     else
                     {
@@ -457,6 +460,7 @@ namespace TDSMAN.FormTrn
                                 // asked for it only when none is stored.
                                 strPassword = Convert.ToString(dmlService.J_ExecSqlReturnScalar("SELECT USER_PASSWORD FROM MST_TAN_AADHAAR WHERE TAN_NO ='" + strTanNo.Replace("'", "''") + "'"));
 
+                                bool blnPasswordEntered = false;
                                 if (strPassword == "" || response.Respons == enmResponse.Failed)
                                 {
                                     InputBoxResult vInputBox = new InputBoxResult();
@@ -486,12 +490,15 @@ namespace TDSMAN.FormTrn
                                     }
 
 
-                                    // The entered password is saved, so later runs for the same
-                                    // TAN skip the prompt.
-                                    SaveTANData(strTanNo, strPassword);
+                                    blnPasswordEntered = true;
                                 }
 
                                 response = itdConnect.DownloadCSI(strTanNo, strPassword, strStartDate, strEndDate);
+
+                                // The entered password is saved once the login succeeds, so later
+                                // runs for the same TAN skip the prompt.
+                                if (blnPasswordEntered && response.Respons != enmResponse.Failed)
+                                    SaveTANData(strTanNo, strPassword);
                             }
 
                             // On success the response message carries the statement file text
@@ -502,7 +509,7 @@ namespace TDSMAN.FormTrn
                                 return;
                             }
 
-                            using (FileStream objFileStream = new FileStream(outputFilePath, FileMode.OpenOrCreate, FileAccess.Write, FileShare.Write))
+                            using (FileStream objFileStream = new FileStream(outputFilePath, FileMode.Create, FileAccess.Write, FileShare.Write))
                             {
                                 StreamWriter objStreamWriter1 = new StreamWriter(objFileStream);
                                 objStreamWriter1.Write(response.Message);
@@ -654,7 +661,7 @@ namespace TDSMAN.FormTrn
                                         "&submit=Download Challan file";
 
                 WebClient webClient = new WebClient();
-                webClient.DownloadFileAsync(new Uri(srctDwnldFile1), strCSIDownloadFilePath);
+                webClient.DownloadFile(new Uri(srctDwnldFile1), strCSIDownloadFilePath);
                 webClient.Dispose();
 
                 long wait_sec = 0;
