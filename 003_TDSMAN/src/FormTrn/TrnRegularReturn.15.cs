@@ -108,7 +108,7 @@ namespace TDSMAN.FormTrn
                 {
                     // No headers, no problem. We'll just create the 
                     // columns as they come
-                    for (int iCount = 1; iCount <= Regex.Matches(Regex.Matches(Regex.Matches(Table.Value.ToString(), 
+                    for (int iCount = 0; iCount < Regex.Matches(Regex.Matches(Regex.Matches(Table.Value.ToString(), 
                         TableExpression, RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnoreCase)[0].ToString(), 
                         RowExpression, RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnoreCase)[0].ToString(), 
                         ColumnExpression, RegexOptions.Multiline | RegexOptions.Singleline | RegexOptions.IgnoreCase).Count; 
@@ -136,7 +136,7 @@ namespace TDSMAN.FormTrn
                         {
                             // If the DataTable doesn't contain this column (if
                             // we didn't create the headers) then add it
-                            if (!tbl.Columns.Contains("Column " + iCurrentColumn))
+                            if (iCurrentColumn >= tbl.Columns.Count)
                             {
                                 tbl.Columns.Add("Column " + iCurrentColumn);
                             }
