@@ -536,15 +536,14 @@ namespace TDSMAN.FormTrn
                 this.Cursor = Cursors.WaitCursor;
 
                 CleanOutputFolder(lngBasicInfoID);
-                // This sets the output folder on the newest log row across all returns, not one
-                // filtered by this return's BASIC_INFO_ID. It relies on generation having just
-                // inserted that row.
+                // This sets the output folder on the newest log row for this return's
+                // BASIC_INFO_ID. It relies on generation having inserted that row.
                 strSQL = "UPDATE TRN_FILE_GENERATION_LOG " +
                        "SET        OUTPUT_FILE_PATH = '" + cmnService.J_ReplaceQuote(txtOutputFolder.Text) + "' " +
                        " WHERE FG_LOG_ID = (SELECT MAX(FG_LOG_ID) AS FG_LOG_ID " +
-                                                 "FROM TRN_FILE_GENERATION_LOG)";
+                                                 "FROM TRN_FILE_GENERATION_LOG WHERE BASIC_INFO_ID = ?)";
 
-                if (!dmlService.J_ExecSql(strSQL)) return;
+                if (!dmlService.J_ExecSqlWithParameters(strSQL, this.lngBasicInfoID)) return;
 
                 //  Step 1
                 folderName = "";
