@@ -668,10 +668,10 @@ namespace TDSMAN.FormTrn
                     "WHERE MST_COMPANY.D_CATEGORY_ID = MST_CATEGORY.CATEGORY_ID " +
                     "AND COMPANY_ID = " + Convert.ToInt32(Support.GetItemData(cmbCompany, cmbCompany.SelectedIndex));
                 // Book entry is offered only when the company category code starts with A or S. An
-                // empty result, such as a missing category, makes Substring throw.
+                // empty result, such as a missing category, hides it.
                 string x = Convert.ToString(dmlService.J_ExecSqlReturnScalar(strSQL));
 
-                if (x.Substring(0, 1) == "A" || x.Substring(0, 1) == "S")
+                if (x.Length > 0 && (x.Substring(0, 1) == "A" || x.Substring(0, 1) == "S"))
                 {
                     #region Book Entry
 
