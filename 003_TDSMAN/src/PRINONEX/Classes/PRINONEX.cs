@@ -244,6 +244,7 @@ namespace TDSMAN.Classes
             {
                 // This position is checked through the shared alphanumeric test rather than by
                 // code ranges.
+                if (Convert.ToInt64(e.KeyChar) == 8) { return true; }
                 if (cmnService.J_IsAlphaNumericString(e.KeyChar.ToString()) == false)
                 {
                     return false;
@@ -744,7 +745,7 @@ namespace TDSMAN.Classes
                                          " LAST_ACCESS_DATETIME = " + cmnService.J_DateOperator() + J_ReturnServerDateTimeMMDDYYYYHHMMSS() + cmnService.J_DateOperator() + "" +
                                          " WHERE" +
                                          " BASIC_INFO_ID =  " + BasicInfoBatchHeaderId + "";
-                                if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                                if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                                 return true;
                             }
                         }
@@ -763,7 +764,7 @@ namespace TDSMAN.Classes
                                      " LAST_ACCESS_DATETIME = " + cmnService.J_DateOperator() + J_ReturnServerDateTimeMMDDYYYYHHMMSS() + cmnService.J_DateOperator() + "" +
                                      " WHERE" +
                                      " BATCH_HEADER_ID =  " + BasicInfoBatchHeaderId + "";
-                            if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                            if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                             return true;
                         }
                         return false;
@@ -807,7 +808,7 @@ namespace TDSMAN.Classes
                                          "            LAST_UPDATE_DATETIME = " + cmnService.J_DateOperator() + J_ReturnServerDateTimeMMDDYYYYHHMMSS() + cmnService.J_DateOperator() + "" +
                                          "            WHERE" +
                                          "            BASIC_INFO_ID =  " + BasicInfoBatchHeaderId + "";
-                                if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                                if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                                 return true;
                             }
                         }
@@ -826,7 +827,7 @@ namespace TDSMAN.Classes
                                      " LAST_UPDATE_DATETIME = " + cmnService.J_DateOperator() + J_ReturnServerDateTimeMMDDYYYYHHMMSS() + cmnService.J_DateOperator() + "" +
                                      " WHERE" +
                                      " BATCH_HEADER_ID =  " + BasicInfoBatchHeaderId + "";
-                            if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                            if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                             return true;
                         }
                         return false;
@@ -872,7 +873,7 @@ namespace TDSMAN.Classes
                                          " PREDICT_DEFAULTS_STATUS = " + DefaultStatus + "" +
                                          " WHERE" +
                                          " BASIC_INFO_ID =  " + BasicInfoBatchHeaderId + "";
-                                if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                                if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                                 return true;
                             }
                         }
@@ -892,7 +893,7 @@ namespace TDSMAN.Classes
                                      " PREDICT_DEFAULTS_STATUS = " + DefaultStatus + "" +
                                      " WHERE" +
                                      " BATCH_HEADER_ID =  " + BasicInfoBatchHeaderId + "";
-                            if (dmlService.J_ExecSql(strSQL) == false) { return false; }
+                            if (dmlService.J_ExecSql(command, strSQL) == false) { return false; }
                             return true;
                         }
                         return false;
