@@ -107,7 +107,7 @@ namespace eLicensedUpdateApplication.UpdateApplication
 
         private void BtnCancel_Click(object sender, EventArgs e)
         {
-            if (this.BtnCancel.Text.ToUpper() == "CANCEL")
+            if (this.bgwWorker.IsBusy && this.BtnCancel.Text.Replace("&", "").ToUpper() == "CANCEL")
             {
                 this.bgwWorker.CancelAsync();
                 this.Cursor = Cursors.Default;
@@ -870,6 +870,16 @@ namespace eLicensedUpdateApplication.UpdateApplication
                 this.prgBar.Value = 0;
                 this.lblPrcnt.Text = "";
             }
+            else if (e.Error != null)
+            {
+                this.J_UserMessage(e.Error.Message);
+                this.lblOnlineStatus.Text = "Updating Failed";
+                this.BtnCancel.Text = "E&xit";
+                this.lblPleaseWaitMessage1.Visible = false;
+                this.Cursor = Cursors.Default;
+                this.prgBar.Value = 0;
+                this.lblPrcnt.Text = "";
+            }
             else
             {
                 this.J_UnZipString(Path.Combine(this.DownloadPath, this.UploadedLicensedEXEName));
@@ -1039,6 +1049,16 @@ namespace eLicensedUpdateApplication.UpdateApplication
             {
                 this.J_UserMessage("Update cancelled.");
                 this.BtnCancel.Text = "E&xit";
+                this.prgBar.Value = 0;
+                this.lblPrcnt.Text = "";
+            }
+            else if (e.Error != null)
+            {
+                this.J_UserMessage(e.Error.Message);
+                this.lblOnlineStatus.Text = "FVU update failed";
+                this.BtnCancel.Text = "E&xit";
+                this.lblPleaseWaitMessage1.Visible = false;
+                this.Cursor = Cursors.Default;
                 this.prgBar.Value = 0;
                 this.lblPrcnt.Text = "";
             }
