@@ -45,6 +45,22 @@ namespace TDSMAN.Tests
                 Assert.False(grid.Press(Keys.Enter));
             }
         }
+
+        [Fact]
+        public void DownAndUpOnAGridWithoutDataMoveNothing()
+        {
+            using (var form = new Form())
+            {
+                var grid = new Grid();
+                form.Controls.Add(grid);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.True(grid.Press(Keys.Down));
+                Assert.True(grid.Press(Keys.Up));
+                Assert.Equal(-1, grid.CurrentRowIndex);
+            }
+        }
     }
 
     public class TextBoxValidationTests
