@@ -90,6 +90,23 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void SurchargeJustAboveOneAndFiveCroreGetsMarginalReliefAtTheRateBelowTheThreshold()
+        {
+            TestDatabase.Create();
+            var t = new TdsMan();
+            t.GetMachineID();
+            TdsMan.SET_TEMP_TABLES();
+            double cess, surcharge, credit, taxBeforeCredit;
+            // Old regime 2025-26: tax plus surcharge may exceed that at 1 crore (10% surcharge)
+            // or at 5 crore (25%) only by the income above it.
+            t.CalculateIncomeTaxAmount(21, "G", 10100000, "False", out cess, out surcharge, out credit, out taxBeforeCredit);
+            Assert.Equal(2842500d, taxBeforeCredit);
+            Assert.Equal(351250d, surcharge);
+            t.CalculateIncomeTaxAmount(21, "G", 50100000, "False", out cess, out surcharge, out credit, out taxBeforeCredit);
+            Assert.Equal(3773125d, surcharge);
+        }
+
+        [Fact]
         public void QuarterDatesFollowTheFinancialYear()
         {
             var t = new TdsMan();
