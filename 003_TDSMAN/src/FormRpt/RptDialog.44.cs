@@ -306,13 +306,13 @@ namespace TDSMAN.FormRpt
                             "              SELECT DISTINCT COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_NAME AS NAME_DESC," +
                             "                    COR_TRN_DEDUCTEE_DETAILS.DEDUCTEE_PAN           AS PAN,";
 
-                        // SQL Server reads CHALLAN_NO from TRANSFER_VOUCHER_NO, while Access reads
-                        // COR_TRN_CHALLAN.CHALLAN_NO. Both are cast or left as they are so they
-                        // match the text columns in the salary half of the UNION.
+                        // Both databases read COR_TRN_CHALLAN.CHALLAN_NO. SQL Server casts it, and
+                        // Access leaves it as it is, so it matches the text columns in the salary
+                        // half of the UNION.
                         if (J_Var.J_pDatabaseType == J_DatabaseType.SqlServer)
 
                             strQueryString +=
-                                " CAST(COR_TRN_CHALLAN.SL_NO AS VARCHAR) AS SL_NO,                    CAST(COR_TRN_CHALLAN.TRANSFER_VOUCHER_NO AS VARCHAR)  AS CHALLAN_NO, ";
+                                " CAST(COR_TRN_CHALLAN.SL_NO AS VARCHAR) AS SL_NO,                    CAST(COR_TRN_CHALLAN.CHALLAN_NO AS VARCHAR)  AS CHALLAN_NO, ";
 
                         else if (J_Var.J_pDatabaseType == J_DatabaseType.MsAccess)
                             strQueryString +=
