@@ -250,12 +250,12 @@ namespace TDSMAN.FormRpt
                         " FROM " + TDSMAN.T_tblTEMP_CHALLAN_DETAILS_REPORT +
                         @"
                             INNER JOIN 
-                            (SELECT CHALLAN_NO,
+                            (SELECT " + cmnService.J_SQLDBFormat(CHALLAN_NO, J_SQLColFormat.Case_End) + @" AS CHALLAN_NO,
                             BSR_CODE,
                             DEPOSIT_DATE,
                             TOT_TAX
                             FROM TRN_CHALLAN
-                            GROUP BY CHALLAN_NO,
+                            GROUP BY " + cmnService.J_SQLDBFormat(CHALLAN_NO, J_SQLColFormat.Case_End) + @",
                             BSR_CODE,
                             DEPOSIT_DATE,
                             TOT_TAX
