@@ -1,6 +1,7 @@
 using Microsoft.VisualBasic.CompilerServices;
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using TDSMAN.Classes;
@@ -1118,10 +1119,10 @@ namespace TDSMAN.FormRpt
                                     }
                             };
 
-                            // Logs are shown newest first. The end date is compared against a
-                            // date-time value, so how entries sent later on the last day are
-                            // treated depends on how J_ConvertMMddyyyy renders the date.
-                            this.strSQL = "SELECT DISTINCT TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID,             TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME,             MST_EMAIL_CERTIFICATES.CERTIFICATE_DESC      FROM    TRN_EMAIL_HEADER_LOG,             TRN_EMAIL_DETAIL_LOG,             MST_EMAIL_CERTIFICATES,              TRN_BASIC_INFO      WHERE   TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID = TRN_EMAIL_DETAIL_LOG.EMAIL_HEADER_LOG_ID      AND     TRN_EMAIL_HEADER_LOG.EMAIL_CERTIFICATE_ID = MST_EMAIL_CERTIFICATES.EMAIL_CERTIFICATE_ID      AND     TRN_EMAIL_HEADER_LOG.BASIC_INFO_ID        = TRN_BASIC_INFO.BASIC_INFO_ID      AND     TRN_BASIC_INFO.FORM_NO           ='" + str.Replace("'", "''") + "'      AND     TRN_BASIC_INFO.COMPANY_ID        = " + Conversions.ToString(Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData((Control)this.cmbCombo1, this.cmbCombo1.SelectedIndex)))) + "      AND     TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME >= " + this.cmnService.J_DateOperator() + this.dtService.J_ConvertMMddyyyy(this.mskFromDate) + this.cmnService.J_DateOperator() + "      AND     TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME <= " + this.cmnService.J_DateOperator() + this.dtService.J_ConvertMMddyyyy(this.mskToDate) + this.cmnService.J_DateOperator() + "   ORDER BY TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME DESC";
+                            // Logs are shown newest first. The send time is a date-time, so the
+                            // end bound is the start of the day after the To date, which keeps
+                            // mails sent during the last day.
+                            this.strSQL = "SELECT DISTINCT TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID,             TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME,             MST_EMAIL_CERTIFICATES.CERTIFICATE_DESC      FROM    TRN_EMAIL_HEADER_LOG,             TRN_EMAIL_DETAIL_LOG,             MST_EMAIL_CERTIFICATES,              TRN_BASIC_INFO      WHERE   TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID = TRN_EMAIL_DETAIL_LOG.EMAIL_HEADER_LOG_ID      AND     TRN_EMAIL_HEADER_LOG.EMAIL_CERTIFICATE_ID = MST_EMAIL_CERTIFICATES.EMAIL_CERTIFICATE_ID      AND     TRN_EMAIL_HEADER_LOG.BASIC_INFO_ID        = TRN_BASIC_INFO.BASIC_INFO_ID      AND     TRN_BASIC_INFO.FORM_NO           ='" + str.Replace("'", "''") + "'      AND     TRN_BASIC_INFO.COMPANY_ID        = " + Conversions.ToString(Conversions.ToInteger(RuntimeHelpers.GetObjectValue(Microsoft.VisualBasic.Compatibility.VB6.Support.GetItemData((Control)this.cmbCombo1, this.cmbCombo1.SelectedIndex)))) + "      AND     TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME >= " + this.cmnService.J_DateOperator() + this.dtService.J_ConvertMMddyyyy(this.mskFromDate) + this.cmnService.J_DateOperator() + "      AND     TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME < " + this.cmnService.J_DateOperator() + DateTime.ParseExact(this.dtService.J_ConvertMMddyyyy(this.mskToDate), "MM/dd/yyyy", CultureInfo.InvariantCulture).AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + this.cmnService.J_DateOperator() + "   ORDER BY TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME DESC";
                             this.blnExitGrid = false;
                             this.rptService.J_PopulateGridView(this.grdvDescription, this.strSQL, strarray, ref this.cmbSearch, true);
                             this.chkSelectDeselect.Checked = false;
