@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
@@ -52,8 +53,8 @@ namespace TDSMAN.FormRpt
                              + "      ON TRN_EMAIL_HEADER_LOG.EMAIL_HEADER_LOG_ID = TRN_EMAIL_DETAIL_LOG.EMAIL_HEADER_LOG_ID) "
                              + "      WHERE TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME >= "
                              + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskFromDate) + cmnService.J_DateOperator()
-                             + "      AND   TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME <= "
-                             + cmnService.J_DateOperator() + dtService.J_ConvertMMddyyyy(mskToDate) + cmnService.J_DateOperator() + " ";
+                             + "      AND   TRN_EMAIL_HEADER_LOG.EMAIL_SEND_DATETIME < "
+                             + cmnService.J_DateOperator() + DateTime.ParseExact(dtService.J_ConvertMMddyyyy(mskToDate), "MM/dd/yyyy", CultureInfo.InvariantCulture).AddDays(1).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + cmnService.J_DateOperator() + " ";
 
             // Index 0 adds no company condition. Only a later entry narrows the query, using the
             // company id stored as that entry's item data.
