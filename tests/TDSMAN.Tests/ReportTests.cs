@@ -417,6 +417,41 @@ namespace TDSMAN.Tests
             Assert.Empty(boxes.Texts);
         }
 
+        [Fact]
+        public void CorrectionStatementRecomputesTheSalaryTotalsOfTheSelectedBatchOnly()
+        {
+            // Two 24Q Q4 correction batches, each with an added salary row whose stored aggregate tax leaves out the cess.
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
+            var batches = new List<long>();
+            foreach (string receipt in new[] { "323456789012345", "423456789012345" })
+            {
+                long batch = Insert(dml, "COR_HDR_BATCH", "BATCH_HEADER_ID", "ASST_ID", 21, "FORM_NO", "24Q", "QTR", "Q4", "RECEIPT_NO", receipt);
+                Insert(dml, "COR_TRN_COMPANY", "TRN_COMPANY_ID", "BATCH_HEADER_ID", batch, "COMPANY_ID", company, "COMPANY_NAME", "Asha Traders", "TAN_NO", "MUMA12345B",
+                    "D_CATEGORY_ID", 1, "STATE_ID", 20, "P_STATE_ID", 20, "MINISTRY_ID", 0, "ADDRESS_CHANGE", 0, "P_ADDRESS_CHANGE", 0);
+                Insert(dml, "COR_TRN_SALARY_DETAILS", "TRN_SALARY_DETAILS_ID", "BATCH_HEADER_ID", batch, "SL_NO", 1, "EMPLOYEE_NAME", "Employee E", "EMPLOYEE_PAN", "ABCPE1111E",
+                    "MODE", "A", "PAN_UPDATION_INDICATOR", 0, "TAX_TOTAL_INCOME", 50000.0, "SCHG_TOTAL_INCOME", 0.0, "ECESS_TOTAL_INCOME", 2000.0, "TAX_PAYABLE_AGGREGATE", 50000.0,
+                    "TS_GS_SEC_17_1", 600000.0, "TS_GS_SEC_17_2", 0.0, "TS_GS_SEC_17_3", 0.0, "TS_GS_TOTAL", 600000.0);
+                batches.Add(batch);
+            }
+
+            // The batch list, filled as the report grids are (nothing in this source fills it), with the first batch ticked.
+            RptDialog dialog = OpenFromMenu("mnuRCorrectionStatement");
+            DataGridView grid = (DataGridView)Field(dialog, "grdvDescription");
+            ((ReportService)Field(dialog, "rptService")).J_PopulateGridView(grid,
+                "SELECT COR_HDR_BATCH.BATCH_HEADER_ID, MST_ASSESSMENT.FA_YEAR, COR_HDR_BATCH.FORM_NO, COR_HDR_BATCH.QTR, COR_TRN_COMPANY.COMPANY_NAME, COR_TRN_COMPANY.TAN_NO, '1' AS TOTAL_CORRECTION" +
+                " FROM COR_HDR_BATCH, MST_ASSESSMENT, COR_TRN_COMPANY WHERE COR_HDR_BATCH.ASST_ID = MST_ASSESSMENT.ASST_ID AND COR_TRN_COMPANY.BATCH_HEADER_ID = COR_HDR_BATCH.BATCH_HEADER_ID" +
+                " ORDER BY COR_HDR_BATCH.BATCH_HEADER_ID", new string[0, 7]);
+            grid.Rows[0].Cells[0].Value = true;
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+
+            Assert.Equal(new[] { 52000.0, 50000.0 }, batches.Select(batch => Convert.ToDouble(dml.J_ExecSqlReturnScalarWithParameters(
+                "SELECT TAX_PAYABLE_AGGREGATE FROM COR_TRN_SALARY_DETAILS WHERE BATCH_HEADER_ID = ?", batch))));
+            dml.Dispose();
+        }
+
         // ---- driving the screens
 
         RptDialog OpenFromMenu(string menuItem)
