@@ -452,6 +452,30 @@ namespace TDSMAN.Tests
             dml.Dispose();
         }
 
+        [Fact]
+        public void LateDeductionReportOfAReturnTakesAPanWithoutAName()
+        {
+            // All three deductees of the return are deducted late, on 30 June.
+            var dml = new DMLService();
+            long basicInfo = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            using (IDbCommand command = dml.J_pCommand.Connection.CreateCommand())
+            {
+                command.CommandText = "UPDATE TRN_DEDUCTEE_DETAILS SET DEDUCTED_DATE = ?";
+                IDbDataParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "@DEDUCTED_DATE";
+                parameter.Value = new DateTime(2025, 6, 30);
+                command.Parameters.Add(parameter);
+                command.ExecuteNonQuery();
+            }
+            dml.Dispose();
+
+            // As the regular return's predict defaults prints it, with a PAN to search for and no name.
+            RptDialog dialog = OpenFromMenu("mnuRChallanReport");
+            dialog.PrintLateDeductionRegular_RDLC(basicInfo, "26Q", "Q1", "2025-26", "", "AAAPL", Company, "");
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "AAAPL2222L" }, Data(Previewed()).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["DEDUCTEE_PAN"])));
+        }
+
         // ---- driving the screens
 
         RptDialog OpenFromMenu(string menuItem)
