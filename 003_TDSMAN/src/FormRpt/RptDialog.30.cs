@@ -212,8 +212,9 @@ namespace TDSMAN.FormRpt
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         }
 
@@ -255,8 +256,9 @@ namespace TDSMAN.FormRpt
 
                 J_PreviewReportRDLC("\\Reports\\crShortDeductionSD.rdlc", "DataSet1", strSQL, ReportDetails);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         }
 
@@ -310,8 +312,9 @@ namespace TDSMAN.FormRpt
 
                 rptService.J_PreviewReport(ref rptcls, TDSMAN.Classes.TDSMAN.T_pCurrentForm, strSQL, ReportDetails);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         }
 
