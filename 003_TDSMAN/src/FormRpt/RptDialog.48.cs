@@ -103,8 +103,8 @@ namespace TDSMAN.FormRpt
                 // Q1 to Q3 take the first four characters of FA_YEAR as the year. Q4 falls in the
                 // next calendar year, so it joins the first two characters with the two characters
                 // at index 5. For example, "2019-20" gives "March 2020". Any FA_YEAR shorter than
-                // the length these Substring calls need throws, and the catch below swallows the
-                // exception.
+                // the length these Substring calls need throws, and the catch below shows its
+                // message.
                 if (strQuarter == "Q1")
                     strQuarterEnded = "June " + strFAYear.ToString().Substring(0, 4);
                 else if (strQuarter == "Q2")
@@ -663,9 +663,9 @@ namespace TDSMAN.FormRpt
                 // query for the main report.
                 rptService.J_PreviewReport(ref rptcls, this, l_Sql_Str_2);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                cmnService.J_UserMessage(ex.Message);
             }
 
         }
