@@ -15,8 +15,7 @@ namespace TDSMAN.FormRpt
         /// <summary>
         /// Builds the queries for every dataset of the corrected-statement preview for the batch
         /// selected in grdvDescription, then opens the layout that matches the form and assessment.
-        /// Any exception is swallowed by the empty catch at the end, so a failure simply means no
-        /// preview opens.
+        /// Any exception is shown as a message by the catch at the end, and no preview opens.
         /// </summary>
         public void PrintCorrectionReturnReports_RDLC()
         {
@@ -1006,8 +1005,9 @@ namespace TDSMAN.FormRpt
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                cmnService.J_UserMessage(ex.Message);
             }
         }
 
