@@ -320,6 +320,37 @@ namespace TDSMAN.Tests
             }
         }
 
+        [Fact]
+        public void CertificatesPrintedOrExportedIntoAFolderKeepTheFilesAlreadyThere()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Pick(dialog, "cmbCombo2", "Q1");
+            Pick(dialog, "cmbCombo3", Company);
+            ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
+            string output = Path.Combine(folder, "Certificates"), notes = Path.Combine(output, "notes.txt");
+            Directory.CreateDirectory(output);
+            File.WriteAllText(notes, "mine");
+            string[] pans = { "AAAPK1111K", "AAAPL2222L", "AAAPM3333M" };
+
+            ((RadioButton)Field(dialog, "rbnPrinter")).Checked = true;
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            Print(dialog);
+            Assert.True(File.Exists(notes), boxes.All);
+            Assert.Equal(pans.Select(pan => pan + ".pdf").Concat(new[] { "notes.txt" }), Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+
+            ((RadioButton)Field(dialog, "rbnExport")).Checked = true;
+            WritePfx(Path.Combine(folder, "signer.pfx"), "secret");
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            ((TextBox)Field(dialog, "txtSignaturePath")).Text = Path.Combine(folder, "signer.pfx");
+            ((TextBox)Field(dialog, "txtSignaturePassword")).Text = "secret";
+            Print(dialog);
+            Assert.True(File.Exists(notes), boxes.All);
+            Assert.Equal(pans.Select(pan => pan + ".pdf").Concat(pans.Select(pan => pan + "_1.pdf")).Concat(new[] { "notes.txt" }).OrderBy(f => f),
+                Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Single(new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(Path.Combine(output, "AAAPK1111K_1.pdf"))).AcroFields.GetSignatureNames());
+        }
+
         /// <summary>A Q4 24Q return whose employees (PAN, gross salary) each have a salary row and a deductee row.</summary>
         void SeedSalaries(Dictionary<string, double> employees)
         {
