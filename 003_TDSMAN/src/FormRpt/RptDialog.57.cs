@@ -294,8 +294,8 @@ namespace TDSMAN.FormRpt
 
         /// <summary>
         /// Fills in the tax credit for the given employees on form 24Q. The employee ids are
-        /// inserted as SQL text, so they must already be a valid IN list. Errors are caught and not
-        /// reported.
+        /// inserted as SQL text, so they must already be a valid IN list. Errors are caught and shown
+        /// as a message.
         /// </summary>
         private void UpdateTaxCreditAmount(string strEmployeeIds)
         {
@@ -368,7 +368,7 @@ namespace TDSMAN.FormRpt
             }
             catch (Exception er)
             {
-
+                cmnService.J_UserMessage(er.Message);
             }
 
         }
