@@ -130,10 +130,10 @@ namespace TDSMAN.FormTrn
 				dr1.Close();
 				dr1.Dispose();
 
-				// No row was found. The challan id is reset and the grid is reloaded so that it no
+				// No row was found. The entry id is reset and the grid is reloaded so that it no
 				// longer lists the missing entry.
 				cmnService.J_UserMessage("Data does not exist");
-				lngChallanID = 0;
+				lngDeducteeDetailID = 0;
 
 				// A filter is added only when strCheckFields is set. Either way the result is
 				// ordered by strOrderBy.
