@@ -150,10 +150,8 @@ namespace TDSMAN.FormTrn
 
                 objDataReader2 = dmlService.J_ExecSqlReturnReader(strSQL);
 
-                if (objDataReader2 == null) //if record does not exists then close the reader and the connection & return false
+                if (objDataReader2 == null) //the query failed and its error is shown: return false
                 {
-                    objDataReader2.Close();
-                    objDataReader2.Dispose();
                     return false;
                 }
 
@@ -312,10 +310,8 @@ namespace TDSMAN.FormTrn
 
                         objDataReader22 = dmlService.J_ExecSqlReturnReader(strSQL);
 
-                        if (objDataReader22 == null) //if record does not exists then close the reader and the connection & return false
+                        if (objDataReader22 == null) //the query failed and its error is shown: return false
                         {
-                            objDataReader22.Close();
-                            objDataReader22.Dispose();
                             return false;
                         }
 
