@@ -183,8 +183,6 @@ namespace TDSMAN.FormTrn
 								
 				if(objIDataReaderChallans == null)
 				{
-					objIDataReaderChallans.Close();
-					objIDataReaderChallans.Dispose();
 					return false;
 				}
 				
@@ -353,8 +351,6 @@ namespace TDSMAN.FormTrn
 													
 							if(objIDataReaderDeductees == null)
 							{
-								objIDataReaderDeductees.Close();
-								objIDataReaderDeductees.Dispose();
 								return false;
 							}
 					
