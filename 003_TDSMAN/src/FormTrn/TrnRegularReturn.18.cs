@@ -143,8 +143,6 @@ namespace TDSMAN.FormTrn
                 objChallanReader = dmlService.J_ExecSqlReturnReader(strSQL);
                 if (objChallanReader == null)
                 {
-                    objChallanReader.Close();
-                    objChallanReader.Dispose();
                     return false;
                 }
                 Int64 lngChallanCounter = 0;
@@ -297,8 +295,6 @@ namespace TDSMAN.FormTrn
 
                         if (objDedDetReader == null)
                         {
-                            objDedDetReader.Close();
-                            objDedDetReader.Dispose();
                             return false;
                         }
                         // Each DD record repeats the challan's serial number from column 1, which
