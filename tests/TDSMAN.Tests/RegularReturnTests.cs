@@ -71,6 +71,24 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void DeletingTheSelectedOfTwoDeducteeRowsRemovesThatRow()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.AddDeductee("Sita Traders", "ABCFS1234K", "194C", "12/05/2024", "25000", "2");
+
+                screen.SelectRow("dgcViewDeductee", 0);
+                screen.Form.BtnDelete.PerformClick();
+                Assert.Equal(1L, screen.Scalar("SELECT COUNT(*) FROM TRN_DEDUCTEE_DETAILS"));
+                Assert.Equal(25000.0, screen.Scalar("SELECT PAYMENT_AMOUNT FROM TRN_DEDUCTEE_DETAILS"));
+            }
+        }
+
+        [Fact]
         public void AChallanTotalMayNotFallBelowItsDeducteesTotal()
         {
             using (var screen = new ReturnScreen())
