@@ -57,6 +57,34 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void A27QLotteryRowOfAnEarlierYearIsSaved()
+        {
+            using (var screen = new ReturnScreen("mnuTForm27Q"))
+            {
+                // Winnings from lottery (194B) are taxed in every year, not only from July 2023.
+                screen.ChooseReturn("2022-23", "Q4");
+                screen.EnterChallans();
+                screen.AddChallan("07/03/2023", "0510308", "22345", "3000");
+                screen.EnterDeductees(0);
+                screen.Get<Control>("txtDeducteeName").Text = "John Smith";
+                screen.Get<Control>("txtDeducteePAN").Text = "ABCPS1234K";
+                screen.Get<ComboBox>("cmbDeducteeCode").Text = "02-NonCompany";
+                screen.Get<ComboBox>("cmbDDSection").Text = "194B";
+                screen.Get<Control>("mskDeducteeDate").Text = "10/02/2023";
+                screen.Get<Control>("txtDeducteeAmountOfPayment").Text = "10000";
+                screen.Get<Control>("txtDeducteeRate").Text = "30";
+                screen.Get<Control>("mskDeductedDate").Text = "10/02/2023";
+                screen.Get<ComboBox>("cmbCountry").Text = "UNITED KINGDOM 44";
+                screen.Get<ComboBox>("cmbRemittance").Text = "INTEREST PAYMENT 16";
+                screen.Get<ComboBox>("cmbOptingOutOf115BAC").Text = "No";
+                screen.Form.BtnSave.PerformClick();
+                Application.DoEvents();
+
+                Assert.Equal(3000.0, screen.Scalar("SELECT TAX_DEPOSITED_AMOUNT FROM TRN_DEDUCTEE_DETAILS"));
+            }
+        }
+
+        [Fact]
         public void YesToPredictDefaultsPreviewsTheLateDeductionAndLatePaymentOfTheReturn()
         {
             // These boxes answer every question Yes, the offer to predict defaults among them, in
