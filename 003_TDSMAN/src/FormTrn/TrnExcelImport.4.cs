@@ -169,6 +169,8 @@ namespace TDSMAN.FormTrn
 
         private bool CREATE_NEW_WORKSHEET(string ExcelFilePath)
         {
+            Microsoft.Office.Interop.Excel.Application objExcelApp = null;
+            Workbook objWorkbook = null;
             try
             { 
                 if (!KILL_EXCEL())
@@ -179,7 +181,6 @@ namespace TDSMAN.FormTrn
 
                 //CREATES NEW EXCEL APPLICATION
 
-                Microsoft.Office.Interop.Excel.Application objExcelApp;
                 objExcelApp = new Microsoft.Office.Interop.Excel.Application();
                 objExcelApp.DisplayAlerts = false;
 
@@ -189,7 +190,7 @@ namespace TDSMAN.FormTrn
                 //OPENS EXCEL FILE
 
                 Workbooks objWorkbooks = objExcelApp.Workbooks;
-                Workbook objWorkbook =
+                objWorkbook =
                     objWorkbooks.Open(PathToExcel, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, Microsoft.Office.Interop.Excel.XlPlatform.xlWindows,
                                       objMissing, objMissing, objMissing, objMissing, objMissing, objMissing, objMissing);
 
@@ -222,6 +223,24 @@ namespace TDSMAN.FormTrn
             }
             catch
             {
+                // The workbook is closed unsaved and Excel quit, so a failure leaves no hidden
+                // instance holding the file.
+                try
+                {
+                    if (objWorkbook != null)
+                        objWorkbook.Close(false, System.Type.Missing, System.Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (objExcelApp != null)
+                        objExcelApp.Quit();
+                }
+                catch
+                {
+                }
                 return false;
             }
         }
