@@ -304,7 +304,7 @@ namespace TDSMAN.Tests
                     if (c == 7)
                     {
                         var own = deductees.Where(d => d[1] == challans[r][0]).ToList();
-                        fields.Add(own.Sum(d => double.Parse(d[11])).ToString());
+                        fields.Add(own.Sum(d => double.TryParse(d[11], out double deposited) ? deposited : 0).ToString());
                         fields.Add(own.Count.ToString());
                     }
                 }
@@ -362,6 +362,74 @@ namespace TDSMAN.Tests
                 var grid = ((DataTable)((DGControl.DGControl)Field(engine, "dgcViewChallan")).DataSource).Rows[0];
                 Assert.Equal(-500d, Convert.ToDouble(grid["DIFF"]));
                 Assert.Equal("Error!!", grid["STATUS"]);
+                Assert.Equal("", boxes.All);
+            }
+        }
+
+        /// <summary>The error rows of one sheet as "cell type", in cell order.</summary>
+        static List<string> Errors(string sheet)
+        {
+            return new DMLService().J_ExecSqlReturnDataTable("SELECT ERR_SHEET, ERR_CELL, ERR_TYPE FROM TEMP_ERR_VALIDATION ORDER BY ERR_CELL, ERR_TYPE")
+                .Rows.Cast<DataRow>().Where(r => sheet.Equals(r[0])).Select(r => r[1] + " " + r[2]).ToList();
+        }
+
+        [Fact]
+        public void ARepeatedChallanSerialIsFlaggedAsADuplicateAndNotAsOutOfSequence()
+        {
+            string folder = Setup();
+            using (var boxes = new MessageBoxes())
+            using (var engine = Engine(folder, Company("Sunrise Traders", "MUMS12345B")))
+            {
+                Load(engine, folder, new[] { Challan("1", "800", "07/06/2025", "12345"), Challan("1", "700", "07/06/2025", "12346") },
+                     new[] { Deductee("1", "1", "ABCPR1234K", "Asha Rao", "10/05/2025", "8000", "800") });
+                Assert.True((bool)Call(engine, "VALIDATE_DATA"), boxes.All);
+                Assert.Equal(new[] { "A2 Duplicate Value", "A3 Duplicate Value" },
+                             Errors("Challan Details").Where(e => e.StartsWith("A")));
+                Assert.Equal("", boxes.All);
+            }
+        }
+
+        [Fact]
+        public void TextInATaxCellIsFlaggedInItsOwnCellAndTheOtherRowsAreStillChecked()
+        {
+            string folder = Setup();
+            using (var boxes = new MessageBoxes())
+            using (var engine = Engine(folder, Company("Sunrise Traders", "MUMS12345B")))
+            {
+                string[] textTds = Deductee("1", "1", "ABCPR1234K", "Asha Rao", "10/05/2025", "8000", "800");
+                textTds[7] = "abc";
+                string[] wrongTotals = Deductee("2", "1", "ABCPS5678L", "Vikram Shah", "20/05/2025", "500", "700");
+                wrongTotals[10] = "750";
+                string[] textDeposit = Deductee("3", "1", "ABCPI9012M", "Neha Iyer", "25/05/2025", "5000", "500");
+                textDeposit[11] = "xyz";
+                Load(engine, folder, new[] { Challan("1", "1500", "07/06/2025", "12345") }, new[] { textTds, wrongTotals, textDeposit });
+                Assert.True((bool)Call(engine, "VALIDATE_DATA"), boxes.All);
+                List<string> errors = Errors("Deductee Details");
+                // Row 3: the total deducted is not TDS + surcharge + cess, and 500 paid is below 700 deposited.
+                Assert.Contains("H2 should be Numeric", errors);
+                Assert.Contains("K3 Invalid value", errors);
+                Assert.Contains("G3 Invalid value", errors);
+                Assert.Contains("L4 Invalid value", errors);
+                Assert.DoesNotContain("K4 Invalid value", errors);
+                Assert.Equal("", boxes.All);
+            }
+        }
+
+        [Fact]
+        public void ADeducteeWithoutPanIsLinkedToAMasterWithoutPanAndNotToANamesakeWithOne()
+        {
+            string folder = Setup();
+            using (var boxes = new MessageBoxes())
+            using (var engine = Engine(folder, Company("Sunrise Traders", "MUMS12345B")))
+            {
+                Exec("INSERT INTO MST_DEDUCTEE (DEDUCTEE_NAME, DEDUCTEE_PAN, DEDUCTEE_CODE) VALUES (@p0, @p1, '02')", "Asha Rao", "PANNOTAVBL");
+                Exec("INSERT INTO MST_DEDUCTEE (DEDUCTEE_NAME, DEDUCTEE_PAN, DEDUCTEE_CODE) VALUES (@p0, @p1, '02')", "Asha Rao", "ABCPR1234K");
+                Load(engine, folder, new[] { Challan("1", "800", "07/06/2025", "12345") },
+                     new[] { Deductee("1", "1", "PANNOTAVBL", "Asha Rao", "10/05/2025", "8000", "800") });
+                Assert.True((bool)Call(engine, "VALIDATE_DATA"), boxes.All);
+                Assert.True((bool)Call(engine, "NEW_DEDUCTEE_MASTER_CREATED"));
+                Assert.True((bool)Call(engine, "INSERT_MASTER_DATA"), boxes.All);
+                Assert.Equal("PANNOTAVBL", Scalar("SELECT MST_DEDUCTEE.DEDUCTEE_PAN FROM TEMP_DEDUCTEE_DETAILS INNER JOIN MST_DEDUCTEE ON TEMP_DEDUCTEE_DETAILS.DEDUCTEE_MASTER_ID = MST_DEDUCTEE.DEDUCTEE_ID"));
                 Assert.Equal("", boxes.All);
             }
         }
