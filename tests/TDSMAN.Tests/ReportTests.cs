@@ -320,6 +320,37 @@ namespace TDSMAN.Tests
             }
         }
 
+        [Fact]
+        public void CertificatesPrintedOrExportedIntoAFolderKeepTheFilesAlreadyThere()
+        {
+            RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");
+            Pick(dialog, "cmbCombo1", "2025-26");
+            Pick(dialog, "cmbCombo2", "Q1");
+            Pick(dialog, "cmbCombo3", Company);
+            ((CheckBox)Field(dialog, "chkNewSelectDeselect")).Checked = true;
+            string output = Path.Combine(folder, "Certificates"), notes = Path.Combine(output, "notes.txt");
+            Directory.CreateDirectory(output);
+            File.WriteAllText(notes, "mine");
+            string[] pans = { "AAAPK1111K", "AAAPL2222L", "AAAPM3333M" };
+
+            ((RadioButton)Field(dialog, "rbnPrinter")).Checked = true;
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            Print(dialog);
+            Assert.True(File.Exists(notes), boxes.All);
+            Assert.Equal(pans.Select(pan => pan + ".pdf").Concat(new[] { "notes.txt" }), Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+
+            ((RadioButton)Field(dialog, "rbnExport")).Checked = true;
+            WritePfx(Path.Combine(folder, "signer.pfx"), "secret");
+            ((TextBox)Field(dialog, "txtOutputFolderPath")).Text = output;
+            ((TextBox)Field(dialog, "txtSignaturePath")).Text = Path.Combine(folder, "signer.pfx");
+            ((TextBox)Field(dialog, "txtSignaturePassword")).Text = "secret";
+            Print(dialog);
+            Assert.True(File.Exists(notes), boxes.All);
+            Assert.Equal(pans.Select(pan => pan + ".pdf").Concat(pans.Select(pan => pan + "_1.pdf")).Concat(new[] { "notes.txt" }).OrderBy(f => f),
+                Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(f => f));
+            Assert.Single(new iTextSharp.text.pdf.PdfReader(File.ReadAllBytes(Path.Combine(output, "AAAPK1111K_1.pdf"))).AcroFields.GetSignatureNames());
+        }
+
         /// <summary>A Q4 24Q return whose employees (PAN, gross salary) each have a salary row and a deductee row.</summary>
         void SeedSalaries(Dictionary<string, double> employees)
         {
@@ -415,6 +446,65 @@ namespace TDSMAN.Tests
             ((RadioButton)Field(dialog, "rbnSort1")).Checked = true;
             Assert.Equal(new[] { "Employee E May 150000 15000 172500", "Employee E Mar 1800000 172500 172500", "Employee F Mar 1650000 157500 157500" }, PrintedRows(dialog, columns));
             Assert.Empty(boxes.Texts);
+        }
+
+        [Fact]
+        public void CorrectionStatementRecomputesTheSalaryTotalsOfTheSelectedBatchOnly()
+        {
+            // Two 24Q Q4 correction batches, each with an added salary row whose stored aggregate tax leaves out the cess.
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
+            var batches = new List<long>();
+            foreach (string receipt in new[] { "323456789012345", "423456789012345" })
+            {
+                long batch = Insert(dml, "COR_HDR_BATCH", "BATCH_HEADER_ID", "ASST_ID", 21, "FORM_NO", "24Q", "QTR", "Q4", "RECEIPT_NO", receipt);
+                Insert(dml, "COR_TRN_COMPANY", "TRN_COMPANY_ID", "BATCH_HEADER_ID", batch, "COMPANY_ID", company, "COMPANY_NAME", "Asha Traders", "TAN_NO", "MUMA12345B",
+                    "D_CATEGORY_ID", 1, "STATE_ID", 20, "P_STATE_ID", 20, "MINISTRY_ID", 0, "ADDRESS_CHANGE", 0, "P_ADDRESS_CHANGE", 0);
+                Insert(dml, "COR_TRN_SALARY_DETAILS", "TRN_SALARY_DETAILS_ID", "BATCH_HEADER_ID", batch, "SL_NO", 1, "EMPLOYEE_NAME", "Employee E", "EMPLOYEE_PAN", "ABCPE1111E",
+                    "MODE", "A", "PAN_UPDATION_INDICATOR", 0, "TAX_TOTAL_INCOME", 50000.0, "SCHG_TOTAL_INCOME", 0.0, "ECESS_TOTAL_INCOME", 2000.0, "TAX_PAYABLE_AGGREGATE", 50000.0,
+                    "TS_GS_SEC_17_1", 600000.0, "TS_GS_SEC_17_2", 0.0, "TS_GS_SEC_17_3", 0.0, "TS_GS_TOTAL", 600000.0);
+                batches.Add(batch);
+            }
+
+            // The batch list, filled as the report grids are (nothing in this source fills it), with the first batch ticked.
+            RptDialog dialog = OpenFromMenu("mnuRCorrectionStatement");
+            DataGridView grid = (DataGridView)Field(dialog, "grdvDescription");
+            ((ReportService)Field(dialog, "rptService")).J_PopulateGridView(grid,
+                "SELECT COR_HDR_BATCH.BATCH_HEADER_ID, MST_ASSESSMENT.FA_YEAR, COR_HDR_BATCH.FORM_NO, COR_HDR_BATCH.QTR, COR_TRN_COMPANY.COMPANY_NAME, COR_TRN_COMPANY.TAN_NO, '1' AS TOTAL_CORRECTION" +
+                " FROM COR_HDR_BATCH, MST_ASSESSMENT, COR_TRN_COMPANY WHERE COR_HDR_BATCH.ASST_ID = MST_ASSESSMENT.ASST_ID AND COR_TRN_COMPANY.BATCH_HEADER_ID = COR_HDR_BATCH.BATCH_HEADER_ID" +
+                " ORDER BY COR_HDR_BATCH.BATCH_HEADER_ID", new string[0, 7]);
+            grid.Rows[0].Cells[0].Value = true;
+            grid.CurrentCell = grid.Rows[0].Cells[1];
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+
+            Assert.Equal(new[] { 52000.0, 50000.0 }, batches.Select(batch => Convert.ToDouble(dml.J_ExecSqlReturnScalarWithParameters(
+                "SELECT TAX_PAYABLE_AGGREGATE FROM COR_TRN_SALARY_DETAILS WHERE BATCH_HEADER_ID = ?", batch))));
+            dml.Dispose();
+        }
+
+        [Fact]
+        public void LateDeductionReportOfAReturnTakesAPanWithoutAName()
+        {
+            // All three deductees of the return are deducted late, on 30 June.
+            var dml = new DMLService();
+            long basicInfo = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            using (IDbCommand command = dml.J_pCommand.Connection.CreateCommand())
+            {
+                command.CommandText = "UPDATE TRN_DEDUCTEE_DETAILS SET DEDUCTED_DATE = ?";
+                IDbDataParameter parameter = command.CreateParameter();
+                parameter.ParameterName = "@DEDUCTED_DATE";
+                parameter.Value = new DateTime(2025, 6, 30);
+                command.Parameters.Add(parameter);
+                command.ExecuteNonQuery();
+            }
+            dml.Dispose();
+
+            // As the regular return's predict defaults prints it, with a PAN to search for and no name.
+            RptDialog dialog = OpenFromMenu("mnuRChallanReport");
+            dialog.PrintLateDeductionRegular_RDLC(basicInfo, "26Q", "Q1", "2025-26", "", "AAAPL", Company, "");
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "AAAPL2222L" }, Data(Previewed()).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["DEDUCTEE_PAN"])));
         }
 
         // ---- driving the screens
