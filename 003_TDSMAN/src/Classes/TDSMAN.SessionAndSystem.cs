@@ -12,8 +12,7 @@ using System.Xml;
 namespace TDSMAN.Classes
 {
     /// <summary>
-    /// Members the rest of the class and the screens use that no file of the first commit declared,
-    /// written from their callers.
+    /// Members the rest of the class and the screens use.
     /// </summary>
     public sealed partial class TDSMAN
     {
