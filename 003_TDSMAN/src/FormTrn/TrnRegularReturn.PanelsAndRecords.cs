@@ -9,7 +9,7 @@ using Microsoft.VisualBasic.Compatibility.VB6;
 namespace TDSMAN.FormTrn
 {
     // Members the screen calls or wires whose code is not in this source. Where another version
-    // of the screen holds them (TrnForm26Q/27Q/27EQ, TRNFORM26Q.cs) they are adapted from there to
+    // of the screen holds them (TrnForm26Q/27Q/27EQ, TrnForm26Q.BasicAndChallanRecords.cs) they are adapted from there to
     // this layout's grid and fields; the rest are written from their callers.
     public partial class TrnRegularReturn : TDSMAN.FormGen.GenForm
     {
