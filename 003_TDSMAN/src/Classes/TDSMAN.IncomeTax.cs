@@ -27,7 +27,7 @@ namespace TDSMAN.Classes
             }
             string sqlCategory = (Category ?? "").Replace("'", "''");
 
-            double TaxOnstrSQL = 0;
+            double TaxOnSlabsTotal = 0;
             double TaxOnSlab = 0;
             double TaxableAmt_PerSlab = 0;
             double TaxOnTotalIncome = 0;
@@ -36,13 +36,12 @@ namespace TDSMAN.Classes
             double rate1 = 2;
             double slabtax = 1 * 10000000;
             double slabtax1 = 5 * 1000000;
-            double onetooneandanumber = 2 * 10000000;
-            double fourtoxiand3millon = 5 * 10000000;
-            double xminusy115 = 5 * 10000000;
+            double twoCrore = 2 * 10000000;
+            double fiveCrore = 5 * 10000000;
             double Newoldregimedifference = 0;
-            double finalxminusyminusprofit = 0;
+            double taxAboveThreshold = 0;
             double finalprofit = 0;
-            double sumoftxeintotalincome = 0;
+            double topSlabRate = 0;
             double surcharge2 = 0.1;
 
             try
@@ -104,7 +103,7 @@ namespace TDSMAN.Classes
                         TaxableAmt_PerSlab = Convert.ToDouble(TaxableAmount) - Convert.ToDouble(dstblSLAB.Tables[0].Rows[I - 1]["INCOME_FROM"]);
                     }
                     TaxOnSlab = Math.Round((TaxableAmt_PerSlab) * (Convert.ToDouble(dstblSLAB.Tables[0].Rows[I - 1]["TAX_RATE"])) / 100, 0, MidpointRounding.AwayFromZero);
-                    TaxOnstrSQL = TaxOnstrSQL + TaxOnSlab;
+                    TaxOnSlabsTotal = TaxOnSlabsTotal + TaxOnSlab;
 
                     strSQL = "INSERT INTO " + T_tblTEMP_TAX_SLAB_SUMMARY + "(" +
                         "        INCOME_FROM," +
@@ -118,44 +117,44 @@ namespace TDSMAN.Classes
                     dmlService.J_ExecSql(dmlService.J_pCommand, strSQL);
                 }
 
-                TaxonTotalIncomeB4TaxCredit = TaxOnstrSQL;
+                TaxonTotalIncomeB4TaxCredit = TaxOnSlabsTotal;
 
                 CredutRebate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_CREDIT_RATE"]);
-                TaxOnstrSQL = TaxOnstrSQL - CredutRebate;
+                TaxOnSlabsTotal = TaxOnSlabsTotal - CredutRebate;
                 TaxCredit = CredutRebate;
 
                 if (AsstId >= 9)
                 {
                     if (AsstId >= 13)
                     {
-                        double surchargeatoto = 0;
+                        double surchargeThreshold = 0;
                         bool flag = false;
 
                         if (TaxableAmount > slabtax1 && TaxableAmount <= slabtax)
                         {
                             flag = true;
-                            surchargeatoto = slabtax1;
+                            surchargeThreshold = slabtax1;
                             surcharge2 = 0.1;
                         }
                         else if (TaxableAmount > slabtax)
                         {
                             flag = true;
-                            surchargeatoto = slabtax;
+                            surchargeThreshold = slabtax;
                             surcharge2 = 0.15;
                         }
 
                         if (AsstId >= 15)
                         {
-                            if (TaxableAmount > onetooneandanumber && TaxableAmount <= fourtoxiand3millon)
+                            if (TaxableAmount > twoCrore && TaxableAmount <= fiveCrore)
                             {
                                 flag = true;
-                                surchargeatoto = onetooneandanumber;
+                                surchargeThreshold = twoCrore;
                                 surcharge2 = 0.25;
                             }
-                            else if (TaxableAmount > fourtoxiand3millon)
+                            else if (TaxableAmount > fiveCrore)
                             {
                                 flag = true;
-                                surchargeatoto = fourtoxiand3millon;
+                                surchargeThreshold = fiveCrore;
                                 surcharge2 = 0.37;
                             }
                         }
@@ -198,36 +197,36 @@ namespace TDSMAN.Classes
                                 }
                             }
 
-                            if (TaxableAmount > fourtoxiand3millon)
+                            if (TaxableAmount > fiveCrore)
                             {
                                 double firstslab = Math.Round(Compare1 * crate, 0, MidpointRounding.AwayFromZero);
                                 double secondslab = Math.Round(Compare2 * crate1, 0, MidpointRounding.AwayFromZero);
                                 double thirdslab = Math.Round(Compare3 * crate2, 0, MidpointRounding.AwayFromZero);
-                                double x_minus_y = TaxableAmount - fourtoxiand3millon;
+                                double x_minus_y = TaxableAmount - fiveCrore;
                                 double slabtax_3 = Math.Round(0.3 * x_minus_y, 0, MidpointRounding.AwayFromZero);
                                 // The surcharge here is applied to the slab tax on the excess plus
                                 // Compare3, not to the computed tax.
                                 double slabtax_x_minus_y = Math.Round(surcharge2 * (slabtax_3 + Compare3), 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
-                                double totaltaxwithsurcharge = TaxOnstrSQL + slabtax_x_minus_y - (Compare3 + thirdslab);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
+                                double totaltaxwithsurcharge = TaxOnSlabsTotal + slabtax_x_minus_y - (Compare3 + thirdslab);
                                 if (totaltaxwithsurcharge > x_minus_y)
                                     Surcharge = slabtax_x_minus_y - (totaltaxwithsurcharge - x_minus_y);
                                 else
-                                    Surcharge = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
+                                    Surcharge = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
                             }
-                            else if (TaxableAmount > onetooneandanumber)
+                            else if (TaxableAmount > twoCrore)
                             {
                                 double firstslab = Math.Round(Compare1 * crate, 0, MidpointRounding.AwayFromZero);
                                 double secondslab = Math.Round(Compare2 * crate1, 0, MidpointRounding.AwayFromZero);
-                                double x_minus_y = TaxableAmount - onetooneandanumber;
+                                double x_minus_y = TaxableAmount - twoCrore;
                                 double slabtax_3 = Math.Round(0.3 * x_minus_y, 0, MidpointRounding.AwayFromZero);
                                 double slabtax_x_minus_y = Math.Round(surcharge2 * (slabtax_3 + Compare2), 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
-                                double totaltaxwithsurcharge = TaxOnstrSQL + slabtax_x_minus_y - (Compare2 + secondslab);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
+                                double totaltaxwithsurcharge = TaxOnSlabsTotal + slabtax_x_minus_y - (Compare2 + secondslab);
                                 if (totaltaxwithsurcharge > x_minus_y)
                                     Surcharge = slabtax_x_minus_y - (totaltaxwithsurcharge - x_minus_y);
                                 else
-                                    Surcharge = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
+                                    Surcharge = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
                             }
                             else if (TaxableAmount > slabtax)
                             {
@@ -235,23 +234,23 @@ namespace TDSMAN.Classes
                                 double x_minus_y = TaxableAmount - slabtax;
                                 double slabtax_3 = Math.Round(0.3 * x_minus_y, 0, MidpointRounding.AwayFromZero);
                                 double slabtax_x_minus_y = Math.Round(surcharge2 * (slabtax_3 + Compare1), 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
-                                double totaltaxwithsurcharge = TaxOnstrSQL + slabtax_x_minus_y - (Compare1 + firstslab);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
+                                double totaltaxwithsurcharge = TaxOnSlabsTotal + slabtax_x_minus_y - (Compare1 + firstslab);
                                 if (totaltaxwithsurcharge > x_minus_y)
                                     Surcharge = slabtax_x_minus_y - (totaltaxwithsurcharge - x_minus_y);
                                 else
-                                    Surcharge = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
+                                    Surcharge = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
                             }
                             else
                             {
                                 // Income from 50 lakh up to 1 crore: surcharge is limited to what
                                 // the excess over the threshold leaves after tax at the top slab
                                 // rate.
-                                TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
-                                Newoldregimedifference = TaxableAmount - surchargeatoto;
-                                sumoftxeintotalincome = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
-                                finalxminusyminusprofit = Math.Round(sumoftxeintotalincome / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
-                                finalprofit = Newoldregimedifference - finalxminusyminusprofit;
+                                TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
+                                Newoldregimedifference = TaxableAmount - surchargeThreshold;
+                                topSlabRate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
+                                taxAboveThreshold = Math.Round(topSlabRate / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
+                                finalprofit = Newoldregimedifference - taxAboveThreshold;
 
                                 if (finalprofit >= TaxOnTotalIncome)
                                     Surcharge = TaxOnTotalIncome;
@@ -273,11 +272,11 @@ namespace TDSMAN.Classes
                                 else
                                     surcharge2 = 0.12;
                             }
-                            TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
+                            TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
                             Newoldregimedifference = TaxableAmount - slabtax;
-                            sumoftxeintotalincome = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
-                            finalxminusyminusprofit = Math.Round(sumoftxeintotalincome / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
-                            finalprofit = Newoldregimedifference - finalxminusyminusprofit;
+                            topSlabRate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
+                            taxAboveThreshold = Math.Round(topSlabRate / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
+                            finalprofit = Newoldregimedifference - taxAboveThreshold;
 
                             if (finalprofit >= TaxOnTotalIncome)
                                 Surcharge = TaxOnTotalIncome;
@@ -290,12 +289,12 @@ namespace TDSMAN.Classes
                 if (AsstId >= 14)
                 {
                     rate1 = 4;
-                    ECess = Math.Round((TaxOnstrSQL + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess = Math.Round((TaxOnSlabsTotal + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
-                    ECess = Math.Round((TaxOnstrSQL + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
-                    ECess += Math.Round((TaxOnstrSQL + Surcharge) * rate / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess = Math.Round((TaxOnSlabsTotal + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess += Math.Round((TaxOnSlabsTotal + Surcharge) * rate / 100, 0, MidpointRounding.AwayFromZero);
                 }
 
                 // Cess is never negative, even if the rebate drove the tax below zero.
@@ -321,7 +320,7 @@ namespace TDSMAN.Classes
                     "AND   MST_INCOME_TAX_SLAB.SECTION_115BAC_FLAG = " + iSection115BAC + " ";
                 dmlService.J_ExecSql(strSQL);
 
-                return TaxOnstrSQL;
+                return TaxOnSlabsTotal;
             }
             catch (Exception ex)
             {
@@ -354,7 +353,7 @@ namespace TDSMAN.Classes
             // Doubling single quotes keeps the category valid inside the quoted SQL literal.
             string sqlCategory = (Category ?? "").Replace("'", "''");
 
-            double TaxOnstrSQL = 0;
+            double TaxOnSlabsTotal = 0;
             double TaxOnSlab = 0;
             double TaxableAmt_PerSlab = 0;
             double TaxOnTotalIncome = 0;
@@ -363,13 +362,12 @@ namespace TDSMAN.Classes
             double rate1 = 2;
             double slabtax = 1 * 10000000;
             double slabtax1 = 5 * 1000000;
-            double onetooneandanumber = 2 * 10000000;
-            double fourtoxiand3millon = 5 * 10000000;
-            double xminusy115 = 5 * 10000000;
+            double twoCrore = 2 * 10000000;
+            double fiveCrore = 5 * 10000000;
             double Newoldregimedifference = 0;
-            double finalxminusyminusprofit = 0;
+            double taxAboveThreshold = 0;
             double finalprofit = 0;
-            double sumoftxeintotalincome = 0;
+            double topSlabRate = 0;
             double surcharge2 = 0.1;
 
             try
@@ -447,21 +445,21 @@ namespace TDSMAN.Classes
                         // the tax becomes 710000 - 700000 = 10000.
                         if (Convert.ToInt32(dstblSLAB.Tables[0].Rows[I - 1]["SECTION_115BAC_MARGINAL_RELIEF"]) == 1)
                         {
-                            TaxOnstrSQL = TaxOnstrSQL + TaxOnSlab;
-                            double diff = TaxableAmount - TaxOnstrSQL;
+                            TaxOnSlabsTotal = TaxOnSlabsTotal + TaxOnSlab;
+                            double diff = TaxableAmount - TaxOnSlabsTotal;
                             if (diff < Convert.ToDouble(dstblSLAB.Tables[0].Rows[I - 1]["INCOME_FROM"]))
                             {
-                                TaxOnstrSQL = TaxableAmount - Convert.ToDouble(dstblSLAB.Tables[0].Rows[I - 1]["INCOME_FROM"]);
+                                TaxOnSlabsTotal = TaxableAmount - Convert.ToDouble(dstblSLAB.Tables[0].Rows[I - 1]["INCOME_FROM"]);
                             }
                         }
                         else
                         {
-                            TaxOnstrSQL = TaxOnstrSQL + TaxOnSlab;
+                            TaxOnSlabsTotal = TaxOnSlabsTotal + TaxOnSlab;
                         }
                     }
                     else
                     {
-                        TaxOnstrSQL = TaxOnstrSQL + TaxOnSlab;
+                        TaxOnSlabsTotal = TaxOnSlabsTotal + TaxOnSlab;
                     }
 
                     // AMOUNT_TAX holds the income portion taxed in this slab, not the tax itself.
@@ -481,12 +479,12 @@ namespace TDSMAN.Classes
                     dmlService.J_ExecSql(dmlService.J_pCommand, strSQL);
                 }
 
-                TaxonTotalIncomeB4TaxCredit = TaxOnstrSQL;
+                TaxonTotalIncomeB4TaxCredit = TaxOnSlabsTotal;
 
                 // The rebate is a flat amount read from the last slab row's TAX_CREDIT_RATE and is
                 // taken off the tax after the pre-credit figure is recorded.
                 CredutRebate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_CREDIT_RATE"]);
-                TaxOnstrSQL = TaxOnstrSQL - CredutRebate;
+                TaxOnSlabsTotal = TaxOnSlabsTotal - CredutRebate;
                 TaxCredit = CredutRebate;
 
                 // Below AsstId 9 no surcharge is worked out and Surcharge stays 0. AsstId 9-12 use
@@ -495,7 +493,7 @@ namespace TDSMAN.Classes
                 {
                     if (AsstId >= 13)
                     {
-                        double surchargeatoto = 0;
+                        double surchargeThreshold = 0;
                         bool flag = false;
 
                         // Bands are tested in rising order, and later tests overwrite earlier
@@ -504,28 +502,28 @@ namespace TDSMAN.Classes
                         if (TaxableAmount > slabtax1 && TaxableAmount <= slabtax)
                         {
                             flag = true;
-                            surchargeatoto = slabtax1;
+                            surchargeThreshold = slabtax1;
                             surcharge2 = 0.1;
                         }
                         else if (TaxableAmount > slabtax)
                         {
                             flag = true;
-                            surchargeatoto = slabtax;
+                            surchargeThreshold = slabtax;
                             surcharge2 = 0.15;
                         }
 
                         if (AsstId >= 15)
                         {
-                            if (TaxableAmount > onetooneandanumber && TaxableAmount <= fourtoxiand3millon)
+                            if (TaxableAmount > twoCrore && TaxableAmount <= fiveCrore)
                             {
                                 flag = true;
-                                surchargeatoto = onetooneandanumber;
+                                surchargeThreshold = twoCrore;
                                 surcharge2 = 0.25;
                             }
-                            else if (TaxableAmount > fourtoxiand3millon)
+                            else if (TaxableAmount > fiveCrore)
                             {
                                 flag = true;
-                                surchargeatoto = fourtoxiand3millon;
+                                surchargeThreshold = fiveCrore;
                                 surcharge2 = 0.37;
                                 // Under Section115BAC the top surcharge band uses 0.25 instead of
                                 // 0.37. crate3 below is set the same way.
@@ -577,16 +575,16 @@ namespace TDSMAN.Classes
                                 }
                             }
 
-                            if (TaxableAmount > fourtoxiand3millon)
+                            if (TaxableAmount > fiveCrore)
                             {
                                 // Marginal relief above 5 crore: tax plus surcharge may exceed the
                                 // tax at exactly 5 crore only by the income above 5 crore.
                                 // Compare3 plus Compare3 * crate2 stands for that
                                 // tax-plus-surcharge at the threshold.
                                 double firstslab = Math.Round(Compare3 * crate2, 0, MidpointRounding.AwayFromZero);
-                                double x_minus_y = TaxableAmount - fourtoxiand3millon;
-                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
+                                double x_minus_y = TaxableAmount - fiveCrore;
+                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
                                 double totaltaxwithsurcharge = Compare3 + firstslab;
                                 totaltaxwithsurcharge = totaltaxwithsurcharge + x_minus_y;
 
@@ -598,12 +596,12 @@ namespace TDSMAN.Classes
                                 else
                                     Surcharge = slabtax_x_minus_y;
                             }
-                            else if (TaxableAmount > onetooneandanumber)
+                            else if (TaxableAmount > twoCrore)
                             {
                                 double firstslab = Math.Round(Compare2 * crate1, 0, MidpointRounding.AwayFromZero);
-                                double x_minus_y = TaxableAmount - onetooneandanumber;
-                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
+                                double x_minus_y = TaxableAmount - twoCrore;
+                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
                                 double totaltaxwithsurcharge = Compare2 + firstslab;
                                 totaltaxwithsurcharge = totaltaxwithsurcharge + x_minus_y;
 
@@ -619,8 +617,8 @@ namespace TDSMAN.Classes
                                 // threshold.
                                 double firstslab = Math.Round(Compare1 * crate, 0, MidpointRounding.AwayFromZero);
                                 double x_minus_y = TaxableAmount - slabtax;
-                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
-                                double newsurcharge = slabtax_x_minus_y + TaxOnstrSQL;
+                                double slabtax_x_minus_y = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
+                                double newsurcharge = slabtax_x_minus_y + TaxOnSlabsTotal;
                                 double totaltaxwithsurcharge = Compare1 + firstslab;
                                 totaltaxwithsurcharge = totaltaxwithsurcharge + x_minus_y;
 
@@ -636,14 +634,14 @@ namespace TDSMAN.Classes
                                 // threshold less the top slab rate on that excess. Example:
                                 // 5,010,000 at 30% gives excess 10000, less 3000, so surcharge is
                                 // capped at 7000.
-                                double normalsurcharge = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
-                                Newoldregimedifference = TaxableAmount - surchargeatoto;
-                                sumoftxeintotalincome = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
+                                double normalsurcharge = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
+                                Newoldregimedifference = TaxableAmount - surchargeThreshold;
+                                topSlabRate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
                                 // The top slab rate comes from the last row returned, so this
                                 // relies on the ORDER BY TAX_SLAB_ID order putting the highest
                                 // slab last.
-                                finalxminusyminusprofit = Math.Round(sumoftxeintotalincome / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
-                                finalprofit = Newoldregimedifference - finalxminusyminusprofit;
+                                taxAboveThreshold = Math.Round(topSlabRate / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
+                                finalprofit = Newoldregimedifference - taxAboveThreshold;
 
                                 if (finalprofit >= normalsurcharge)
                                     Surcharge = normalsurcharge;
@@ -665,11 +663,11 @@ namespace TDSMAN.Classes
                                 else
                                     surcharge2 = 0.12;
                             }
-                            TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnstrSQL, 0, MidpointRounding.AwayFromZero);
+                            TaxOnTotalIncome = Math.Round(surcharge2 * TaxOnSlabsTotal, 0, MidpointRounding.AwayFromZero);
                             Newoldregimedifference = TaxableAmount - slabtax;
-                            sumoftxeintotalincome = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
-                            finalxminusyminusprofit = Math.Round(sumoftxeintotalincome / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
-                            finalprofit = Newoldregimedifference - finalxminusyminusprofit;
+                            topSlabRate = Convert.ToDouble(dstblSLAB.Tables[0].Rows[dstblSLAB.Tables[0].Rows.Count - 1]["TAX_RATE"]);
+                            taxAboveThreshold = Math.Round(topSlabRate / 100 * Newoldregimedifference, 0, MidpointRounding.AwayFromZero);
+                            finalprofit = Newoldregimedifference - taxAboveThreshold;
 
                             if (finalprofit >= TaxOnTotalIncome)
                                 Surcharge = TaxOnTotalIncome;
@@ -685,12 +683,12 @@ namespace TDSMAN.Classes
                 if (AsstId >= 14)
                 {
                     rate1 = 4;
-                    ECess = Math.Round((TaxOnstrSQL + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess = Math.Round((TaxOnSlabsTotal + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
                 }
                 else
                 {
-                    ECess = Math.Round((TaxOnstrSQL + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
-                    ECess += Math.Round((TaxOnstrSQL + Surcharge) * rate / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess = Math.Round((TaxOnSlabsTotal + Surcharge) * rate1 / 100, 0, MidpointRounding.AwayFromZero);
+                    ECess += Math.Round((TaxOnSlabsTotal + Surcharge) * rate / 100, 0, MidpointRounding.AwayFromZero);
                 }
 
                 // A rebate larger than the tax leaves the base negative. Cess is floored at 0, but
@@ -719,7 +717,7 @@ namespace TDSMAN.Classes
                     "AND   MST_INCOME_TAX_SLAB.SECTION_115BAC_FLAG = " + iSection115BAC + " ";
                 dmlService.J_ExecSql(strSQL);
 
-                return TaxOnstrSQL;
+                return TaxOnSlabsTotal;
             }
             catch (Exception ex)
             {
