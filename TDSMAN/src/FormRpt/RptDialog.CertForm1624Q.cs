@@ -634,13 +634,7 @@ namespace TDSMAN.FormRpt
                         if (rbnExport.Checked)
                         {
                             // free file name, as for printer
-                            int lngSignedCountTemp = 0;
-                            string strSignedBaseTemp = cmnService.J_Left(strFileNameTemp, 10);
-                            while (cmnService.J_IsFileExist(Path.Combine(strOutFldrTempAnnexture, strFileNameTemp) + ".pdf"))
-                            {
-                                lngSignedCountTemp++;
-                                strFileNameTemp = strSignedBaseTemp + "_" + lngSignedCountTemp;
-                            }
+                            strFileNameTemp = FreePdfFileName(strOutFldrTempAnnexture, strFileNameTemp, 10);
                             if (Create_Signature(objPDFSignTemp, Path.Combine(strOutFldr, strPANTemp + ".pdf"), Path.Combine(strOutFldrTempAnnexture, strFileNameTemp) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, lngNumberOfPages) == false)
                             {
                                 File.Delete(Path.Combine(strOutFldr, strPANTemp) + ".pdf");
@@ -653,13 +647,7 @@ namespace TDSMAN.FormRpt
 
                         else
                         {
-                            int lngWhileCountTemp = 0;
-                            string strBaseNameTemp = cmnService.J_Left(strFileNameTemp, 10);
-                            while (cmnService.J_IsFileExist(Path.Combine(this.txtOutputFolderPath.Text, strFileNameTemp) + ".pdf"))
-                            {
-                                lngWhileCountTemp++;
-                                strFileNameTemp = strBaseNameTemp + "_" + lngWhileCountTemp;
-                            }
+                            strFileNameTemp = FreePdfFileName(this.txtOutputFolderPath.Text, strFileNameTemp, 10);
                             File.Copy(Path.Combine(strOutFldr, strPANTemp) + ".pdf", Path.Combine(this.txtOutputFolderPath.Text, strFileNameTemp) + ".pdf");
                         }
 

@@ -749,13 +749,7 @@ namespace TDSMAN.FormRpt
                             // the report name, with "_1", "_2" and so on added until the name is
                             // free, and the temp file stays as input. The numbers 350, 10, 160 and
                             // 80 are passed as they stand.
-                            int intSignedCount = 0;
-                            string strSignedBaseName = cmnService.J_Left(strPdfReportType, 10);
-                            while (cmnService.J_IsFileExist(Path.Combine(strPdfFilePath, strPdfReportType) + ".pdf"))
-                            {
-                                intSignedCount++;
-                                strPdfReportType = strSignedBaseName + "_" + intSignedCount;
-                            }
+                            strPdfReportType = FreePdfFileName(strPdfFilePath, strPdfReportType, 10);
                             if (!Create_Signature(signpdf, Path.Combine(strPath, strPdfFileNameParam1 + ".pdf"), Path.Combine(strPdfFilePath, strPdfReportType) + ".pdf", txtSignaturePassword.Text, 350, 10, 160, 80, NumOfPage))
                             {
                                 // On a signing failure the temp file is removed first so that the
@@ -785,21 +779,7 @@ namespace TDSMAN.FormRpt
 
                             // Printer mode never overwrites. It adds "_1", "_2" and so on until
                             // the name is free.
-                            int counter = 0;
-                            string strBaseName = cmnService.J_Left(strPdfReportType, 10);
-                            do
-                            {
-                                if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPdfReportType) + ".pdf"))
-                                {
-                                    counter = counter + 1;
-                                    // The counter is added to the name cut to at most 10
-                                    // characters, so suffixes replace each other instead of piling
-                                    // up. For example, "ABCDEFGHIJ" becomes "ABCDEFGHIJ_1", then
-                                    // "ABCDEFGHIJ_2".
-                                    strPdfReportType = strBaseName + "_" + counter;
-                                }
-                            }
-                            while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPdfReportType) + ".pdf"));
+                            strPdfReportType = FreePdfFileName(txtOutputFolderPath.Text, strPdfReportType, 10);
 
                             // A copy, not a move, so the delete below still finds the temp file.
                             File.Copy(Path.Combine(strPath, strPdfFileNameParam1) + ".pdf", Path.Combine(txtOutputFolderPath.Text, strPdfReportType) + ".pdf");                           

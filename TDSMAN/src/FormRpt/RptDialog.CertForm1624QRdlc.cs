@@ -673,13 +673,7 @@ namespace TDSMAN.FormRpt
                             // Signs from the temp copy into the export folder under the employee's
                             // name, made free as in printer mode below. The numbers 400, 10, 100
                             // and 50 are the signature box values passed to Create_Signature.
-                            int signedCounter = 0;
-                            string strSignedBaseName = cmnService.J_Left(strItemPAN, 10);
-                            while (cmnService.J_IsFileExist(System.IO.Path.Combine(strExportFolderPath, strItemPAN) + ".pdf"))
-                            {
-                                signedCounter++;
-                                strItemPAN = strSignedBaseName + "_" + signedCounter;
-                            }
+                            strItemPAN = FreePdfFileName(strExportFolderPath, strItemPAN, 10);
                             if (!(Create_Signature(signFile,
                                 System.IO.Path.Combine(strExportFlag, item + ".pdf"),
                                 System.IO.Path.Combine(strExportFolderPath, strItemPAN) + ".pdf",
@@ -699,17 +693,7 @@ namespace TDSMAN.FormRpt
                             // "ABCDE1234F_1", then "ABCDE1234F_2", and so on. The name is rebuilt
                             // from at most its first 10 characters each time so the suffixes don't
                             // pile up.
-                            int duplicateCounter = 0;
-                            string strBaseName = cmnService.J_Left(strItemPAN, 10);
-                            do
-                            {
-
-                                if (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strItemPAN) + ".pdf"))
-                                {
-                                    duplicateCounter++;
-                                    strItemPAN = strBaseName + "_" + duplicateCounter;
-                                }
-                            } while (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strItemPAN) + ".pdf") == true);
+                            strItemPAN = FreePdfFileName(txtOutputFolderPath.Text, strItemPAN, 10);
                             System.IO.File.Copy(System.IO.Path.Combine(strExportFlag, item) + ".pdf",
                                       System.IO.Path.Combine(txtOutputFolderPath.Text, strItemPAN) + ".pdf");
 

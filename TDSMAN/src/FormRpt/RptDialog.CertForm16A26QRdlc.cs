@@ -448,13 +448,7 @@ namespace TDSMAN.FormRpt
                             // Signs from the temp PDF into the signed folder, named after the
                             // deductee. On failure the temp file and folder are removed and focus
                             // moves to the signature path box.
-                            int _intSignCount = 0;
-                            string _strSignBaseName = cmnService.J_Left(_strFullPDFFileName, 10);
-                            while (cmnService.J_IsFileExist(Path.Combine(_strSignedFilePath, _strFullPDFFileName) + ".pdf"))
-                            {
-                                _intSignCount++;
-                                _strFullPDFFileName = _strSignBaseName + "_" + _intSignCount;
-                            }
+                            _strFullPDFFileName = FreePdfFileName(_strSignedFilePath, _strFullPDFFileName, 10);
                             if (Create_Signature(_DSCReturn, Path.Combine(_strTempOutputFolder, _strMultiValue + ".pdf"), Path.Combine(_strSignedFilePath, _strFullPDFFileName) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, _intpagecount) == false)
                             {
                                 File.Delete(Path.Combine(_strTempOutputFolder, _strMultiValue) + ".pdf");
@@ -468,17 +462,7 @@ namespace TDSMAN.FormRpt
                             // Picks a free name by appending _1, _2, and so on to the first 10
                             // characters. For example, "ABCDEFGHIJ" becomes "ABCDEFGHIJ_1", then
                             // "ABCDEFGHIJ_2". The loop keeps going while the name is taken.
-                            int _intCount = 0;
-                            string _strBaseName = cmnService.J_Left(_strFullPDFFileName, 10);
-                            do
-                            {
-                                if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, _strFullPDFFileName) + ".pdf"))
-                                {
-                                    _intCount++;
-                                    _strFullPDFFileName = _strBaseName + "_" + _intCount;
-                                }
-                            }
-                            while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, _strFullPDFFileName) + ".pdf"));
+                            _strFullPDFFileName = FreePdfFileName(txtOutputFolderPath.Text, _strFullPDFFileName, 10);
 
                             File.Copy(Path.Combine(_strTempOutputFolder, _strMultiValue) + ".pdf", Path.Combine(txtOutputFolderPath.Text, _strFullPDFFileName) + ".pdf");
                         }

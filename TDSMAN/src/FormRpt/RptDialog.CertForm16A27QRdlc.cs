@@ -466,13 +466,7 @@ namespace TDSMAN.FormRpt
                             // in printer mode below. The four numbers and the page count are
                             // handed to Create_Signature unchanged. If signing fails, the temp PDF
                             // is removed first so the non-recursive folder delete can succeed.
-                            int intSignedCount = 0;
-                            string strSignedBaseName = cmnService.J_Left(strPanFileName, lngFileNameLength);
-                            while (cmnService.J_IsFileExist(Path.Combine(strOutputFolderPath, strPanFileName) + ".pdf"))
-                            {
-                                intSignedCount++;
-                                strPanFileName = strSignedBaseName + "_" + intSignedCount;
-                            }
+                            strPanFileName = FreePdfFileName(strOutputFolderPath, strPanFileName, lngFileNameLength);
                             if (Create_Signature(pdFsign, Path.Combine(strTempFolderPath, item + ".pdf"), Path.Combine(strOutputFolderPath, strPanFileName) + ".pdf", txtSignaturePassword.Text,
                          400, 10, 100, 50, totalpages) != true)
                             {
@@ -488,18 +482,8 @@ namespace TDSMAN.FormRpt
                             // "ABCDE1234F_1", then "ABCDE1234F_2", and so on. Each retry rebuilds
                             // the name from at most the first 10 characters, so suffixes never
                             // stack.
-                            int i1 = 0;
-                            string strBaseName = cmnService.J_Left(strPanFileName, lngFileNameLength);
-                            do
-                            {
-                                if (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPanFileName) + ".pdf"))
-                                {
-                                    i1++;
-                                    strPanFileName = strBaseName + "_" + i1;
-                                }
-                            }
-                            while (cmnService.J_IsFileExist(Path.Combine(txtOutputFolderPath.Text, strPanFileName) + ".pdf"));
-                            // File.Copy without overwrite. The loop above guarantees the target
+                            strPanFileName = FreePdfFileName(txtOutputFolderPath.Text, strPanFileName, lngFileNameLength);
+                            // File.Copy without overwrite. FreePdfFileName guarantees the target
                             // name does not yet exist.
                             File.Copy(Path.Combine(strTempFolderPath, item) + ".pdf", Path.Combine(txtOutputFolderPath.Text, strPanFileName) + ".pdf");
                         }

@@ -549,12 +549,7 @@ namespace TDSMAN.FormRpt
                             // position and size of the signature box, passed unchanged. If signing
                             // fails, the temp file and folder are removed, focus moves to the
                             // signature path box, and the run stops.
-                            int lngSignedIndex = 0;
-                            while (cmnService.J_IsFileExist(System.IO.Path.Combine(strFinalPath, strCertTypeName) + ".pdf"))
-                            {
-                                lngSignedIndex++;
-                                strCertTypeName = cmnService.J_Left(str27EQIndex[i], 10) + "_" + lngSignedIndex;
-                            }
+                            strCertTypeName = FreePdfFileName(strFinalPath, strCertTypeName, 10);
                             if (!this.Create_Signature(objDSCSign, System.IO.Path.Combine(strFilePath, key + ".pdf"), System.IO.Path.Combine(strFinalPath, strCertTypeName) + ".pdf", txtSignaturePassword.Text, 400, 10, 100, 50, PageCount))
                             {
                                 System.IO.File.Delete(System.IO.Path.Combine(strFilePath, key) + ".pdf");
@@ -570,16 +565,7 @@ namespace TDSMAN.FormRpt
                             // exists the name becomes "ABCDEFGHIJ_1". If that also exists it
                             // becomes "ABCDEFGHIJ_2", because the suffix is always added to the
                             // original name cut to at most 10 characters.
-                            int lngIndex = 0;
-                            do
-                            {
-                                if (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strCertTypeName) + ".pdf"))
-                                {
-                                    lngIndex++;
-                                    strCertTypeName = cmnService.J_Left(str27EQIndex[i], 10) + "_" + lngIndex;
-                                }
-                            }
-                            while (cmnService.J_IsFileExist(System.IO.Path.Combine(txtOutputFolderPath.Text, strCertTypeName) + ".pdf"));
+                            strCertTypeName = FreePdfFileName(txtOutputFolderPath.Text, strCertTypeName, 10);
 
                             // The printer option puts its files directly in the chosen output
                             // folder, not in the quarter folder.

@@ -139,6 +139,23 @@ namespace TDSMAN.FormRpt
         }
 
         /// <summary>
+        /// A name for a certificate PDF that no file in strFolder has yet: strName itself, or
+        /// strName cut to intLength characters with "_1", "_2" and so on added. The suffix always
+        /// goes on the cut name, so suffixes replace each other instead of piling up.
+        /// </summary>
+        private string FreePdfFileName(string strFolder, string strName, int intLength)
+        {
+            string strBaseName = cmnService.J_Left(strName, intLength);
+            int intCount = 0;
+            while (cmnService.J_IsFileExist(Path.Combine(strFolder, strName) + ".pdf"))
+            {
+                intCount++;
+                strName = strBaseName + "_" + intCount;
+            }
+            return strName;
+        }
+
+        /// <summary>
         /// Signs SourcePath and writes the result to SignedFilePath. It expects a PDFSign whose
         /// certificate is already loaded, as ReturnDSC returns it. strPassword is not read here.
         /// Any failure is shown to the user and returns false, so callers must check the result
