@@ -33,8 +33,5 @@ namespace TDSMAN.FormRpt
             eProgressBar,
             eDateTime
         };
-
-        //Delegate to invoke thread routine
-        delegate void MyDelegate();
     }
 }
