@@ -88,12 +88,13 @@ namespace TDSMAN.FormTrn
         /// </summary>
         bool CREATE_NEW_WORKSHEET(string ExcelFilePath, string WorksheetName)
         {
-            
+            Excel.Application objXL = null;
+            Excel.Workbook objWorkbook = null;
             try
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = new Excel.Application();
+                objXL = new Excel.Application();
                // Suppressing alerts keeps Save and Quit from waiting on dialogs in the hidden
                // Excel instance.
                objXL.DisplayAlerts = false;
@@ -101,7 +102,7 @@ namespace TDSMAN.FormTrn
                     return false;
 
                 Excel.Workbooks objWorkbooks = objXL.Workbooks;
-                Excel.Workbook objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
+                objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
                               Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
                               Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
                 Excel.Sheets objWorksheets = objWorkbook.Worksheets;
@@ -127,6 +128,22 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (objWorkbook != null)
+                        objWorkbook.Close(false, Type.Missing, Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (objXL != null)
+                        objXL.Quit();
+                }
+                catch
+                {
+                }
                 cmnService.J_UserMessage(ex.Message);
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
@@ -140,11 +157,13 @@ namespace TDSMAN.FormTrn
         /// </summary>
         bool DELETE_WORKSHEET(string ExcelFilePath, string ExcelSheet)
         {
+            Excel.Application objXL = null;
+            Excel.Workbook objWorkbook = null;
             try
             {
                 string fileName = ExcelFilePath ?? "";
                 object Nothing = Type.Missing;
-                Excel.Application objXL = new Excel.Application();
+                objXL = new Excel.Application();
                
 
                 if (objXL == null)
@@ -154,7 +173,7 @@ namespace TDSMAN.FormTrn
                 objXL.DisplayAlerts = false;
                 
                 Excel.Workbooks objWorkbooks = objXL.Workbooks;
-                Excel.Workbook objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
+                objWorkbook = objWorkbooks.Open(fileName, Nothing, Nothing,
                               Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
                               Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
                 Excel.Sheets objWorksheets = objWorkbook.Worksheets;
@@ -181,6 +200,22 @@ namespace TDSMAN.FormTrn
             }
             catch
             {
+                try
+                {
+                    if (objWorkbook != null)
+                        objWorkbook.Close(false, Type.Missing, Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (objXL != null)
+                        objXL.Quit();
+                }
+                catch
+                {
+                }
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
                 return false;
@@ -195,13 +230,15 @@ namespace TDSMAN.FormTrn
         {
             // Lets pending finalizers run before another Excel instance is started.
             GC.WaitForPendingFinalizers();
+            Excel.Application oXL = null;
+            Excel.Workbook objWorkbook = null;
             try
             {
-                Excel.Application oXL = new Excel.Application();
+                oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 
-                Excel.Workbook objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
+                objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
                               Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
                               Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
                 Excel.Worksheet objSheet = (Excel.Worksheet)objWorkbook.ActiveSheet;               
@@ -243,6 +280,22 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (objWorkbook != null)
+                        objWorkbook.Close(false, Type.Missing, Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (oXL != null)
+                        oXL.Quit();
+                }
+                catch
+                {
+                }
                 cmnService.J_UserMessage(ex.Message);
             }
             
@@ -256,16 +309,18 @@ namespace TDSMAN.FormTrn
         bool ExportToExcelFromSQL(string strSQL, string SheetName)
         {
             System.GC.WaitForPendingFinalizers();
+            Excel.Application oXL = null;
+            Excel.Workbook objWorkbook = null;
             try
             {
                 myDataSet = new DataSet();
                 myDataSet = dmlService.J_ExecSqlReturnDataSet(strSQL);
 
-                Excel.Application oXL = new Excel.Application();
+                oXL = new Excel.Application();
                 Excel.Workbooks objWorkbooks = oXL.Workbooks;
                 object Nothing = Type.Missing;
 
-                Excel.Workbook objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
+                objWorkbook = objWorkbooks.Open(strExcelFilePath, Nothing, Nothing,
                               Nothing, Nothing, Nothing, Nothing, Excel.XlPlatform.xlWindows,
                               Nothing, Nothing, Nothing, Nothing, Nothing, Nothing, Nothing);
                 Excel.Worksheet objSheet = (Excel.Worksheet)objWorkbook.ActiveSheet;
@@ -326,6 +381,22 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
+                try
+                {
+                    if (objWorkbook != null)
+                        objWorkbook.Close(false, Type.Missing, Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (oXL != null)
+                        oXL.Quit();
+                }
+                catch
+                {
+                }
                 cmnService.J_UserMessage(ex.Message);
             }
 
