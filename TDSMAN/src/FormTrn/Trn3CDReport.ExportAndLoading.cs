@@ -22,10 +22,10 @@ namespace TDSMAN.FormTrn
     {
         bool CREATE_EXCEL_FILE(string ExcelFilePath)
         {
+            Excel.Application oExcel = null;
+            Excel.Workbook oBook = null;
             try
             {
-                Excel.Application oExcel;
-                Excel.Workbook oBook;
                 object misValue = System.Reflection.Missing.Value;
 
                 // Excel Type 
@@ -54,6 +54,22 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception)
             {
+                try
+                {
+                    if (oBook != null)
+                        oBook.Close(false, Type.Missing, Type.Missing);
+                }
+                catch
+                {
+                }
+                try
+                {
+                    if (oExcel != null)
+                        oExcel.Quit();
+                }
+                catch
+                {
+                }
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
                 return false;
