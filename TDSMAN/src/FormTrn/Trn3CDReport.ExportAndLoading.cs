@@ -240,7 +240,7 @@ namespace TDSMAN.FormTrn
 
         /// <summary>
         /// Writes into the active sheet of the workbook at strExcelFilePath and renames that sheet.
-        /// The result is true on every path, and failures show up only as a user message.
+        /// A failure is shown as a user message and returns false.
         /// </summary>
         bool ExportToExcelFromDataTable(DataTable myDataTable, string SheetName)
         {
@@ -313,6 +313,7 @@ namespace TDSMAN.FormTrn
                 {
                 }
                 cmnService.J_UserMessage(ex.Message);
+                return false;
             }
             
             return true;
@@ -414,6 +415,7 @@ namespace TDSMAN.FormTrn
                 {
                 }
                 cmnService.J_UserMessage(ex.Message);
+                return false;
             }
 
             return true;
