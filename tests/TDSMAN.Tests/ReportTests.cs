@@ -240,6 +240,20 @@ namespace TDSMAN.Tests
             Assert.Equal(new[] { "Form No. - Cannot be Blank" }, boxes.Texts);
         }
 
+        [Fact]
+        public void TheSignatureReportsShowTheirSignatureDetailsBeforeACompanyIsChosen()
+        {
+            foreach (J_Reports report in new[] { J_Reports.SigneeWiseDeducteeSummary, J_Reports.Form16Partb_1Website,
+                J_Reports.Form16aWebsite, J_Reports.Form16a_WebsiteQ4_27Q, J_Reports.Form27dForm27Eq })
+            {
+                J_CommonService.J_ShowChildReportForm(main, report, "");
+                RptDialog dialog = main.MdiChildren.OfType<RptDialog>().Last();
+                ((RadioButton)Field(dialog, "rbnSort1")).Checked = true;
+                Assert.Equal("Digital Signature Details", ((GroupBox)Field(dialog, "grpExportToPDF")).Text);
+                dialog.Close();
+            }
+        }
+
         /// <summary>
         /// A fourth party, paid commission (194H) in June on the second challan, with two more rows
         /// of the return left without a challan (CHALLAN_ID 0): 194C in May and 194H in June.

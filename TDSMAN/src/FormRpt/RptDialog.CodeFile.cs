@@ -198,10 +198,9 @@ namespace TDSMAN.FormRpt
 							// Builds the default output folder from the text between the first '['
 							// and ']' of cmbCombo2 and the text of cmbCombo1. For example, "ABC
 							// Ltd [MUMA12345B]" with "2023-24" gives
-							// Documents\MUMA12345B_2023-24\Form16-PartB. If cmbCombo2 has no '[',
-							// arrstr has one element and arrstr[1] throws
-							// IndexOutOfRangeException.
-							txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16-PartB"));
+							// Documents\MUMA12345B_2023-24\Form16-PartB. While cmbCombo2 has no '[',
+							// arrstr has one element and the folder is left as it is.
+							if (arrstr.Length > 1) txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16-PartB"));
 
 							grpExportToPDF.Text = "Digital Signature Details";
 							grpExportToPDF.Visible = true;
@@ -238,7 +237,7 @@ namespace TDSMAN.FormRpt
 
 							string sp = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 							string[] arrstr = cmbCombo2.Text.Split('[', ']');
-							txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16-PartB"));
+							if (arrstr.Length > 1) txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16-PartB"));
 
 							grpExportToPDF.Text = "Digital Signature Details";
 							grpExportToPDF.Visible = true;
@@ -272,7 +271,7 @@ namespace TDSMAN.FormRpt
 
 							string sp = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 							string[] arrstr = cmbCombo2.Text.Split('[', ']');
-							txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16A-26Q"));
+							if (arrstr.Length > 1) txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16A-26Q"));
 
 							grpExportToPDF.Text = "Digital Signature Details";
 							grpExportToPDF.Visible = true;
@@ -306,7 +305,7 @@ namespace TDSMAN.FormRpt
 
 							string sp = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 							string[] arrstr = cmbCombo2.Text.Split('[', ']');
-							txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16A-27Q"));
+							if (arrstr.Length > 1) txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form16A-27Q"));
 
 							grpExportToPDF.Text = "Digital Signature Details";
 							grpExportToPDF.Visible = true;
@@ -340,7 +339,7 @@ namespace TDSMAN.FormRpt
 
 							string sp = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
 							string[] arrstr = cmbCombo2.Text.Split('[', ']');
-							txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form27D-27EQ"));
+							if (arrstr.Length > 1) txtOutputFolderPath.Text = Path.Combine(sp, Path.Combine((arrstr[1] + "_" + cmbCombo1.Text), "Form27D-27EQ"));
 
 							grpExportToPDF.Text = "Digital Signature Details";
 							grpExportToPDF.Visible = true;
