@@ -182,8 +182,8 @@ namespace TDSMAN.FormRpt
         }
 
         /// <summary>
-        /// Single data set preview in the portrait form. SubReportPath is accepted but not read in
-        /// this body, so no subreport data is supplied here.
+        /// Single data set preview in the portrait form. The sub-report at SubReportPath is given
+        /// the main query's rows under the same data set name.
         /// </summary>
         public bool J_PreviewSubReportRDLC(string MainReportPath, string MainReportDataSetName, string MainReportSQLQueryString, string[,] ReportParameterNameANDValue, string SubReportPath)
         {
@@ -211,6 +211,7 @@ namespace TDSMAN.FormRpt
                     withBlock.reportViewer1.LocalReport.DataSources.Clear();
                     withBlock.reportViewer1.LocalReport.Refresh();
                     withBlock.reportViewer1.LocalReport.DataSources.Add(rds);
+                    withBlock.reportViewer1.LocalReport.SubreportProcessing += new Microsoft.Reporting.WinForms.SubreportProcessingEventHandler((sender, e) => { if (e.ReportPath == SubReportPath) e.DataSources.Add(rds); });
                     withBlock.reportViewer1.RefreshReport();
                     withBlock.MdiParent = MdiParent;
                     withBlock.Show();
