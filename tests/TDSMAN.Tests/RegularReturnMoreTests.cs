@@ -197,6 +197,41 @@ namespace TDSMAN.Tests
                     new[] { csv[0], csv[1].Substring(csv[1].IndexOf(',') + 1), csv[2].Substring(csv[2].IndexOf(',') + 1) });
             }
         }
+
+        [Fact]
+        public void AnErrorFileWithLowercaseHeaderCellsIsAnalysedFromItsFirstError()
+        {
+            using (var screen = new ReturnScreen())
+            {
+                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+                screen.EnterChallans();
+                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+                screen.BackToChallans();
+                screen.GenerateReturn();
+
+                // The error file of the test above, its header row in lowercase cells.
+                string output = Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text);
+                using (var dml = new DMLService())
+                {
+                    IDbDataParameter parameter = dml.J_pCommand.CreateParameter();
+                    parameter.Value = output;
+                    dml.J_pCommand.Parameters.Add(parameter);
+                    Assert.True(dml.J_ExecSql(dml.J_pCommand, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
+                    dml.J_pCommand.Parameters.Clear();
+                }
+                string name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+                string header = string.Concat(new[] { "Line No", "Record Type", "Statement Type", "Field Name", "CD No", "DD No", "Error" }.Select(c => "<th>" + c + "</th>"));
+                Func<string, string> row = line => "<tr>" + string.Concat(new[] { line, "Deductee", "Regular", "Deductee PAN", "1", "1", "E-00000002 PAN not valid" }.Select(c => "<td>" + c + "</td>")) + "</tr>";
+                File.WriteAllText(output + "\\" + name + "err.html", "<html><body><table><tr>" + header + "</tr>" + row("3") + row("4") + "</table></body></html>");
+
+                // Analyse: both errors, the first one too.
+                screen.Call("mnuAnalyzeErr_Click");
+                Assert.Equal(new[] { "3", "4" }, screen.Grid("dgvShowErrFile").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray());
+            }
+        }
     }
 
     /// <summary>

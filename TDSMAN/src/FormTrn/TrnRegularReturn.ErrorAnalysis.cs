@@ -162,9 +162,9 @@ namespace TDSMAN.FormTrn
                 k = 0;
                 foreach (var cell in r.ItemArray)
                 {
-                    // The first DataRow (j == 0) is skipped on top of the header row already
-                    // dropped while parsing, so the table's second TR is never inserted.
-                    if (j != 0) {
+                    // The first DataRow (j == 0) is the header row, skipped here, unless the
+                    // header row was already dropped while parsing.
+                    if (j != 0 || HeadersExist) {
                         if (k == 0) x = cell.ToString();
                         else if (k == 1) y = cell.ToString();
                         else if (k == 2) z = cell.ToString();
