@@ -232,6 +232,40 @@ namespace TDSMAN.Tests
                 Assert.Equal(new[] { "3", "4" }, screen.Grid("dgvShowErrFile").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray());
             }
         }
+
+        [Fact]
+        public void AQ4ReturnOf24QOf2016_17FindsTheShortDeductionOfASalaryWithARebate()
+        {
+            using (var screen = new ReturnScreen("mnuTForm24Q"))
+            {
+                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+                screen.ChooseReturn("2016-17", "Q4");
+                screen.EnterChallans();
+                screen.AddChallan("07/03/2017", "0510308", "32345", "9000");
+                screen.EnterDeductees(0);
+                screen.AddDeductee("Meena Rao", "ABCPR1234E", "192B", "28/02/2017", "300000", "2");
+                screen.BackToChallans();
+
+                // The employee's category as the employee master stores it, and that year's slabs
+                // (assessment id 12): 10% from 2,50,000, a rebate of up to 2,000 and 3% cess. On
+                // 3,00,000: 5,000 less 2,000, plus 90 cess, is 3,090 due; the salary row holds the
+                // rebate and 2,090 deducted, so 1,000 is short.
+                using (var dml = new DMLService())
+                {
+                    Assert.True(dml.J_ExecSql("UPDATE MST_EMPLOYEE SET CATEGORY = 'G'"));
+                    ReportTests.Insert(dml, "MST_INCOME_TAX_SLAB", "TAX_SLAB_ID", "TAX_SLAB_ID", 101, "ASST_ID", 12, "CATEGORY", "G", "SECTION_115BAC_FLAG", 0, "INCOME_FROM", 0, "INCOME_TO", 250000, "TAX_RATE", 0, "SECTION_115BAC_MARGINAL_RELIEF", 0);
+                    ReportTests.Insert(dml, "MST_INCOME_TAX_SLAB", "TAX_SLAB_ID", "TAX_SLAB_ID", 102, "ASST_ID", 12, "CATEGORY", "G", "SECTION_115BAC_FLAG", 0, "INCOME_FROM", 250000, "INCOME_TO", 500000, "TAX_RATE", 10, "SECTION_115BAC_MARGINAL_RELIEF", 0);
+                    ReportTests.Insert(dml, "TRN_SALARY_DETAILS", "SALARY_DETAILS_ID",
+                        "BASIC_INFO_ID", screen.Scalar("SELECT BASIC_INFO_ID FROM TRN_BASIC_INFO"), "EMPLOYEE_ID", screen.Scalar("SELECT EMPLOYEE_ID FROM MST_EMPLOYEE"),
+                        "SL_NO", 1, "TOTAL_INCOME", 300000.0, "US_89_LESS", 0.0, "REBATE_US_87A_AMOUNT", 2000.0, "TOTAL_TAX_DEDUCTED_AMOUNT", 2090.0,
+                        "PREVIOUS_TAX_DEDUCTED_TOTAL", 0.0, "SUPER_ANN_TAX", 0.0, "TDS_US_192_2B_AMOUNT", 0.0, "SECTION_115BAC_FLAG", 0.0);
+                }
+
+                screen.GenerateReturn();
+                Assert.Equal(1000.0, Convert.ToDouble(screen.Scalar("SELECT SHORT_DEDUCTION_AMOUNT FROM " + TDSMAN.Classes.TDSMAN.T_tblTEMP_PREDICT_SHORT_DED_SD)));
+            }
+        }
     }
 
     /// <summary>

@@ -469,9 +469,6 @@ namespace TDSMAN.FormTrn
                                 }
                                 else
                                 {
-                                    if (REBATE <= TAX_PAYABLE_ACC_TO_TAX_SLAB)
-                                        TAX_PAYABLE_ACC_TO_TAX_SLAB = Convert.ToDouble(TAX_PAYABLE_ACC_TO_TAX_SLAB.ToString()) - Convert.ToDouble(REBATE.ToString());
-
                                     if (cmnService.J_ReturnDoubleValue(dr["REBATE_US_87A_AMOUNT"].ToString()) <= Convert.ToDouble(REBATE))
                                         rebateUS87AAmt = cmnService.J_ReturnDoubleValue(dr["REBATE_US_87A_AMOUNT"].ToString());
                                     else
