@@ -644,8 +644,8 @@ namespace TDSMAN.FormTrn
 
 						// On SQL Server, a row is late when its deposit date, compared as YYYYMMDD
 						// text, is after the due date, and rows without a deducted date are
-						// excluded.
-						strSQL = "SELECT COUNT(*) " + "\r\n" + "" + "\r\n" + "                           FROM   TRN_CHALLAN, " + "\r\n" + "" + "\r\n" + "                                  TRN_DEDUCTEE_DETAILS " + "\r\n" + "" + "\r\n" + "                           WHERE  TRN_DEDUCTEE_DETAILS.CHALLAN_ID = TRN_CHALLAN.CHALLAN_ID " + "\r\n" + "" + "\r\n" + "                           AND    TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = " + lngBasicInfoID + " " + "\r\n" + "" + "\r\n" + "                           AND    CONVERT(CHAR(8),TRN_CHALLAN.DEPOSIT_DATE,112) > CONVERT(CHAR(8)," + strcondinterest + ",112) " + "\r\n" + "" + "\r\n" + "                           AND    TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE IS NOT NULL";
+						// excluded. Its interest is counted as in the Access query below.
+						strSQL = "SELECT SUM(TRN_DEDUCTEE_DETAILS.TAX_DEPOSITED_AMOUNT * " + strCondCHAPRATE + " * (CASE WHEN DAY(DATEADD(DAY, 1, TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE)) = 1 THEN DATEDIFF(MONTH, TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE, TRN_CHALLAN.DEPOSIT_DATE) ELSE 1 + DATEDIFF(MONTH, TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE, TRN_CHALLAN.DEPOSIT_DATE) END)) AS LATE_FEE " + "\r\n" + "" + "\r\n" + "                           FROM   TRN_CHALLAN, " + "\r\n" + "" + "\r\n" + "                                  TRN_DEDUCTEE_DETAILS " + "\r\n" + "" + "\r\n" + "                           WHERE  TRN_DEDUCTEE_DETAILS.CHALLAN_ID = TRN_CHALLAN.CHALLAN_ID " + "\r\n" + "" + "\r\n" + "                           AND    TRN_DEDUCTEE_DETAILS.BASIC_INFO_ID = " + lngBasicInfoID + " " + "\r\n" + "" + "\r\n" + "                           AND    CONVERT(CHAR(8),TRN_CHALLAN.DEPOSIT_DATE,112) > CONVERT(CHAR(8)," + strcondinterest + ",112) " + "\r\n" + "" + "\r\n" + "                           AND    TRN_DEDUCTEE_DETAILS.DEDUCTED_DATE IS NOT NULL";
 					}
 					else if (J_Var.J_pDatabaseType == TDSMAN.Classes.J_DatabaseType.MsAccess)
 					{
