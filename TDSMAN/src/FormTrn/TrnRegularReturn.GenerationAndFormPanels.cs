@@ -626,10 +626,6 @@ namespace TDSMAN.FormTrn
             // results still show up.
             tmrShowValidationStatus.Enabled = true;
             tmrShowValidationStatus.Start();
-                // Validation runs outside this method; the fixed 15-second wait blocks the UI
-                // thread while it runs. Anything after this point that depends on the output files
-                // assumes validation has finished by then.
-                Thread.Sleep(15000);
                 if (File.Exists(txtInputFileName.Text))
                 {
                     if (Directory.Exists(txtOutputFolder.Text))

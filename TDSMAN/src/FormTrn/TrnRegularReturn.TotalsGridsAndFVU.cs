@@ -609,7 +609,7 @@ namespace TDSMAN.FormTrn
 				// The utility reads its arguments by position: input text file, error file, .fvu
 				// output, "0", version, "1", CSI file, consolidated statement. Keep this order and
 				// keep each argument quoted, because the paths may contain spaces.
-				cmnService.J_WriteLine(ref objStreamWriter, "start javaw -jar \"" + this.txtFVUPath.Text + "\" \"" + this.txtTextFilePath.Text + "\" \"" + strOutputErrorFile + "\" \"" + strOutputFVUFile + "\" \"0\" \"" + FVU_Version + "\" \"1\" \"" + strCSIDownloadFilePath + "\" \"" + strConsolidatedStatementPath + "\"");
+				cmnService.J_WriteLine(ref objStreamWriter, "start /wait javaw -jar \"" + this.txtFVUPath.Text + "\" \"" + this.txtTextFilePath.Text + "\" \"" + strOutputErrorFile + "\" \"" + strOutputFVUFile + "\" \"0\" \"" + FVU_Version + "\" \"1\" \"" + strCSIDownloadFilePath + "\" \"" + strConsolidatedStatementPath + "\"");
 				
                 objStreamWriter.Flush();
 				objStreamWriter.Close();
@@ -620,9 +620,9 @@ namespace TDSMAN.FormTrn
                 objProcessStartInfo.WorkingDirectory = Path.Combine(TDSMAN.Classes.TDSMAN.T_TempFileCreationPath, "TDS_FVU_" + FVU_Version);
 
                 Process objProcess = Process.Start(objProcessStartInfo);
-                // Close only releases the process handle and does not wait. Validation carries on
-                // after this method returns, and its .err or .fvu files appear in the output
-                // folder later.
+                // The batch file ends when the utility does ("start /wait"), so once it has exited
+                // the .err or .fvu files are in the output folder.
+                objProcess.WaitForExit();
                 objProcess.Close();
             }
             catch (Exception ex)
