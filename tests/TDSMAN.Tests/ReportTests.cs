@@ -484,6 +484,25 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void CorrectionReturnReportPreviewsABatchWithAChallanAndNoDeducteeRows()
+        {
+            var dml = new DMLService();
+            long batch = Insert(dml, "COR_HDR_BATCH", "BATCH_HEADER_ID", "ASST_ID", 21, "FORM_NO", "26Q", "QTR", "Q1", "RECEIPT_NO", "523456789012345");
+            Insert(dml, "COR_TRN_COMPANY", "TRN_COMPANY_ID", "BATCH_HEADER_ID", batch, "COMPANY_NAME", "Asha Traders", "TAN_NO", "MUMA12345B",
+                "D_CATEGORY_ID", 1, "STATE_ID", 20, "P_STATE_ID", 20, "MINISTRY_ID", 0, "ADDRESS_CHANGE", 0, "P_ADDRESS_CHANGE", 0);
+            Insert(dml, "COR_TRN_CHALLAN", "TRN_CHALLAN_ID", "BATCH_HEADER_ID", batch, "SL_NO", 1, "BOOK_ENTRY", 0, "CHALLAN_NO", "00051", "TOT_TAX", 500.0);
+            dml.Dispose();
+
+            RptDialog dialog = OpenFromMenu("mnuReturnReportsCorrection");
+            DataGridView grid = (DataGridView)Field(dialog, "grdvDescription");
+            ((ReportService)Field(dialog, "rptService")).J_PopulateGridView(grid, "SELECT BATCH_HEADER_ID, FORM_NO FROM COR_HDR_BATCH", new string[0, 2]);
+            grid.Rows[0].Cells[0].Value = true;
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            Assert.Single(main.MdiChildren.OfType<RptPreviewRDLC_Landscape>());
+        }
+
+        [Fact]
         public void LateDeductionReportOfAReturnTakesAPanWithoutAName()
         {
             // All three deductees of the return are deducted late, on 30 June.

@@ -26,8 +26,8 @@ namespace TDSMAN.FormRpt
             {
                 intBatchHeaderID = Convert.ToInt64(cmnService.J_GenerateDataGridViewSelectedId(grdvDescription));
                 string strSQLRptCompanyDetails = "";
-                string strSQLRptChallanDetails = "";
-                string strSQLRptDeducteeDetails = "";
+                string strSQLRptChallanDetails = "SELECT * FROM COR_TRN_CHALLAN WHERE 1=2";
+                string strSQLRptDeducteeDetails = "SELECT * FROM COR_TRN_DEDUCTEE_DETAILS WHERE 1=2";
                 string strSQLRptSalaryDetails = "";
                 string strSQLRptSectionMaster = "";
                 string strSQLRptReasonMaster = "";
@@ -243,8 +243,8 @@ namespace TDSMAN.FormRpt
 		            };
 
                     // This query runs only when the batch has challans. Otherwise
-                    // strSQLRptChallanDetails stays an empty string and is passed to the preview
-                    // as is. Rows are ordered by the challan serial number.
+                    // strSQLRptChallanDetails stays the query of no rows it starts as, and the
+                    // preview gets an empty table. Rows are ordered by the challan serial number.
                     strSQLRptChallanDetails = "SELECT  COR_TRN_COMPANY.HDR_COMPANY_ID                                                                          AS COMPANY_ID,"
                                             + @"       COR_TRN_COMPANY.COMPANY_NAME                                                                        AS COMPANY_NAME,"
                                             + @"       COR_TRN_COMPANY.TAN_NO                                                                              AS TAN_NO,"
@@ -506,7 +506,7 @@ namespace TDSMAN.FormRpt
 
 
                 // Deductee rows are queried only when the batch has any. Otherwise
-                // strSQLRptDeducteeDetails stays an empty string.
+                // strSQLRptDeducteeDetails stays the query of no rows it starts as.
                 if (intDeducteeCount > 0)
                 {
                     // CHALLAN_NO_TEXT yields the column name itself as text, TRANSFER_VOUCHER_NO
@@ -647,7 +647,7 @@ namespace TDSMAN.FormRpt
                                                        COR_TRN_CHALLAN.SL_NO, 
                                                        COR_TRN_DEDUCTEE_DETAILS.SL_NO, 
                                                        COR_TRN_DEDUCTEE_DETAILS.TRN_DEDUCTEE_DETAIL_ID ";
-
+                }
 
                 // The layout is chosen by form name, then by whether intAsstID is at least 22. A
                 // form name outside these four opens nothing.
@@ -1000,7 +1000,6 @@ namespace TDSMAN.FormRpt
                                                          "DataSet5", strSQLRptSectionMaster,
                                                          "DataSet6", strSQLRptReasonMaster, null);
                     }
-                }
                 }
 
 
