@@ -503,6 +503,37 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void CertificateOfACorrectionBatchPreviewsTheTickedDeducteesOnly()
+        {
+            // A 26Q Q1 correction batch: one challan paid for two deductees of the return.
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID");
+            long batch = Insert(dml, "COR_HDR_BATCH", "BATCH_HEADER_ID", "ASST_ID", 21, "FORM_NO", "26Q", "QTR", "Q1", "RECEIPT_NO", "623456789012345");
+            Insert(dml, "COR_TRN_COMPANY", "TRN_COMPANY_ID", "BATCH_HEADER_ID", batch, "COMPANY_ID", company, "COMPANY_NAME", "Asha Traders", "TAN_NO", "MUMA12345B", "STATE_ID", 20);
+            long challan = Insert(dml, "COR_TRN_CHALLAN", "TRN_CHALLAN_ID", "BATCH_HEADER_ID", batch, "SL_NO", 1, "SECTION_ID", 12, "DEPOSIT_DATE", new DateTime(2025, 5, 7),
+                "BSR_CODE", "0510032", "CHALLAN_NO", "00011", "BOOK_ENTRY", 0, "TOT_TAX", 3000.0);
+            foreach (string pan in new[] { "AAAPK1111K", "AAAPL2222L" })
+                Insert(dml, "COR_TRN_DEDUCTEE_DETAILS", "TRN_DEDUCTEE_DETAIL_ID", "BATCH_HEADER_ID", batch, "TRN_CHALLAN_ID", challan, "DEDUCTEE_NAME", "Party " + pan[4],
+                    "DEDUCTEE_PAN", pan, "DEDUCTEE_CODE", "02", "SECTION_ID", 12, "TAX_DEPOSITED_AMOUNT", 1500.0);
+            dml.Dispose();
+
+            // The selections its lines read: the batch, the company and the parties of the return (as the certificate grid lists them), Kiran ticked.
+            J_CommonService.J_ShowChildReportForm(main, J_Reports.CorCertForm16A26Q, "Form 16A [26Q]");
+            RptDialog dialog = main.MdiChildren.OfType<RptDialog>().Last();
+            typeof(RptDialog).GetField("lngBasicInfoID", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, batch);
+            typeof(RptDialog).GetMethod("J_SetCombos", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { new[] { "Financial Year", "Quarter", "Company" } });
+            Pick(dialog, "cmbCombo3", Company);
+            DataGridView grid = (DataGridView)Field(dialog, "grdvDescription");
+            ((ReportService)Field(dialog, "rptService")).J_PopulateGridView(grid, "SELECT DEDUCTEE_ID, DEDUCTEE_NAME, DEDUCTEE_PAN FROM MST_DEDUCTEE ORDER BY DEDUCTEE_NAME", new string[0, 3]);
+            grid.Rows[0].Cells[0].Value = true;
+            Print(dialog);
+            Assert.Empty(boxes.Texts);
+            string page = main.MdiChildren.OfType<RptPreview>().Single().Controls.OfType<CrystalDecisions.Windows.Forms.CrystalReportViewer>().Single().Controls[0].Text;
+            Assert.Contains("AAAPK1111K", page);
+            Assert.DoesNotContain("AAAPL2222L", page);
+        }
+
+        [Fact]
         public void LateDeductionReportOfAReturnTakesAPanWithoutAName()
         {
             // All three deductees of the return are deducted late, on 30 June.
