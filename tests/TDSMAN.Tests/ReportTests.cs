@@ -321,6 +321,41 @@ namespace TDSMAN.Tests
         }
 
         [Fact]
+        public void ReturnReportsShowTheTaxWithoutItsCessAndA27QReturnItsOwnSectionTotals()
+        {
+            // Beside the 26Q return, a Q4 24Q return, every row of both with a 4% cess on its tax,
+            // and a 27Q return of 2026-27 with a payment of 25000 under section 1058.
+            SeedSalaries(new Dictionary<string, double> { { "ABCPE1111E", 1800000 } });
+            var dml = new DMLService();
+            long company = dml.J_ReturnMaxValue("MST_COMPANY", "COMPANY_ID"), return24Q = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            dml.J_ExecSql("UPDATE TRN_DEDUCTEE_DETAILS SET CESS_AMOUNT = TAX_AMOUNT * 0.04, TOTAL_AMOUNT = TAX_AMOUNT * 1.04");
+            long return27Q = Insert(dml, "TRN_BASIC_INFO", "BASIC_INFO_ID", "ASST_ID", 22, "QTR", "Q1", "COMPANY_ID", company, "FORM_NO", "27Q", "CREATE_DATE", new DateTime(2026, 7, 1));
+            foreach (long basicInfo in new[] { return24Q, return27Q })
+                Insert(dml, "TRN_COMPANY_INFO", "COMPANY_INFO_ID", "BASIC_INFO_ID", basicInfo, "COMPANY_ID", company, "D_CATEGORY_ID", 1, "STATE_ID", 20, "P_STATE_ID", 20);
+            Insert(dml, "MST_SECTION", "SECTION_ID", "SECTION_ID", 1058, "FORM_NAME", "27Q", "SECTION_NO", "1058", "SECTION_NAME", "1058", "ASST_ID", 22);
+            Deductee(dml, company, return27Q, Challan(dml, return27Q, 1, new DateTime(2026, 5, 7), "00051", 250), 1, "Omar Khan", "AAAPO5555O", new DateTime(2026, 4, 10), 25000, 250);
+            dml.J_ExecSqlWithParameters("UPDATE TRN_DEDUCTEE_DETAILS SET SECTION_ID = 1058 WHERE BASIC_INFO_ID = ?", return27Q);
+            dml.Dispose();
+
+            DataRow[] ReturnReport(string year, string form, string quarter, string dataSet)
+            {
+                RptDialog dialog = OpenFromMenu("mnuReturnReports");
+                Pick(dialog, "cmbCombo1", Company);
+                Pick(dialog, "cmbCombo2", year);
+                Pick(dialog, "cmbCombo3", form);
+                Pick(dialog, "cmbCombo4", quarter);
+                Print(dialog);
+                RptPreviewRDLC_Landscape preview = main.MdiChildren.OfType<RptPreviewRDLC_Landscape>().Single();
+                preview.Close();
+                return ((DataTable)preview.reportViewer1.LocalReport.DataSources.Single(s => s.Name == dataSet).Value).Rows.Cast<DataRow>().ToArray();
+            }
+            Assert.Equal(new[] { 1000.0, 1500.0, 2000.0 }, ReturnReport("2025-26", "26Q", "Q1", "DataSet3").Select(r => Convert.ToDouble(r["TAX_AMOUNT"])).OrderBy(t => t));
+            Assert.Equal(new[] { 172500.0 }, ReturnReport("2025-26", "24Q", "Q4", "DataSet3").Select(r => Convert.ToDouble(r["TAX_AMOUNT"])));
+            Assert.Equal(new[] { "1058 250" }, ReturnReport("2026-27", "27Q", "Q1", "DataSet9").Select(r => r["SECTION_NO"] + " " + r["TAX_PAID"]));
+            Assert.Empty(boxes.Texts);
+        }
+
+        [Fact]
         public void CertificatesPrintedOrExportedIntoAFolderKeepTheFilesAlreadyThere()
         {
             RptDialog dialog = OpenFromMenu("mnuRCForm16A26Q");
