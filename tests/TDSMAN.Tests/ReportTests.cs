@@ -542,6 +542,24 @@ namespace TDSMAN.Tests
             Assert.Equal(new[] { "AAAPL2222L" }, Data(Previewed()).Rows.Cast<DataRow>().Select(r => Convert.ToString(r["DEDUCTEE_PAN"])));
         }
 
+        [Fact]
+        public void ShortDeductionReportOfAReturnComparesTheDepositWithTheRoundedTax()
+        {
+            // Normal rows at 1%: 100040 paid owes 1000 (1000.40 rounded) and 1000 is deposited;
+            // 200000 paid owes 2000 and 1500 is deposited; 150000 paid owes and deposits 1500.
+            var dml = new DMLService();
+            long basicInfo = dml.J_ReturnMaxValue("TRN_BASIC_INFO", "BASIC_INFO_ID");
+            dml.J_ExecSql("UPDATE TRN_DEDUCTEE_DETAILS SET REASON_ID = 12");
+            dml.J_ExecSqlWithParameters("UPDATE TRN_DEDUCTEE_DETAILS SET PAYMENT_AMOUNT = ? WHERE PARTY_PAN = ?", 100040.0, "AAAPK1111K");
+            dml.J_ExecSqlWithParameters("UPDATE TRN_DEDUCTEE_DETAILS SET TAX_DEPOSITED_AMOUNT = ? WHERE PARTY_PAN = ?", 1500.0, "AAAPL2222L");
+            dml.Dispose();
+
+            RptDialog dialog = OpenFromMenu("mnuRChallanReport");
+            dialog.PrintShortDeductionRegular_RDLC(basicInfo, "26Q", "Q1", "2025-26", 0, "", "", Company, "");
+            Assert.Empty(boxes.Texts);
+            Assert.Equal(new[] { "AAAPL2222L 2000" }, Data(Previewed()).Rows.Cast<DataRow>().Select(r => r["DEDUCTEE_PAN"] + " " + r["ACTUAL_TAX_AMOUNT"]));
+        }
+
         // ---- driving the screens
 
         RptDialog OpenFromMenu(string menuItem)
