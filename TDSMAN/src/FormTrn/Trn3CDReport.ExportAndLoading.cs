@@ -54,25 +54,34 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception)
             {
-                try
-                {
-                    if (oBook != null)
-                        oBook.Close(false, Type.Missing, Type.Missing);
-                }
-                catch
-                {
-                }
-                try
-                {
-                    if (oExcel != null)
-                        oExcel.Quit();
-                }
-                catch
-                {
-                }
+                CloseUnsaved(oBook, oExcel);
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
                 return false;
+            }
+        }
+
+        /// <summary>
+        /// Closes a workbook unsaved and quits Excel after a failure, so no hidden instance is left
+        /// holding the file. Either may be null, and a failure of either step is ignored.
+        /// </summary>
+        void CloseUnsaved(Excel.Workbook book, Excel.Application excel)
+        {
+            try
+            {
+                if (book != null)
+                    book.Close(false, Type.Missing, Type.Missing);
+            }
+            catch
+            {
+            }
+            try
+            {
+                if (excel != null)
+                    excel.Quit();
+            }
+            catch
+            {
             }
         }
 
@@ -144,22 +153,7 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
-                try
-                {
-                    if (objWorkbook != null)
-                        objWorkbook.Close(false, Type.Missing, Type.Missing);
-                }
-                catch
-                {
-                }
-                try
-                {
-                    if (objXL != null)
-                        objXL.Quit();
-                }
-                catch
-                {
-                }
+                CloseUnsaved(objWorkbook, objXL);
                 cmnService.J_UserMessage(ex.Message);
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
@@ -216,22 +210,7 @@ namespace TDSMAN.FormTrn
             }
             catch
             {
-                try
-                {
-                    if (objWorkbook != null)
-                        objWorkbook.Close(false, Type.Missing, Type.Missing);
-                }
-                catch
-                {
-                }
-                try
-                {
-                    if (objXL != null)
-                        objXL.Quit();
-                }
-                catch
-                {
-                }
+                CloseUnsaved(objWorkbook, objXL);
                 this.Cursor = Cursors.Default;
                 cmnService.J_UserMessage("Excel file creation failed");
                 return false;
@@ -296,22 +275,7 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
-                try
-                {
-                    if (objWorkbook != null)
-                        objWorkbook.Close(false, Type.Missing, Type.Missing);
-                }
-                catch
-                {
-                }
-                try
-                {
-                    if (oXL != null)
-                        oXL.Quit();
-                }
-                catch
-                {
-                }
+                CloseUnsaved(objWorkbook, oXL);
                 cmnService.J_UserMessage(ex.Message);
                 return false;
             }
@@ -398,22 +362,7 @@ namespace TDSMAN.FormTrn
             }
             catch (Exception ex)
             {
-                try
-                {
-                    if (objWorkbook != null)
-                        objWorkbook.Close(false, Type.Missing, Type.Missing);
-                }
-                catch
-                {
-                }
-                try
-                {
-                    if (oXL != null)
-                        oXL.Quit();
-                }
-                catch
-                {
-                }
+                CloseUnsaved(objWorkbook, oXL);
                 cmnService.J_UserMessage(ex.Message);
                 return false;
             }
