@@ -136,35 +136,13 @@ namespace TDSMAN.Tests
         {
             using (var screen = new ReturnScreen())
             {
-                // The scratch tables' names, as the start sets them for machine 1.
-                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
-                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
-                // The file creation path as the registration stores it (the main window reads it).
-                TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = Path.Combine(Path.GetTempPath(), "tdsman-" + Guid.NewGuid().ToString("N"));
-                screen.EnterChallans();
-                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
-                screen.EnterDeductees(0);
-                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
-                screen.BackToChallans();
-                screen.GenerateReturn();
-
                 // What the validation run leaves (the department's utility is not here): the output
                 // folder in the generation log, and the utility's error file named after the first
                 // seven characters of the input file (at the path as the screen joins it), one line
                 // holding its table: the header row, then a row per error whose last cell is the
                 // error code (ten characters), a space and the description, as the screen splits it.
-                string output = Path.Combine(Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text), "output");
-                Directory.CreateDirectory(output);
-                using (var dml = new DMLService())
-                {
-                    IDbCommand command = dml.J_pCommand;
-                    IDbDataParameter parameter = command.CreateParameter();
-                    parameter.Value = output;
-                    command.Parameters.Add(parameter);
-                    Assert.True(dml.J_ExecSql(command, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
-                    command.Parameters.Clear();
-                }
-                string name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+                string name;
+                string output = GenerateReturnWithOutputFolder(screen, out name);
                 string[][] errors =
                 {
                     new[] { "Line No", "Record Type", "Statement Type", "Field Name", "Challan Details Record No", "Deductee Details Record No", "Error Code and Description" },
@@ -203,26 +181,9 @@ namespace TDSMAN.Tests
         {
             using (var screen = new ReturnScreen())
             {
-                TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
-                TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
-                screen.EnterChallans();
-                screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
-                screen.EnterDeductees(0);
-                screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
-                screen.BackToChallans();
-                screen.GenerateReturn();
-
                 // The error file of the test above, its header row in lowercase cells.
-                string output = Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text);
-                using (var dml = new DMLService())
-                {
-                    IDbDataParameter parameter = dml.J_pCommand.CreateParameter();
-                    parameter.Value = output;
-                    dml.J_pCommand.Parameters.Add(parameter);
-                    Assert.True(dml.J_ExecSql(dml.J_pCommand, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
-                    dml.J_pCommand.Parameters.Clear();
-                }
-                string name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+                string name;
+                string output = GenerateReturnWithOutputFolder(screen, out name);
                 string header = string.Concat(new[] { "Line No", "Record Type", "Statement Type", "Field Name", "CD No", "DD No", "Error" }.Select(c => "<th>" + c + "</th>"));
                 Func<string, string> row = line => "<tr>" + string.Concat(new[] { line, "Deductee", "Regular", "Deductee PAN", "1", "1", "E-00000002 PAN not valid" }.Select(c => "<td>" + c + "</td>")) + "</tr>";
                 File.WriteAllText(output + "\\" + name + "err.html", "<html><body><table><tr>" + header + "</tr>" + row("3") + row("4") + "</table></body></html>");
@@ -231,6 +192,40 @@ namespace TDSMAN.Tests
                 screen.Call("mnuAnalyzeErr_Click");
                 Assert.Equal(new[] { "3", "4" }, screen.Grid("dgvShowErrFile").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[1].Value)).ToArray());
             }
+        }
+
+        /// <summary>
+        /// Generates a 26Q return of one challan and one deductee row, points its generation log at
+        /// a new output folder and gives the first seven characters of its input file name, which
+        /// name the utility's error file.
+        /// </summary>
+        static string GenerateReturnWithOutputFolder(ReturnScreen screen, out string name)
+        {
+            // The scratch tables' names, as the start sets them for machine 1.
+            TDSMAN.Classes.TDSMAN.T_MACHINE_ID = 1;
+            TDSMAN.Classes.TDSMAN.SET_TEMP_TABLES();
+            // The file creation path as the registration stores it (the main window reads it).
+            TDSMAN.Classes.TDSMAN.T_TempFileCreationPath = Path.Combine(Path.GetTempPath(), "tdsman-" + Guid.NewGuid().ToString("N"));
+            screen.EnterChallans();
+            screen.AddChallan("15/05/2024", "0510308", "12345", "1000");
+            screen.EnterDeductees(0);
+            screen.AddDeductee("Ravi Kumar", "ABCPK1234F", "194C", "10/05/2024", "50000", "1");
+            screen.BackToChallans();
+            screen.GenerateReturn();
+
+            string output = Path.Combine(Path.GetDirectoryName(screen.Get<Control>("txtTextFilePath").Text), "output");
+            Directory.CreateDirectory(output);
+            using (var dml = new DMLService())
+            {
+                IDbCommand command = dml.J_pCommand;
+                IDbDataParameter parameter = command.CreateParameter();
+                parameter.Value = output;
+                command.Parameters.Add(parameter);
+                Assert.True(dml.J_ExecSql(command, "UPDATE TRN_FILE_GENERATION_LOG SET OUTPUT_FILE_PATH = ?"));
+                command.Parameters.Clear();
+            }
+            name = ((string)screen.Scalar("SELECT INPUT_FILE_NAME FROM TRN_FILE_GENERATION_LOG")).Substring(0, 7);
+            return output;
         }
 
         [Fact]
